@@ -1,0 +1,9 @@
+namespace Tizen.TV.Halo
+{
+    internal class Camera
+    {
+        public Camera()
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Tizen.TV.Halo
+{
+    public delegate bool KeyHandler(object sender, KeyEventArgs e);
+
+    public enum KeyEventType
+    {
+        Press,
+        Release,
+        LongPress
+    };
+
+}

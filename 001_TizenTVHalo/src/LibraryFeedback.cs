@@ -1,0 +1,8 @@
+namespace Tizen.TV.Halo
+{
+    internal class LibraryFeedback
+    {
+        const string prefix = "";
+        public const string name = prefix + "feedback.so.0";
+    }
+}

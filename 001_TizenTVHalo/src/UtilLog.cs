@@ -1,0 +1,9 @@
+namespace Tizen.TV.Halo
+{
+    public class UtilLog
+    {
+        public UtilLog()
+        {
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Tizen.TV.NUI
+{
+    static class Constants
+    {
+        public const float EPSILON = 0.000001f;
+    }
+}

@@ -1,0 +1,6 @@
+public enum CActorRotateAxis
+{
+    X,
+    Y,
+    Z,
+}

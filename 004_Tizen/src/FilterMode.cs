@@ -1,0 +1,6 @@
+public enum FilterMode
+{
+    Linear,
+    Nearest,
+    TriLinear
+}

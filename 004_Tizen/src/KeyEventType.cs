@@ -1,0 +1,6 @@
+enum KeyEventType
+{
+    Press,
+    Release,
+    Last
+}

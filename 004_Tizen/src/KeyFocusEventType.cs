@@ -1,0 +1,6 @@
+enum KeyFocusEventType
+{
+    KeyFocusIn,
+    KeyFocusOut,
+    Last
+}

@@ -1,0 +1,6 @@
+using System;
+
+namespace Tizen.TV.HaloBinder
+{
+    public delegate void AnimationCompleteCallback(Boolean finished);
+}

@@ -1,0 +1,4 @@
+namespace Tizen.TV.HaloBinder
+{
+    public delegate void BitmapLoadedEventHandler(Bitmap sender);
+}

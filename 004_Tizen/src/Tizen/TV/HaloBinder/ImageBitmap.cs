@@ -1,0 +1,113 @@
+namespace Tizen.TV.HaloBinder
+{
+using System;
+using Tizen.TV.HaloBinder;
+
+	public class ImageBitmap :  Bitmap
+	{
+		// The callbacks to notify the library user that a Bitmap has been completely loaded.
+		private BitmapLoadedEventHandler imageLoadedCallbacks;
+			
+		public ImageBitmap()
+		{
+			baseHandle = new ImageBitmapHandle(new IntPtr(1));
+			ImageBitmapHandle baseThandle = baseHandle as ImageBitmapHandle;
+			baseThandle.ImageLoad += OnImageLoaded;
+
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposed)
+				return;
+			ImageBitmapHandle baseThandle = baseHandle as ImageBitmapHandle;
+			baseThandle.ImageLoad -= OnImageLoaded;
+			base.Dispose(disposing);
+		}
+		
+		public string Path
+		{
+			get
+			{
+				MainThread.Instance.ThrowIfNotCurrent();
+				ThrowIfDisposed();
+				ImageBitmapHandle baseThandle = baseHandle as ImageBitmapHandle;
+				string tmpVal = baseThandle.Path;
+				return tmpVal;
+			}
+
+			set
+			{
+				MainThread.Instance.ThrowIfNotCurrent();
+				ThrowIfDisposed();
+				ImageBitmapHandle baseThandle = baseHandle as ImageBitmapHandle;
+				baseThandle.Path = value;
+			}
+		}
+
+		public event BitmapLoadedEventHandler ImageLoadedEvent
+		{
+			add
+			{
+				MainThread.Instance.ThrowIfNotCurrent();
+				ThrowIfDisposed();
+				imageLoadedCallbacks += value;
+			}
+
+			remove
+			{
+				MainThread.Instance.ThrowIfNotCurrent();
+				ThrowIfDisposed();
+				imageLoadedCallbacks -= value;
+			}
+		}
+
+		public void Reload() 
+		{
+			MainThread.Instance.ThrowIfNotCurrent();
+			ThrowIfDisposed();
+			ImageBitmapHandle baseThandle = baseHandle as ImageBitmapHandle;
+			baseThandle.Reload();
+		}
+
+		private void OnImageLoaded(ContentHandle imageHandle)
+		{
+			//If the ImageBitmap object is being disposed while loading - we should just abort.
+			if (isDisposing)
+				return;
+
+			float x = 0;
+			float y = 0;
+			if (imageHandle != null && !imageHandle.IsInvalid)
+			{
+				ImageInterop.native_content_get_preferred_size(imageHandle, ref x, ref y);
+			}
+
+			Width = (int)x;
+			Height = (int)y;
+
+			if (imageLoadedCallbacks != null)
+			{
+				imageLoadedCallbacks(this);
+			}
+		}
+
+		public void SetImagePath(string paramPath, BitmapLoadedEventHandler imageLoadHandler)
+		{
+			MainThread.Instance.ThrowIfNotCurrent();
+			ThrowIfDisposed();
+				ImageLoadedEvent += imageLoadHandler;
+			Path = paramPath;
+		}
+
+		internal bool Loaded
+		{
+			get
+			{
+
+				ImageBitmapHandle baseThandle = baseHandle as ImageBitmapHandle;
+				return baseThandle.Loaded;
+			}
+		}
+	}
+}

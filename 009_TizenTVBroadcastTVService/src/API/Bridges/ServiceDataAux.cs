@@ -1,0 +1,51 @@
+using Tizen.TV.Broadcast.TVService.API.Interface;
+using Tizen.TV.Broadcast.TVService.Core;
+using Tizen.TV.Broadcast.TVService.Types;
+
+namespace Tizen.TV.Broadcast.TVService.API.Bridges
+{
+    public class ServiceDataAux : IServiceDataAux
+    {
+        public static void InitTVSConnection(TVServiceAPIConnection pTVSConnection)
+        {
+            _pTVSConnection = pTVSConnection;
+        }
+
+        public static ServiceDataAux Instance(TVSHandle tvsHandle)
+        {
+            lock (looker)
+            {
+                if (_instances.TryGetValue(tvsHandle, out _instance))
+                {
+                    Logger.Debug("@@@ Old Instance");
+                }
+                else
+                {
+                    Logger.Debug("@@@ New Instance");
+                    _instance = new ServiceDataAux(tvsHandle);
+                    _instances.Add(tvsHandle, _instance);
+                }
+            }
+            return _instance;
+        }
+
+        protected ServiceDataAux(TVSHandle tvsHandle)
+        {
+            _tvsHandle = new TVSHandle(tvsHandle);
+            _pTVSConnection.WaitForCreateInterface(_interfaceName);
+        }
+
+        private void _AddInterfaceProfiling(MarshalHelperProxy helper)
+        {
+            helper.PushIn(_tvsHandle.profileId);
+            helper.PushIn((int)_tvsHandle.subId);
+        }
+
+        private static ServiceDataAux _instance = null;
+        private static TVServiceAPIConnection _pTVSConnection = null;
+        private static object looker = new object();
+        private string _interfaceName = "com.quavilor.IServiceDataAux";
+        private TVSHandle _tvsHandle = new TVSHandle();
+        private static System.Collections.Generic.Dictionary<TVSHandle, ServiceDataAux> _instances = new System.Collections.Generic.Dictionary<TVSHandle, ServiceDataAux>();
+    }
+}

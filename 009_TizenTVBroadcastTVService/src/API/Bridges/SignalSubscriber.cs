@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using Tizen.TV.Broadcast.TVService.API.Interface;
+using Tizen.TV.Broadcast.TVService.Core;
+using Tizen.TV.Broadcast.TVService.Types;
+
+namespace Tizen.TV.Broadcast.TVService.API.Bridges
+{
+    public partial class SignalSubscriber : ISignalSubscriber
+    {
+        private class TSSignalKey : IComparable
+        {
+            private ESignalType type;
+            private EProfile profile;
+            private UInt16 screen;
+
+            public TSSignalKey(ESignalType t, EProfile p, UInt16 s)
+            {
+                type = t;
+                profile = p;
+                screen = s;
+            }
+
+            public TSSignalKey(ESignalType t)
+            {
+                type = t;
+                profile = EProfile.PROFILE_TYPE_MAIN;
+                screen = 0;
+            }
+
+            public int CompareTo(object obj)
+            {
+                if (type > ((TSSignalKey)obj).type)
+                    return 1;
+                if (type == ((TSSignalKey)obj).type)
+                {
+                    if (profile > ((TSSignalKey)obj).profile)
+                        return 1;
+                    if (profile == ((TSSignalKey)obj).profile)
+                    {
+                        if (screen > ((TSSignalKey)obj).screen)
+                            return 1;
+                        if (screen == ((TSSignalKey)obj).screen)
+                            return 0;
+                        return -1;
+                    }
+                    return -1;
+                }
+                return -1;
+            }
+
+            //<
+            public static bool operator <(TSSignalKey key1, TSSignalKey key2)
+            {
+                if (key1.type == key2.type)
+                    if (key1.profile == key2.profile)
+                        return (key1.screen != key2.screen && key1.screen < key2.screen);
+                    else
+                        return (key1.profile < key2.profile);
+
+                return (key1.type < key2.type);
+            }
+
+            //>
+            public static bool operator >(TSSignalKey key1, TSSignalKey key2)
+            {
+                if (key1.type == key2.type)
+                    if (key1.profile == key2.profile)
+                        return (key1.screen != key2.screen && key1.screen > key2.screen);
+                    else
+                        return (key1.profile > key2.profile);
+
+                return (key1.type > key2.type);
+            }
+
+        }
+
+        private static SortedDictionary<TSSignalKey, object> UserDataMap = new SortedDictionary<TSSignalKey, object>();
+
+        private static SignalSubscriber _instance = null;
+        private static TVServiceAPIConnection _pTVSConnection = null;
+        private string _interfaceName = "com.quavilor.ISignalSubscriber";
+        private static TTSignalCallbackobj m_callbackobj;
+        private static object looker = new object();
+
+        public static void InitTVSConnection(TVServiceAPIConnection pTVSConnection)
+        {
+            _pTVSConnection = pTVSConnection;
+        }
+
+        public static SignalSubscriber Instance()
+        {
+            if (_instance == null)
+            {
+                lock (looker)
+                {
+                    if (_instance == null)
+                    {
+                        Logger.Debug("@@@ New Instance");
+                        _instance = new SignalSubscriber();
+                    }
+                }
+            }
+            return _instance;
+        }
+
+        protected SignalSubscriber()
+        {
+            _pTVSConnection.WaitForCreateInterface(_interfaceName);
+        }
+
+        public static void SetCallback(TTSignalCallbackobj callbackobj)
+        {
+            m_callbackobj = callbackobj;
+            IPCCallbackFunction cb = new IPCCallbackFunction(OnSignalCallback);
+            string debugString = string.Format("CallbackFunction :{0}", cb);
+            Logger.Debug(debugString);
+            _pTVSConnection.SetCallbackFunction(EIPCMessageType.IPC_MESSAGE_SIGNAL, cb);
+        }
+
+        public int Subscribe(ESignalType type)
+        {
+            return Subscribe(type, new object(), EProfile.PROFILE_TYPE_MAIN, 0);
+        }
+
+    }
+}

@@ -1,0 +1,14 @@
+namespace Tizen.TV.Broadcast.TVService.API.FunctionCode
+{
+    public enum EFunctionCode_IChannelData
+    {
+        FC_GETDIGITALFREQUENCY,
+        FC_GETDIGITALCHANNELNUMBER,
+        FC_GETDIGITALCHANNELS,
+        FC_GETANALOGFREQUENCY,
+        FC_GETANALOGCHANNELNUMBER,
+        FC_GETANALOGCHANNELS,
+        FC_GETALTERNATIVECHANNELS,
+        FC_GETNETWORKNAME
+    }
+}

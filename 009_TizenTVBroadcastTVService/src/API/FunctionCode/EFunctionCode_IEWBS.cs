@@ -1,0 +1,7 @@
+namespace Tizen.TV.Broadcast.TVService.API.FunctionCode
+{
+    public enum EFunctionCode_IEWBS
+    {
+        FC_GETEWBSDATA
+    }
+}

@@ -1,0 +1,14 @@
+namespace Tizen.TV.Broadcast.TVService.API.FunctionCode
+{
+    public enum EFunctionCode_ISOSpecControl
+    {
+        FC_CHANGEDIGITALSOSPEC,
+        FC_CHANGEDIGITALSOSPEC_2,
+        FC_CHANGEDIGITALSOSPEC_3,
+        FC_CHANGEANALOGSOSPEC,
+        FC_CHANGEANALOGSOSPEC_2,
+        FC_GETBROADCASTER,
+        FC_GETDEFAULTBROADCASTER,
+        FC_CHECKBROADCASTERSUPPORTED
+    }
+}

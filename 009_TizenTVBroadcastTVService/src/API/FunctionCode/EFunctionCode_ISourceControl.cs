@@ -1,0 +1,35 @@
+namespace Tizen.TV.Broadcast.TVService.API.FunctionCode
+{
+    public enum EFunctionCode_ISourceControl : int
+    {
+        FC_SETSOURCE,
+        FC_SETSOURCE_2,
+        FC_SETSHMSINKATTRIBUTE,
+        FC_DEACTIVATESOURCE,
+        FC_GETCURRENTSOURCEINFO,
+        FC_GETPREVIOUSSOURCEINFO,
+        FC_TVSERVICESTOP,
+
+        FC_GETSOURCESTATE,
+        FC_CHECKEXTSOURCEPLUGGED,
+        FC_SOURCELOCKSTATUS,
+        FC_RESETCURRENTSOURCEINFO,
+        FC_LIVETVSHOWREADY,
+        FC_LIVETVSHOWCLOSE,
+
+        FC_ISACTIVE,
+        FC_GETAVAILABLESOURCES,
+
+        // region : MHEG-5 PIG Plane
+        FC_CHECKSOURCESTATUS,
+
+		// Fusion Zapping -- Pipeline Status Polling
+        FC_STARTSOURCEMONITORING,
+        FC_STOPSOURCEMONITORING,
+
+        // HDMI Video Interlace Fix
+        FC_STARTHDMIANALYSIS,
+		FC_STOPHDMIANALYSIS,
+		FC_PREPARELFDSOUNDONVIDEOCALL,
+	}
+}

@@ -1,0 +1,10 @@
+using Tizen.TV.Broadcast.TVService.Types;
+
+namespace Tizen.TV.Broadcast.TVService.Core
+{
+    public interface ISpecialMarshal
+    {
+        void Serialize(Serializer serializer, TagAttribute attr);
+        void Deserialize(Deserializer deserializer);
+    }
+}

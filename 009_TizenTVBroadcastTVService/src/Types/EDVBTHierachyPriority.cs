@@ -1,0 +1,11 @@
+namespace Tizen.TV.Broadcast.TVService.Types
+{
+    public enum EDVBTHierachyPriority
+    {
+        DVBT_HIERARCHY_PRIORITY_MIN = 0, /* it always requires not to need DVBT_HIERACHY_PRIORITY_MIN */
+        DVBT_HIERARCHY_PRIORITY_HP = DVBT_HIERARCHY_PRIORITY_MIN,
+        DVBT_HIERARCHY_PRIORITY_LP,
+        DVBT_HIERARCHY_PRIORITY_UNKNOWN,
+        DVBT_HIERARCHY_PRIORITY_MAX = DVBT_HIERARCHY_PRIORITY_UNKNOWN
+    }
+}

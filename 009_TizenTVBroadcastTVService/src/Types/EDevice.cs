@@ -1,0 +1,10 @@
+namespace Tizen.TV.Broadcast.TVService.Types
+{
+    public enum EDevice
+    {
+        DEVICE_INBAND = 0,
+        DEVICE_OOB,
+
+        DEVICE_MAX
+    }
+}

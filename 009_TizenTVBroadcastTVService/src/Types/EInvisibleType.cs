@@ -1,0 +1,14 @@
+namespace Tizen.TV.Broadcast.TVService.Types
+{
+    public enum EInvisibleType
+    {
+        INVISIBLESERVICE_NOTSUPPORT = 0,
+        INVISIBLESERVICE_EBOOK,
+        INVISIBLESERVICE_DBOOK,
+        INVISIBLESERVICE_NORDIG,
+        INVISIBLESERVICE_AU,
+        INVISIBLESERVICE_FSAT,
+        INVISIBLESERVICE_NOTSELECT,
+        INVISIBLESERVICE_VOO,
+    }
+}

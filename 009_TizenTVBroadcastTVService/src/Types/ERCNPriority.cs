@@ -1,0 +1,11 @@
+namespace Tizen.TV.Broadcast.TVService.Types
+{
+    public enum ERCNPriority{
+        CONFLICTRCN_NORMAL = 0,
+        CONFLICTRCN_HDSERVICE_PRIORITY,
+        CONFLICTRCN_HDLCN_PRIORITY,
+        CONFLICTRCN_PRIORITY_ID,
+        CONFLICTRCN_HDSERVICE_FMRADIO_PRIORITY,
+        CONFLICTRCN_MAX,
+    };
+}

@@ -1,0 +1,67 @@
+namespace Tizen.TV.Broadcast.TVService.Types
+{
+	public enum ESatellitePackageId
+	{
+		PKG_UNKNOWN = 0,
+
+		PKG_FREESAT = 1,
+
+		PKG_SKYUK = 2,
+
+		PKG_PREMIERE = 3,
+
+		PKG_NORDICCANALDIGITAL = 4,
+
+		PKG_TIVU = 5,
+
+		PKG_ASTRA_HD_PLUS = 6,
+
+		PKG_CANALDIGITAAL_NETHERLANDS = 7,
+
+		PKG_DIGITAL_PLUS = 9,
+
+		PKG_CYFRA_PLUS = 10,
+
+		PKG_DIGITURK = 11,
+
+		PKG_DSMART = 12,
+
+		PKG_FRANSAT = 13,
+
+		PKG_SKYD = 14,
+
+		PKG_NNK = 15,
+
+		PKG_ORF = 16,
+
+		PKG_ASTRA_INTERNATIONAL_LCN = 17,
+
+		PKG_SKYLINK = 18,
+
+		PKG_FREEVIEWNZ_SAT = 19,
+
+		PKG_AIRTEL = 20,
+
+		PKG_HD_AUSTRIA = 21,
+
+		PKG_OTAU = 22,
+
+		PKG_MAGYARORSZAG = 23,
+
+		PKG_POLSAT = 24,
+
+		PKG_TRICOLOR = 25,
+
+		PKG_TELEKARTA = 26,
+
+		PKG_NTV_PLUS = 27,
+
+		PKG_SUNDIRECT = 28,
+
+		PKG_DIGI = 29,
+
+		PKG_MTS_SAT = 30,
+
+		PKG_MAX
+	}
+}

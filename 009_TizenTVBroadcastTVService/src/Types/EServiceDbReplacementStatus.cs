@@ -1,0 +1,15 @@
+namespace Tizen.TV.Broadcast.TVService.Types
+{
+	public enum EServiceDbReplacementStatus
+	{
+		REPLACEMENT_SUCCESS = 0,
+
+		REPLACEMENT_FAILED_MAPVERSION = 1,
+
+		REPLACEMENT_FAILED_COUNTRY = 2,
+
+		REPLACEMENT_FAILED_FILE = 3,
+
+		REPLACEMENT_FAILED_NO_CHANNELS = 4
+	}
+}

@@ -1,0 +1,139 @@
+namespace Tizen.TV.Broadcast.TVService.Types
+{
+    /// <summary>
+    /// This enumerator defines spec code.
+    /// </summary>
+    /// <since_tizen>9</since_tizen>
+    public enum ESpecCode
+    {
+        DVBSPEC_USA = 0, /**< DVBSPEC USA */
+        DVBSPEC_KOR, /**< DVBSPEC KOR */
+        DVBSPEC_SPA, /**< DVBSPEC SPA */
+        DVBSPEC_FRA, /**< DVBSPEC FRA */
+        DVBSPEC_EU, /**< DVBSPEC EU */
+        DVBSPEC_UK, /**< DVBSPEC UK */
+        DVBSPEC_UK_FSAT, /**< DVBSPEC UK FSAT */
+        DVBSPEC_GERMANY, /**< DVBSPEC GERMANY */
+        DVBSPEC_GERMANY_CABLE, /**< DVBSPEC GERMANY CABLE */
+        DVBSPEC_ITALY, /**< DVBSPEC ITALY */
+        DVBSPEC_TIVU, /**< DVBSPEC TIVU */
+        DVBSPEC_SWEDEN, /**< DVBSPEC SWEDEN */
+        DVBSPEC_SWEDEN_CABLE, /**< DVBSPEC SWEDEN CABLE */
+        DVBSPEC_BULGARIA, /**< DVBSPEC BULGARIA */
+        DVBSPEC_CROATIA, /**< DVBSPEC CROATIA */
+        DVBSPEC_CZECH, /**< DVBSPEC CZECH */
+        DVBSPEC_NETHERLANDS, /**< DVBSPEC NETHERLANDS */
+        DVBSPEC_NETHERLANDS_CABLE, /**< DVBSPEC NETHERLANDS CABLE */
+        DVBSPEC_GREECE, /**< DVBSPEC GREECE */
+        DVBSPEC_HUNGARY, /**< DVBSPEC HUNGARY */
+        DVBSPEC_POLAND, /**< DVBSPEC POLAND */
+        DVBSPEC_PORTUGAL, /**< DVBSPEC PORTUGAL */
+        DVBSPEC_ROMANIA, /**< DVBSPEC ROMANIA */
+        DVBSPEC_RUSSIA, /**< DVBSPEC RUSSIA */
+        DVBSPEC_SWITZERLAND, /**< DVBSPEC SWITZERLAND */
+        DVBSPEC_TURKEY, /**< DVBSPEC TURKEY */
+        DVBSPEC_AUSTRALIA, /**< DVBSPEC AUSTRALIA */
+        DVBSPEC_AUSTRIA, /**< DVBSPEC AUSTRIA */
+        DVBSPEC_BELGIUM, /**< DVBSPEC BELGIUM */
+        DVBSPEC_DENMARK, /**< DVBSPEC DENMARK */
+        DVBSPEC_DENMARK_CABLE, /**< DVBSPEC DENMARK CABLE */
+        DVBSPEC_FINLAND, /**< DVBSPEC FINLAND */
+        DVBSPEC_FINLAND_CABLE, /**< DVBSPEC FINLAND CABLE */
+        DVBSPEC_NORWAY, /**< DVBSPEC NORWAY */
+        DVBSPEC_CANAL_DIGITAL, /**< DVBSPEC CANAL DIGITAL */
+        DVBSPEC_CANAL_DIGITAL_SAT, /**< DVBSPEC CANAL DIGITAL SATELLITE */
+        DVBSPEC_CHINA, /**< DVBSPEC CHINA */
+        DVBSPEC_CHINA_CABLE, /**< DVBSPEC CHINA CABLE */
+        DVBSPEC_IRELAND, /**< DVBSPEC IRELAND */
+        DVBSPEC_SERBIA, /**< DVBSPEC SERBIA */
+        DVBSPEC_SAN_MARINO, /**< DVBSPEC SAN MARINO */
+        DVBSPEC_MONACO, /**< DVBSPEC MONACO */
+        DVBSPEC_BRAZIL, /**< DVBSPEC BRAZIL */
+        DVBSPEC_HONGKONG, /**< DVBSPEC HONGKONG */
+        DVBSPEC_TAIWAN, /**< DVBSPEC TAIWAN */
+        DVBSPEC_NEWZEALAND, /**< DVBSPEC NEW ZEALAND */
+        DVBSPEC_SLOVAKIA, /**< DVBSPEC SLOVAKIA */
+        DVBSPEC_SINGAPORE, /**< DVBSPEC SINGAPORE */
+        DVBSPEC_GENERALCABLE, /**< DVBSPEC GENERAL CABLE */
+        DVBSPEC_SATELLITE, /**< DVBSPEC SATELLITE */
+        DVBSPEC_ZIGGO_CABLE, /**< DVBSPEC ZIGGO CABLE */
+        DVBSPEC_HOTEL, /**< DVBSPEC HOTEL */
+        DVBSPEC_SOUTH_AFRICA, /**< DVBSPEC SOUTH AFRICA */
+        DVBSPEC_ESTONIA, /**< DVBSPEC ESTONIA */
+        DVBSPEC_IRAN, /**< DVBSPEC IRAN */
+        DVBSPEC_JAPAN, /* For Security-HTS Only The value is not used.. it's just generated enum number */
+        DVBSPEC_CD_TVV_SAT, /**< CanalDigitaal Satellite */
+        DVBSPEC_ASTRA_HD_PLUS, /**< Astra HD+ */
+        DVBSPEC_CHILE = 59, /**< CHILE */
+        DVBSPEC_PERU, /**< PERU */
+        DVBSPEC_UPC_CABLE, /**< DVBSPEC UPC CABLE */
+        DVBSPEC_CYFRA_PLUS, /**< CYFRA_PLUS */
+        DVBSPEC_DIGITAL_PLUS, /**< DVBSPEC DIGITAL_PLUS */
+        DVBSPEC_INDONESIA, /**< DVBSPEC INDONESIA */
+        DVBSPEC_MEDIASET, /**< DVBSPEC MEDIASET */
+        DVBSPEC_ARGENTINA, /**< ARGENTINA */
+        DVBSPEC_DIGITURK, // turkey DIGITURK satellite
+        DVBSPEC_DSMART, // supporting DSMART
+        DVBSPEC_FRANSAT, /**< Fransat */
+        DVBSPEC_SKYD, // [SATELLITE] selectable skyd spec
+        DVBSPEC_OTHER, /* This is skyd unique value. it's not ui item. */
+        DVBSPEC_NUMERICABLE,
+        DVBSPEC_NNK, /**< Gernany satellite **/
+        DVBSPEC_EQUADOR,
+        DVBSPEC_BOLIVIA = 76,
+        DVBSPEC_ORF,
+        DVBSPEC_SKYLINK,
+        DVBSPEC_URUGUAY,
+        DVBSPEC_PARAGUAY,
+        DVBSPEC_SELA_ISDB, // sela serve ISDB and DVB So , sela isdb is enum of DVB
+        DVBSPEC_SELA_DVB, // sela serve ISDB and DVB So , sela dvb is enum of DVB
+        DVBSPEC_GHANA,
+        DVBSPEC_KENYA,
+        DVBSPEC_TELENET,
+        DVBSPEC_FREEVIEWNZ_SAT,
+        DVBSPEC_THAILAND,
+        DVBSPEC_COSTARICA,
+        DVBSPEC_INDIA,
+        DVBSPEC_AIRTEL,   //SPEC_JCN
+        DVBSPEC_RCS,   //SPEC_RCS
+        DVBSPEC_UKRAINE,
+        DVBSPEC_KAZAKHSTAN,//KAZAKHSTAN for Ukraine
+        DVBSPEC_ROMANIA_OTH,   //ROMANIA_OTH
+        DVBSPEC_ANALOG_ONLY,//For OTHER
+        DVBSPEC_COLOMBIA,   //Colombia
+        DVBSPEC_NORTH_AFRICA,
+        DVBSPEC_PANAMA,   //Panama
+        DVBSPEC_SATELLITE_PL,
+        DVBSPEC_TUNIS,   //Tunis
+        DVBSPEC_VIETNAM,
+        DVBSPEC_CAM,
+        DVBSPEC_BLIZOO,
+        DVBSPEC_HD_AUSTRIA,     //SPEC_ADD_HD_AUSTRIA
+        DVBSPEC_OTAU,         //SPEC_ADD_OTAU
+        DVBSPEC_MAGYARORSZAG,       /**< Hungary satellite */
+        DVBSPEC_OTHER_PTCSIDKEY,
+        DVBSPEC_THAILAND_PTCSIDKEY,       //DTV for Thailand SidKey =PTC + SID
+        DVBSPEC_MAL,       //DTV for MALAYSIA SidKey =PTC + SID
+        DVBSPEC_UAE,       //DTV for UAE =PTC + SID
+        DVBSPEC_BELGIUM_FRENCH,       //DVBSPEC_BELGIUM_FRENCH VIRGIN MEDIA
+        DVBSPEC_BELGIUM_DUTCH,       //DVBSPEC_BELGIUM_DUTCH VIRGIN MEDIA
+        DVBSPEC_PHILIPPINES,       //philippine sparse data. tuning params shoud be CCT
+        DVBSPEC_SCTV,             //Added for SCTV satellite of Russia
+        DVBSPEC_VTVC,
+        DVBSPEC_HTVC, //Added for HTVC satellite of Russia
+        DVBSPEC_POLSAT,		    //DVBSPEC_POLSAT
+        DVBSPEC_TRICOLOR,		    //DVBSPEC_TRICOLOR
+        DVBSPEC_TELEKARTA,		    //DVBSPEC_TELEKARTA
+        DVBSPEC_NTV_PLUS,		    //DVBSPEC_NTV_PLUS
+        DVBSPEC_MTS,		    //DVBSPEC_MTS
+        DVBSPEC_SATELLITE_OP,		    //DVBSPEC_SATELLITE_OP
+        DVBSPEC_SUNDIRECT,		    //DVBSPEC_SUNDIRECT
+        DVBSPEC_NIGERIA,			//DVBSPEC_NIGERIA
+        DVBSPEC_ROSTELECOM,			//DVBSPEC_ROSTELECOM
+        DVBSPEC_VOO,				//DVBSPEC_VOO
+        DVBSPEC_CUBA,				//DVBSPEC_CUBA
+        DVBSPEC_DIGI,				//DVBSPEC_DIGI
+        DVBSPEC_AKADO,			//DVBSPEC_AKADO
+        DVBSPEC_MAX               /**< Max value of DVB spec */
+    }
+}

@@ -1,0 +1,110 @@
+using Tizen.TV.Broadcast.TVService.API.Interface;
+using Tizen.TV.Broadcast.TVService.Types;
+using System;
+using System.Runtime.InteropServices;
+
+namespace Tizen.TV.Broadcast.TVService.Core
+{
+    public class MessageBuffer : IDisposable
+    {
+        [DllImport("/usr/lib/libtvs-api.so")]
+        private static extern IntPtr TCMessageBuffer_Create();
+
+        [DllImport("/usr/lib/libtvs-api.so")]
+        private static extern void TCMessageBuffer_Destroy(IntPtr handle);
+
+
+        [DllImport("/usr/lib/libtvs-api.so")]
+        public static extern bool TCMessageBuffer_PushConcatenated(IntPtr handle, uint sizeOfData, byte[] pData);
+
+        [DllImport("/usr/lib/libtvs-api.so")]
+        public static extern bool TCMessageBuffer_WriteConcatenated(IntPtr handle, uint sizeOfData, byte[] pData, int offset);
+
+        [DllImport("/usr/lib/libtvs-api.so")]
+        public static extern void TCMessageBuffer_ReadConcatenated(IntPtr handle, uint sizeOfData, byte[] pData, int offset);
+
+        [DllImport("/usr/lib/libtvs-api.so")]
+        public static extern uint TCMessageBuffer_GetFullBufferSize(IntPtr handle);
+
+        [DllImport("/usr/lib/libtvs-api.so")]
+        public static extern uint TCMessageBuffer_Print(IntPtr handle);
+
+        public MessageBuffer()
+        {
+            handle = TCMessageBuffer_Create();
+            m_disposed = true;
+        }
+
+        public MessageBuffer(IntPtr InputHandle)
+        {
+            handle = InputHandle;
+            m_disposed = false;
+        }
+
+        private IntPtr handle;
+        public IntPtr Handle
+        {
+            get
+            {
+                return handle;
+            }
+        }
+
+        private bool m_disposed;
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        public void Close()
+        {
+            Dispose();
+        }
+
+        ~MessageBuffer()
+        {
+            Dispose(false);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+            Logger.Fatal("call MessageBuffer.Destroy ");
+            if (!m_disposed)
+            {
+                if (disposing)
+                {
+                };
+
+                if (IntPtr.Zero != handle)
+                {
+                    TCMessageBuffer_Destroy(handle);
+                    handle = IntPtr.Zero;
+                }
+
+                m_disposed = true;
+            }
+        }
+
+        public void PushConcatenated(byte[] buffer)
+        {
+            TCMessageBuffer_PushConcatenated(handle, unchecked ((uint)buffer.Length),buffer);
+        }
+
+        public void ReadConcatenated(byte[] buffer, int size, int offset)
+        {
+            TCMessageBuffer_ReadConcatenated(handle, unchecked((uint)size), buffer, offset);
+        }
+
+        public void WriteConcatenated(byte[] buffer, int offset)
+        {
+            TCMessageBuffer_WriteConcatenated(handle, unchecked((uint)buffer.Length), buffer, offset);
+        }
+
+        public UInt32 GetFullBufferSize()
+        {
+            return TCMessageBuffer_GetFullBufferSize(handle);
+        }
+    }
+}

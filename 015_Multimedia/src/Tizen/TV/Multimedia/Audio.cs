@@ -1,0 +1,110 @@
+using System;
+
+namespace Tizen.TV.Multimedia
+{
+    /// <summary>
+    /// The Audio class provides methods like get the master volume, set speaker route and more.
+    /// </summary>
+    public class Audio
+    {
+        /// <summary>
+        /// Sets the master volume of the audio session.
+        /// </summary>
+        /// <param name="volume">Volume to set (0~100)</param>
+        public static int SoundManagerSetMasterVolume(int volume)
+        {
+            int temp = Interop.SoundManagerTV.sound_manager_set_master_volume(volume);
+            return temp;
+        }
+
+        /// <summary>
+        /// Gets the master volume.
+        /// </summary>
+        /// <param name="volume">Volume of current audio session</param>
+        public static int SoundManagerGetMasterVolume(ref int volume)
+        {
+            int temp;
+            unsafe
+            {
+                fixed(int* localVolume = &volume)
+                {
+                    temp = Interop.SoundManagerTV.sound_manager_get_master_volume(localVolume);
+                }
+            }
+            return temp;
+        }
+
+        /// <summary>
+        /// Sets the master volume changed callback function.
+        /// </summary>
+        /// <param name="callback">The callback function to be registered</param>
+        /// <param name="userData">Callback fucntion data</param>
+        private static int SoundManagerSetMasterVolumeChangedCallback(Interop.SoundManagerTV.SoundManagerMasterVolumeChangedCallback callback, IntPtr userData)
+        {
+            IntPtr localCallback = callback == null ? IntPtr.Zero : System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(callback);
+            IntPtr localUserData = userData;
+            int temp = Interop.SoundManagerTV.sound_manager_set_master_volume_changed_cb(localCallback, localUserData);
+            return temp;
+        }
+
+        /// <summary>
+        /// Unsets the master volume changed callback function.
+        /// </summary>
+        public static int SoundManagerUnsetMasterVolumeChangedCallback()
+        {
+            int temp = Interop.SoundManagerTV.sound_manager_unset_master_volume_changed_cb();
+            return temp;
+        }
+
+        /// <summary>
+        /// Sets the speaker changed callback function.
+        /// </summary>
+        /// <param name="callback">The callback function to be registered</param>
+        /// <param name="userData">Callback fucntion data</param>
+        private static int SoundManagerSetSpeakerChangedCallback(Interop.SoundManagerTV.SoundManagerSpeakerChangedCallback callback, IntPtr userData)
+        {
+            IntPtr localCallback = callback == null ? IntPtr.Zero : System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(callback);
+            IntPtr localUserData = userData;
+            int temp = Interop.SoundManagerTV.sound_manager_set_speaker_changed_cb(localCallback, localUserData);
+            return temp;
+        }
+
+        /// <summary>
+        /// Unsets the speaker changed callback function.
+        /// </summary>
+        public static int SoundManagerUnsetSpeakerChangedCallback()
+        {
+            int temp = Interop.SoundManagerTV.sound_manager_unset_speaker_changed_cb();
+            return temp;
+        }
+
+
+        /// <summary>
+        /// Sets the speaker selection.
+        /// </summary>
+        /// <param name="route">specified route about speaker selection</param>
+        public static int SoundManagerSetSpeakerSelection(SoundTvOutputRoute route)
+        {
+            SoundTvOutputRoute localRoute = route;
+            int temp = Interop.SoundManagerTV.sound_manager_set_speaker_selection(localRoute);
+            return temp;
+        }
+
+        /// <summary>
+        /// Gets the speaker selection.
+        /// </summary>
+        /// <param name="route">contain speaker selection route</param>
+        public static int SoundManagerGetSpeakerSelection(ref SoundTvOutputRoute route)
+        {
+            int temp;
+            unsafe
+            {
+                fixed(SoundTvOutputRoute* localRoute = &route)
+                {
+                    temp = Interop.SoundManagerTV.sound_manager_get_speaker_selection(localRoute);
+                }
+            }
+            return temp;
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Tizen.TV.Security.DrmDecrypt
+{
+    public class API
+    {
+        [DllImport(Library.Name, CallingConvention = CallingConvention.Cdecl)]
+        private static extern int set_drm_real_decryptarray(int hDRMContext, IntPtr pFuncDecryptArray);
+        [DllImport(Library.Name, CallingConvention = CallingConvention.Cdecl)]
+        private static extern int unset_drm_real_decryptarray([MarshalAs(UnmanagedType.SysUInt), In]int hDRMContext);
+        [DllImport(Library.Name, CallingConvention = CallingConvention.Cdecl)]
+        private static unsafe extern HandleSize* decryptarray([MarshalAs(UnmanagedType.SysUInt), In]int hdrm_context, [MarshalAs(UnmanagedType.LPStruct), In]sMsdCipherParam[] pparamarray, [MarshalAs(UnmanagedType.SysUInt), In]int numofparam, [In]void* pextrainfo, [In]uint uextrainfolen);
+        [DllImport(Library.Name, CallingConvention = CallingConvention.Cdecl)]
+        private static extern int release_handle([MarshalAs(UnmanagedType.LPStruct), In]HandleSize handle_and_size);
+        [DllImport(Library.Name, CallingConvention = CallingConvention.Cdecl)]
+        private static unsafe extern eCDMReturnType eme_decryptarray([In]eCDMReturnType eme_decryptor, [In, MarshalAs(UnmanagedType.LPStruct)]sMsdCipherParam[] pparamarray, [Out, MarshalAs(UnmanagedType.SysUInt)]int numofparam, [In]void* pextrainfo, [In, MarshalAs(UnmanagedType.SysUInt)]uint uextrainfolen, [In, Out]IntPtr pparamarray_decrypted);
+
+        public static int SetDrmRealDecryptarray(int hDRMContext, fpDecryptArray pFuncDecryptArray)
+        {
+            int result = 1;
+            result = set_drm_real_decryptarray(hDRMContext, Marshal.GetFunctionPointerForDelegate(pFuncDecryptArray));
+            return result;
+        }
+        public static int UnsetDrmRealDecryptarray(int hDRMContext)
+        {
+            int result = 1;
+            result = unset_drm_real_decryptarray(hDRMContext);
+            return result;
+        }
+        public static int ReleaseHandle(HandleSize handle_and_size)
+        {
+            int result = 1;
+            HandleSize tmp = handle_and_size;
+            result = release_handle(tmp);
+            return result;
+        }
+    }
+}

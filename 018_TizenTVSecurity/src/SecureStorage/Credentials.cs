@@ -1,0 +1,22 @@
+using System.Runtime.InteropServices;
+
+namespace Tizen.TV.Security.SecureStorage
+{
+    [StructLayout(LayoutKind.Sequential, Pack = 8)]
+    public struct Credentials
+    {
+        [StructLayout(LayoutKind.Sequential, Pack = 1)]
+        public struct ver_info
+        {
+            [MarshalAs(UnmanagedType.SysUInt)]
+            uint ver_major;
+            [MarshalAs(UnmanagedType.SysUInt)]
+            uint ver_minor;
+        }
+
+        public ver_info version;
+        public uint module_id;
+        public ulong UUID1;
+        public ulong UUID2;
+    };
+}

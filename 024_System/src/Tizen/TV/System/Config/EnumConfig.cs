@@ -1,0 +1,177 @@
+using System;
+
+namespace Tizen.TV.System.Config
+{
+    public enum system_info_cip_version : uint
+    {
+        SYSTEM_INFO_CIP_VERSION_START = 0,
+        SYSTEM_INFO_CIP_VERSION_1_2 = 0,
+        SYSTEM_INFO_CIP_VERSION_1_3 = 1,
+        SYSTEM_INFO_CIP_VERSION_1_4 = 2,
+        SYSTEM_INFO_CIP_VERSION_END = 3,
+    }
+
+    public enum system_info_cinema_black_type : uint
+    {
+        SYSTEM_INFO_CINEMA_BLACK_START = 0,
+        SYSTEM_INFO_CINEMA_BLACK_NONE = 0,
+        SYSTEM_INFO_CINEMA_BLACK_240HZ = 1,
+        SYSTEM_INFO_CINEMA_BLACK_LD = 2,
+        SYSTEM_INFO_CINEMA_BLACK_END = 3,
+    }
+
+    public enum system_info_asts30_support_e : uint
+    {
+        SYSTEM_INFO_ATSC30_NOT_SUPPORT = 0, /**< Not support ATSC 3.0 */
+        SYSTEM_INFO_ATSC30_SUPPORT = 1, /**< Support ATSC 3.0 */
+        SYSTEM_INFO_ATSC30_END = 2,
+    }
+
+    public enum system_info_ddr_e : uint
+    {
+        SYSTEM_INFO_DDR_1_25 = 0, /**< DDR Speed 1.25 GHz */
+        SYSTEM_INFO_DDR_1_5 = 1, /**< DDR Speed 1.5 GHz */
+        SYSTEM_INFO_DDR_2_0 = 2, /**< DDR Speed 2.0 GHz */
+        SYSTEM_INFO_DDR_2_5 = 3, /**< DDR Speed 2.5 GHz */
+        SYSTEM_INFO_DDR_3_0 = 4, /**< DDR Speed 3.0 GHz */
+    }
+
+    public enum system_info_auto_store_system_e : uint
+    {
+        SYSTEM_INFO_AUTOSTORE_DVB, /**< DVB autostore system */
+        SYSTEM_INFO_AUTOSTORE_ATSC, /**< ATSC autostore system */
+        SYSTEM_INFO_AUTOSTORE_CN, /**< CN(ISDB) autostore system */
+        SYSTEM_INFO_AUTOSTORE_ISDB, /**< ISDB autostore system */
+        SYSTEM_INFO_AUTOSTORE_MAX,
+    }
+
+    public enum system_info_browser_preloading_e : uint
+    {
+        SYSTEM_INFO_BROWSER_PRELOADING_NO = 0, /**< Not use Browser's preloading */
+        SYSTEM_INFO_BROWSER_PRELOADING_GENERAL = 1, /**< General Browser's preloading */
+        SYSTEM_INFO_BROWSER_PRELOADING_FULL = 2,
+    }
+
+    public enum system_info_color_sys : uint
+    {
+        SYSTEM_INFO_COLOR_SYS_PAL, /**< PAL */
+        SYSTEM_INFO_COLOR_SYS_SECAM, /**< SECAM */
+        SYSTEM_INFO_COLOR_SYS_NT443, /**< NT443 */
+        SYSTEM_INFO_COLOR_SYS_NT358, /**< NT358 */
+        SYSTEM_INFO_COLOR_SYS_PAL_M, /**< PAL-M */
+        SYSTEM_INFO_COLOR_SYS_PAL_N, /**< PAL-N */
+        SYSTEM_INFO_COLOR_SYS_AUTO, /**< AUTO */
+    }
+
+    [Flags]
+    public enum system_info_3d_effect_mode : uint
+    {
+        SYSTEM_INFO_3D_MODE_NONE = 0, /**< The None effect for 3D */
+        SYSTEM_INFO_3D_MODE_OFF = 1 << 0, /**< The Off effect for 3D */
+        SYSTEM_INFO_3D_MODE_SIDE_BY_SIDE = 1 << 1, /**< The Side By Side effect for 3D */
+        SYSTEM_INFO_3D_MODE_TOP_BOTTOM = 1 << 2, /**< The Top Bottom effect for 3D */
+        SYSTEM_INFO_3D_MODE_FRAME_PACKING = 1 << 3, /**< The Frame Packing effect for 3D */
+        SYSTEM_INFO_3D_MODE_2D_3D_CONVERSION = 1 << 4, /**< The 2D to 3D effect for 3D */
+        SYSTEM_INFO_3D_MODE_CHECKER_BOARD = 1 << 5, /**< The Checker Board effect for 3D */
+        SYSTEM_INFO_3D_MODE_LINE_BY_LINE = 1 << 6, /**< The Line By Line effect for 3D */
+        SYSTEM_INFO_3D_MODE_VERTICAL_STRIPE = 1 << 7, /**< The Vertical Stripe effect for 3D */
+        SYSTEM_INFO_3D_MODE_FRAME_SEQUENTIAL = 1 << 8, /**< The Frame Sequential effect for 3D */
+        SYSTEM_INFO_3D_MODE_FRAME_DUAL = 1 << 9, /**< The Frame Dual effect for 3D */
+    }
+
+    public enum system_info_country_e
+    {
+        SYSTEM_INFO_COUNTRY_UNKNOWN = -1,
+        SYSTEM_INFO_COUNTRY_MIN = 0,
+        SYSTEM_INFO_COUNTRY_USA = SYSTEM_INFO_COUNTRY_MIN,
+        SYSTEM_INFO_COUNTRY_PANAMA,
+        SYSTEM_INFO_COUNTRY_KOR,
+        SYSTEM_INFO_COUNTRY_SPA,
+        SYSTEM_INFO_COUNTRY_FRA,
+        SYSTEM_INFO_COUNTRY_JPN,
+        SYSTEM_INFO_COUNTRY_EU,
+        SYSTEM_INFO_COUNTRY_UK,
+        SYSTEM_INFO_COUNTRY_GERMANY,
+        SYSTEM_INFO_COUNTRY_ITALY,
+        SYSTEM_INFO_COUNTRY_SWEDEN,
+        SYSTEM_INFO_COUNTRY_BULGARIA,
+        SYSTEM_INFO_COUNTRY_CROATIA,
+        SYSTEM_INFO_COUNTRY_CZECH,
+        SYSTEM_INFO_COUNTRY_NETHERLANDS,
+        SYSTEM_INFO_COUNTRY_GREECE,
+        SYSTEM_INFO_COUNTRY_HUNGARY,
+        SYSTEM_INFO_COUNTRY_POLAND,
+        SYSTEM_INFO_COUNTRY_PORTUGAL,
+        SYSTEM_INFO_COUNTRY_ROMANIA,
+        SYSTEM_INFO_COUNTRY_RUSSIA,
+        SYSTEM_INFO_COUNTRY_SWITZERLAND,
+        SYSTEM_INFO_COUNTRY_TURKEY,
+        SYSTEM_INFO_COUNTRY_AUSTRALIA,
+        SYSTEM_INFO_COUNTRY_AUSTRIA,
+        SYSTEM_INFO_COUNTRY_BELGIUM,
+        SYSTEM_INFO_COUNTRY_DENMARK,
+        SYSTEM_INFO_COUNTRY_FINLAND,
+        SYSTEM_INFO_COUNTRY_NORWAY,
+        SYSTEM_INFO_COUNTRY_CHINA,
+        SYSTEM_INFO_COUNTRY_IRELAND,
+        SYSTEM_INFO_COUNTRY_SERBIA,
+        SYSTEM_INFO_COUNTRY_SAN_MARINO,
+        SYSTEM_INFO_COUNTRY_MONACO,
+        SYSTEM_INFO_COUNTRY_BRAZIL,
+        SYSTEM_INFO_COUNTRY_HONGKONG,
+        SYSTEM_INFO_COUNTRY_TAIWAN,
+        SYSTEM_INFO_COUNTRY_NEWZEALAND,
+        SYSTEM_INFO_COUNTRY_SLOVAKIA,
+        SYSTEM_INFO_COUNTRY_SINGAPORE,
+        SYSTEM_INFO_COUNTRY_NORTH_AFRICA,
+        SYSTEM_INFO_COUNTRY_BELGIUM_FRENCH,
+        SYSTEM_INFO_COUNTRY_BELGIUM_DUTCH,
+        SYSTEM_INFO_COUNTRY_SOUTH_AFRICA,
+        SYSTEM_INFO_COUNTRY_ESTONIA,
+        SYSTEM_INFO_COUNTRY_ASIAWEUROPE_ANALOG,
+        SYSTEM_INFO_COUNTRY_HONGKONG_UK_ANALOG,
+        SYSTEM_INFO_COUNTRY_NZL_INDONESIA_ANALOG,
+        SYSTEM_INFO_COUNTRY_SOUTH_AFRICA_ANALOG,
+        SYSTEM_INFO_COUNTRY_AMERICA_ANALOG,
+        SYSTEM_INFO_COUNTRY_CHINA_ANALOG,
+        SYSTEM_INFO_COUNTRY_EASTEUROPE_ANALOG,
+        SYSTEM_INFO_COUNTRY_LUXEMBOURG,
+        SYSTEM_INFO_COUNTRY_SLOVENIA,
+        SYSTEM_INFO_COUNTRY_KAZAKHSTAN,
+        SYSTEM_INFO_COUNTRY_LATVIA,
+        SYSTEM_INFO_COUNTRY_LITHUANIA,
+        SYSTEM_INFO_COUNTRY_UKRAINE,
+        SYSTEM_INFO_COUNTRY_CIS,
+        SYSTEM_INFO_COUNTRY_GENERALCABLE,
+        SYSTEM_INFO_COUNTRY_VIETNAM,
+        SYSTEM_INFO_COUNTRY_IRAN,
+        SYSTEM_INFO_COUNTRY_TUNIS,
+        SYSTEM_INFO_COUNTRY_COLOMBIA,
+        SYSTEM_INFO_COUNTRY_CHILE,
+        SYSTEM_INFO_COUNTRY_PERU,
+        SYSTEM_INFO_COUNTRY_INDONESIA,
+        SYSTEM_INFO_COUNTRY_ARGENTINA,
+        SYSTEM_INFO_COUNTRY_ISRAEL,
+        SYSTEM_INFO_COUNTRY_EQUADOR,
+        SYSTEM_INFO_COUNTRY_BOLIVIA,
+        SYSTEM_INFO_COUNTRY_URUGUAY,
+        SYSTEM_INFO_COUNTRY_PARAGUAY,
+        SYSTEM_INFO_COUNTRY_SELA_ATV,
+        SYSTEM_INFO_COUNTRY_SELA_ISDB,
+        SYSTEM_INFO_COUNTRY_SELA_DVB,
+        SYSTEM_INFO_COUNTRY_GHANA,
+        SYSTEM_INFO_COUNTRY_KENYA,
+        SYSTEM_INFO_COUNTRY_OTHER,
+        SYSTEM_INFO_COUNTRY_THAILAND,
+        SYSTEM_INFO_COUNTRY_COSTARICA,
+        SYSTEM_INFO_COUNTRY_INDIA,
+        SYSTEM_INFO_COUNTRY_MAL,
+        SYSTEM_INFO_COUNTRY_NIGERIA,
+        SYSTEM_INFO_COUNTRY_UAE,
+        SYSTEM_INFO_COUNTRY_PHI,
+        SYSTEM_INFO_COUNTRY_CUBA,
+        /* SELA Selling Order */
+        SYSTEM_INFO_COUNTRY_SELA_ATSC,
+        SYSTEM_INFO_COUNTRY_MAX,
+    }
+}
