@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using Tizen.TV.System.Vconf;
+using static Tizen.TV.System.Vconf;
 
 internal static partial class Interop
 {

@@ -1,6 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
 using Tizen.TV.System.Avoc;
+using LibavocOriginEnum = Tizen.TV.System.Avoc.LibavocOriginEnum;
+using LibavocEnum = Tizen.TV.System.Avoc.LibavocEnum;
 
 
 internal static partial class Interop

@@ -1,5 +1,7 @@
 using System.Runtime.InteropServices;
 using Tizen.TV.System.Avoc;
+using LibavocOriginEnum = Tizen.TV.System.Avoc.LibavocOriginEnum;
+using LibavocBdOriginEnum = Tizen.TV.System.Avoc.LibavocBdOriginEnum;
 
 
 internal static partial class Interop

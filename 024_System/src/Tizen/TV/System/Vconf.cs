@@ -55,11 +55,6 @@ namespace Tizen.TV.System
         /// <returns>string object</returns>
         public static string KeynodeGetName(ref VconfKeyNode keynode)
         {
-            if (keynode == null)
-            {
-                throw new ArgumentNullException("Input value is Null");
-            }
-
             return keynode.keyname;
         }
 
@@ -70,11 +65,6 @@ namespace Tizen.TV.System
         /// <returns>VconfType object</returns>
         public static VconfType KeynodeGetType(ref VconfKeyNode keynode)
         {
-            if (keynode == null)
-            {
-                throw new ArgumentNullException("Input value is Null");
-            }
-
             return keynode.type;
         }
 
@@ -89,11 +79,6 @@ namespace Tizen.TV.System
         /// </value>
         public static int KeynodeGetInt(ref VconfKeyNode keynode)
         {
-            if (keynode == null)
-            {
-                throw new ArgumentNullException("Input value is Null");
-            }
-
             if (keynode.type != VconfType.Int)
             {
                 return -1;
@@ -114,11 +99,6 @@ namespace Tizen.TV.System
         /// </value>
         public static double KeynodeGetDbl(ref VconfKeyNode keynode)
         {
-            if (keynode == null)
-            {
-                throw new ArgumentNullException("Input value is Null");
-            }
-
             if (keynode.type != VconfType.Double)
             {
                 return -1;
@@ -138,11 +118,6 @@ namespace Tizen.TV.System
         /// </value>
         public static int KeynodeGetBool(ref VconfKeyNode keynode)
         {
-            if (keynode == null)
-            {
-                throw new ArgumentNullException("Input value is Null");
-            }
-
             if (keynode.type != VconfType.Bool)
             {
                 return -1;
@@ -162,11 +137,6 @@ namespace Tizen.TV.System
         /// </value>
         public static string KeynodeGetStr(ref VconfKeyNode keynode)
         {
-            if (keynode == null)
-            {
-                throw new ArgumentNullException("Input value is Null");
-            }
-
             if (keynode.type != VconfType.String)
             {
                 return string.Empty;

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using Tizen;
-using Tizen.System;
 
 namespace Tizen.TV.System.Information
 {

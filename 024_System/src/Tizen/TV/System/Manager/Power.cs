@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using Tizen;
-using Tizen.TV.Internals.Ecore;
 
 namespace Tizen.TV.System.Manager
 {

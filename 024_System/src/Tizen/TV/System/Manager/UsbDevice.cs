@@ -136,11 +136,11 @@ namespace Tizen.TV.System.Manager
                 }
                 usbConnectedHandlers(null, e);
             };
-            int rt = Interop.UsbDevice.usb_set_connected_cb_0(DelegateToPtr(usbConnectedEventListener), IntPtr.Zero);
+            Interop.UsbDevice.usb_set_connected_cb_0(DelegateToPtr(usbConnectedEventListener), IntPtr.Zero);
         }
         private static void StopUsbConnectedEventListener()
         {
-            int rt = Interop.UsbDevice.usb_unset_connected_cb_0();
+            Interop.UsbDevice.usb_unset_connected_cb_0();
         }
 
 

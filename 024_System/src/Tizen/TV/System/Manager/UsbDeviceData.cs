@@ -81,7 +81,7 @@ namespace Tizen.TV.System.Manager
         {
             get
             {
-                return Interop.UsbDevice.usb_device_get_class(devicePtr);
+                return Interop.UsbDevice.usb_device_get_class_0(devicePtr);
             }
             set
             {
@@ -98,7 +98,7 @@ namespace Tizen.TV.System.Manager
         {
             get
             {
-                return Interop.UsbDevice.usb_mass_storage_get_filesystem_type(devicePtr);
+                return Interop.UsbDevice.usb_mass_storage_get_filesystem_type_0(devicePtr);
             }
             set
             {
@@ -115,7 +115,7 @@ namespace Tizen.TV.System.Manager
         {
             get
             {
-                return Interop.UsbDevice.usb_mass_storage_get_disk_type(devicePtr);
+                return Interop.UsbDevice.usb_mass_storage_get_disk_type_0(devicePtr);
             }
             set
             {
@@ -132,7 +132,7 @@ namespace Tizen.TV.System.Manager
         {
             get
             {
-                return Interop.UsbDevice.usb_device_get_sub_class(devicePtr);
+                return Interop.UsbDevice.usb_device_get_sub_class_0(devicePtr);
             }
             set
             {
@@ -149,7 +149,7 @@ namespace Tizen.TV.System.Manager
         {
             get
             {
-                return Interop.UsbDevice.usb_device_get_protocol(devicePtr);
+                return Interop.UsbDevice.usb_device_get_protocol_0(devicePtr);
             }
             set
             {
@@ -166,7 +166,7 @@ namespace Tizen.TV.System.Manager
         {
             get
             {
-                return Interop.UsbDevice.usb_device_get_vendor_id(devicePtr);
+                return Interop.UsbDevice.usb_device_get_vendor_id_0(devicePtr);
             }
             set
             {
@@ -183,7 +183,7 @@ namespace Tizen.TV.System.Manager
         {
             get
             {
-                return Interop.UsbDevice.usb_device_get_product_id(devicePtr);
+                return Interop.UsbDevice.usb_device_get_product_id_0(devicePtr);
             }
             set
             {
@@ -200,7 +200,7 @@ namespace Tizen.TV.System.Manager
         {
             get
             {
-                return Interop.UsbDevice.usb_device_get_bus(devicePtr);
+                return Interop.UsbDevice.usb_device_get_bus_0(devicePtr);
             }
             set
             {
@@ -217,7 +217,7 @@ namespace Tizen.TV.System.Manager
         {
             get
             {
-                return Interop.UsbDevice.usb_device_get_address(devicePtr);
+                return Interop.UsbDevice.usb_device_get_address_0(devicePtr);
             }
             set
             {
@@ -234,7 +234,7 @@ namespace Tizen.TV.System.Manager
         {
             get
             {
-                return Interop.UsbDevice.usb_device_get_number(devicePtr);
+                return Interop.UsbDevice.usb_device_get_number_0(devicePtr);
             }
             set
             {
@@ -251,7 +251,7 @@ namespace Tizen.TV.System.Manager
         {
             get
             {
-                return Interop.UsbDevice.usb_device_get_port(devicePtr);
+                return Interop.UsbDevice.usb_device_get_port_0(devicePtr);
             }
             set
             {
@@ -268,7 +268,7 @@ namespace Tizen.TV.System.Manager
         {
             get
             {
-                return Interop.UsbDevice.usb_mass_storage_state(devicePtr);
+                return Interop.UsbDevice.usb_mass_storage_state_0(devicePtr);
             }
             set
             {
@@ -285,7 +285,7 @@ namespace Tizen.TV.System.Manager
         {
             get
             {
-                return Interop.UsbDevice.usb_device_get_ports_all(devicePtr);
+                return Interop.UsbDevice.usb_device_get_ports_all_0(devicePtr);
             }
             set
             {
@@ -302,7 +302,7 @@ namespace Tizen.TV.System.Manager
         {
             get
             {
-                return Interop.UsbDevice.usb_device_get_manufacturer(devicePtr);
+                return Interop.UsbDevice.usb_device_get_manufacturer_0(devicePtr);
             }
             set
             {
@@ -319,7 +319,7 @@ namespace Tizen.TV.System.Manager
         {
             get
             {
-                return Interop.UsbDevice.usb_device_get_product(devicePtr);
+                return Interop.UsbDevice.usb_device_get_product_0(devicePtr);
             }
             set
             {
@@ -336,7 +336,7 @@ namespace Tizen.TV.System.Manager
         {
             get
             {
-                return Interop.UsbDevice.usb_device_get_devname(devicePtr);
+                return Interop.UsbDevice.usb_device_get_devname_0(devicePtr);
             }
             set
             {
@@ -353,7 +353,7 @@ namespace Tizen.TV.System.Manager
         {
             get
             {
-                return Interop.UsbDevice.usb_device_get_devpath(devicePtr);
+                return Interop.UsbDevice.usb_device_get_devpath_0(devicePtr);
             }
             set
             {
@@ -372,7 +372,7 @@ namespace Tizen.TV.System.Manager
         {
             get
             {
-                return Interop.UsbDevice.usb_device_get_mountpath(devicePtr);
+                return Interop.UsbDevice.usb_device_get_mountpath_0(devicePtr);
             }
             set
             {
@@ -391,7 +391,7 @@ namespace Tizen.TV.System.Manager
         {
             get
             {
-                return Interop.UsbDevice.usb_device_get_serial(devicePtr);
+                return Interop.UsbDevice.usb_device_get_serial_0(devicePtr);
             }
             set
             {
@@ -410,7 +410,7 @@ namespace Tizen.TV.System.Manager
         {
             get
             {
-                return Interop.UsbDevice.usb_device_get_partlabel(devicePtr);
+                return Interop.UsbDevice.usb_device_get_partlabel_0(devicePtr);
             }
             set
             {
@@ -429,7 +429,7 @@ namespace Tizen.TV.System.Manager
         {
             get
             {
-                return Interop.UsbDevice.usb_device_get_model(devicePtr);
+                return Interop.UsbDevice.usb_device_get_model_0(devicePtr);
             }
             set
             {
@@ -447,7 +447,7 @@ namespace Tizen.TV.System.Manager
         {
             get
             {
-                return Interop.UsbDevice.usb_device_get_device_id(devicePtr);
+                return Interop.UsbDevice.usb_device_get_device_id_0(devicePtr);
             }
             set
             {
@@ -772,7 +772,7 @@ namespace Tizen.TV.System.Manager
         /// <since_tizen> 3 </since_tizen>
         public int UsbMassStorageCheckFilesystem()
         {
-            return Interop.UsbDevice.usb_mass_storage_check_filesystem(devicePtr);
+            return Interop.UsbDevice.usb_mass_storage_check_filesystem_0(devicePtr);
         }
 
         /// <summary>
@@ -787,7 +787,7 @@ namespace Tizen.TV.System.Manager
         /// <since_tizen> 3 </since_tizen>
         public int UsbMassStorageMount()
         {
-            return Interop.UsbDevice.usb_mass_storage_mount(devicePtr);
+            return Interop.UsbDevice.usb_mass_storage_mount_0(devicePtr);
         }
 
         /// <summary>
@@ -802,7 +802,7 @@ namespace Tizen.TV.System.Manager
         /// <since_tizen> 3 </since_tizen>
         public int UsbMassStorageUnmount()
         {
-            return Interop.UsbDevice.usb_mass_storage_unmount(devicePtr);
+            return Interop.UsbDevice.usb_mass_storage_unmount_0(devicePtr);
         }
 
         private FsTypeE formatAsyncFsType;
@@ -915,7 +915,7 @@ namespace Tizen.TV.System.Manager
                 e.UserData = _userData;
                 formatAsyncHandlers?.Invoke(null, e);
             };
-            formatAsyncReturn = Interop.UsbDevice.usb_mass_storage_format_async(devicePtr, formatAsyncFsType, UsbDevice.DelegateToPtr(formatAsyncEventListener), IntPtr.Zero);
+            formatAsyncReturn = Interop.UsbDevice.usb_mass_storage_format_async_0(devicePtr, formatAsyncFsType, UsbDevice.DelegateToPtr(formatAsyncEventListener), IntPtr.Zero);
 
         }
 
@@ -947,7 +947,7 @@ namespace Tizen.TV.System.Manager
                 e.UserData = _userData;
                 mountAsyncHandlers?.Invoke(null, e);
             };
-            mountAsyncReturn = Interop.UsbDevice.usb_mass_storage_mount_async(devicePtr, UsbDevice.DelegateToPtr(mountAsyncEventListener), IntPtr.Zero);
+            mountAsyncReturn = Interop.UsbDevice.usb_mass_storage_mount_async_0(devicePtr, UsbDevice.DelegateToPtr(mountAsyncEventListener), IntPtr.Zero);
 
         }
 
