@@ -6,13 +6,13 @@ namespace Tizen.TV.Security.SecureStorage
     public class API
     {
         [DllImport(Library.Name, CallingConvention = CallingConvention.Cdecl)]
-        private static extern int ss_init_credential([Out]IntPtr Creds, [MarshalAs(UnmanagedType.I4), In]uint module_id, [MarshalAs(UnmanagedType.U8), In]ulong UUID1, [MarshalAs(UnmanagedType.U8), In]ulong UUID2, [MarshalAs(UnmanagedType.SysUInt), In]uint major_ver, [MarshalAs(UnmanagedType.SysUInt), In]uint minor_ver);
+        private static extern int ss_init_credential([Out]IntPtr Creds, [MarshalAs(UnmanagedType.I4), In]uint module_id, [MarshalAs(UnmanagedType.U8), In]ulong UUID1, [MarshalAs(UnmanagedType.U8), In]ulong UUID2, [MarshalAs(UnmanagedType.U4), In]uint major_ver, [MarshalAs(UnmanagedType.U4), In]uint minor_ver);
         [DllImport(Library.Name, CallingConvention = CallingConvention.Cdecl)]
-        private static extern int ss_write([MarshalAs(UnmanagedType.LPArray), In]byte[] Data, [MarshalAs(UnmanagedType.SysUInt), In]uint DataSize, [MarshalAs(UnmanagedType.SysUInt), In]uint Offset, [MarshalAs(UnmanagedType.LPStr), In]string BasePath, [MarshalAs(UnmanagedType.LPStr), In]string DataName, [MarshalAs(UnmanagedType.LPStruct), In]Credentials Creds, [In]uint Options);
+        private static extern int ss_write([MarshalAs(UnmanagedType.LPArray), In]byte[] Data, [MarshalAs(UnmanagedType.U4), In]uint DataSize, [MarshalAs(UnmanagedType.U4), In]uint Offset, [MarshalAs(UnmanagedType.LPStr), In]string BasePath, [MarshalAs(UnmanagedType.LPStr), In]string DataName, in Credentials Creds, [In]uint Options);
         [DllImport(Library.Name, CallingConvention = CallingConvention.Cdecl)]
         private static unsafe extern int ss_read([In, Out]byte** p_Result, [In, Out]uint* p_DataSize, [MarshalAs(UnmanagedType.SysUInt), In]uint Offset, [MarshalAs(UnmanagedType.LPStr), In]string BasePath, [MarshalAs(UnmanagedType.LPStr), In]string DataName, [MarshalAs(UnmanagedType.LPStruct), In]Credentials Creds, [In]uint Options);
         [DllImport(Library.Name, CallingConvention = CallingConvention.Cdecl)]
-        private static extern int ss_delete([MarshalAs(UnmanagedType.LPStr), In]string BasePath, [MarshalAs(UnmanagedType.LPStr), In]string DataName, [MarshalAs(UnmanagedType.LPStruct), In]Credentials Creds, [In]uint Options);
+        private static extern int ss_delete([MarshalAs(UnmanagedType.LPStr), In]string BasePath, [MarshalAs(UnmanagedType.LPStr), In]string DataName, in Credentials Creds, [In]uint Options);
         [DllImport(Library.Name, CallingConvention = CallingConvention.Cdecl)]
         private static unsafe extern int ss_free_buffer([In, Out]byte* buffer);
 

@@ -8,9 +8,9 @@ namespace Tizen.TV.Security.SecureStorage
         [StructLayout(LayoutKind.Sequential, Pack = 1)]
         public struct ver_info
         {
-            [MarshalAs(UnmanagedType.SysUInt)]
+            [MarshalAs(UnmanagedType.U4)]
             uint ver_major;
-            [MarshalAs(UnmanagedType.SysUInt)]
+            [MarshalAs(UnmanagedType.U4)]
             uint ver_minor;
         }
 
