@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using Tizen.TV.Multimedia.ContentService.Interop;
+using static Tizen.TV.Multimedia.ContentService.Interop;
 
 namespace Tizen.TV.Multimedia.ContentService
 {

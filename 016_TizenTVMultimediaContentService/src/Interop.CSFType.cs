@@ -346,7 +346,7 @@ namespace Tizen.TV.Multimedia.ContentService
             [DllImport("libcsf-content-agent.so.17", EntryPoint = "csf_param_get_share_dest_dev_type", CallingConvention = CallingConvention.Cdecl)]
             public static extern ErrorCode GetShareDestDevType(ShareParamHandle param, ref DevType pnDestDevType);
 
-            [DllImport("libcsf-content-agent.so.17", EntryPoint = "csf_param_get_share_dest_dev_type", CallingConvention = CallingConvention.Cdecl)]
+            [DllImport("libcsf-content-agent.so.17", EntryPoint = "csf_param_get_share_lock", CallingConvention = CallingConvention.Cdecl)]
             public static extern ErrorCode csf_param_get_share_lock(ShareParamHandle param, ref bool pbLock);
 
             [DllImport("libcsf-content-agent.so.17", EntryPoint = "csf_param_get_share_dlna_service_provider", CallingConvention = CallingConvention.Cdecl)]

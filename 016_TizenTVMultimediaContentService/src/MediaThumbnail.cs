@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;
-using Tizen.TV.Multimedia.ContentService.Interop;
+using static Tizen.TV.Multimedia.ContentService.Interop;
 
 namespace Tizen.TV.Multimedia.ContentService
 {
