@@ -49,7 +49,7 @@ namespace Tizen.TV.Network.Speaker
             internal static extern int GetNetSpkListInfoArray(IntPtr spkList);
 
             [DllImport(Libraries.AcmApi, EntryPoint = "GetNetSpkListInfoArrayOnly")]
-            internal static extern int GetNetSpkListInfoArrayOnly(ref byte[] spkListArrayOnly, out int size);
+            internal static extern int GetNetSpkListInfoArrayOnly([Out] byte[] spkListArrayOnly, out int size);
 
             [DllImport(Libraries.AcmApi, EntryPoint = "getActiveNetSpkInfo")]
             internal static extern int GetActiveNetSpkInfoArray(IntPtr actviceSpksDisplayName, IntPtr atciveSpksSpeakerType, IntPtr activeSpks);
@@ -289,16 +289,16 @@ namespace Tizen.TV.Network.Speaker
             int spkInfoSize = Marshal.SizeOf<NetSpkInfo>();
             for (int i = 0; i < listCount; i++)
             {
-                byte[] buffer = new byte[MaxSpeakerNameSize];
+                byte[] buffer = new byte[MaxSpeakerListNameSize];
                 fixed (byte* fixedBuffer = intspklistInfo[i].m_strListName)
                 {
-                    for (int j = 0; j < MaxSpeakerNameSize; j++)
+                    for (int j = 0; j < MaxSpeakerListNameSize; j++)
                     {
                         buffer[j] = *(fixedBuffer + j);
                     }
                 }
                 StreamReader reader = new StreamReader(new System.IO.MemoryStream(buffer));
-                spklistinfo[i].m_strListName = reader.ReadToEnd();
+                spklistinfo[i].m_strListName = reader.ReadToEnd().Split('\0')[0];
 
                 byte[] speakerType = new byte[MaxSpeakerTypeSize];
                 fixed (byte* fixedSpeakerType = intspklistInfo[i].m_strSpeakerType)
@@ -314,6 +314,7 @@ namespace Tizen.TV.Network.Speaker
 
                 spklistinfo[i].m_nID = intspklistInfo[i].m_nID;
                 spklistinfo[i].m_nSelected = intspklistInfo[i].m_nSelected;
+                spklistinfo[i].m_nUpdate = intspklistInfo[i].m_nUpdate;
                 spklistinfo[i].m_nType = intspklistInfo[i].m_nType;
                 spklistinfo[i].m_nSpeakerCount = intspklistInfo[i].m_nSpeakerCount;
                 spklistinfo[i].m_SpeakerList = new NetSpkInfo[spklistinfo[i].m_nSpeakerCount];
@@ -345,7 +346,7 @@ namespace Tizen.TV.Network.Speaker
                         }
 
                         System.IO.StreamReader namereader = new StreamReader(new System.IO.MemoryStream(nameBuffer));
-                        spklistinfo[i].m_SpeakerList[j].m_strName = namereader.ReadToEnd();
+                        spklistinfo[i].m_SpeakerList[j].m_strName = namereader.ReadToEnd().Split('\0')[0];
 
                         byte[] modelNameBuffer = new byte[MaxSpeakerModelNameSize];
                         for (int l = 0; l < MaxSpeakerModelNameSize; l++)
@@ -354,7 +355,7 @@ namespace Tizen.TV.Network.Speaker
                         }
 
                         System.IO.StreamReader modelReader = new StreamReader(new System.IO.MemoryStream(modelNameBuffer));
-                        spklistinfo[i].m_SpeakerList[j].m_strModelName = modelReader.ReadToEnd();
+                        spklistinfo[i].m_SpeakerList[j].m_strModelName = modelReader.ReadToEnd().Split('\0')[0];
 
                         byte[] iconPath = new byte[MaxSpeakerIconPathSize];
                         for (int l = 0; l < MaxSpeakerIconPathSize; l++)
@@ -364,7 +365,7 @@ namespace Tizen.TV.Network.Speaker
                         }
 
                         System.IO.StreamReader iconReader = new StreamReader(new System.IO.MemoryStream(iconPath));
-                        spklistinfo[i].m_SpeakerList[j].m_strIconPath = iconReader.ReadToEnd();
+                        spklistinfo[i].m_SpeakerList[j].m_strIconPath = iconReader.ReadToEnd().Split('\0')[0];
                         System.Console.WriteLine(spklistinfo[i].m_SpeakerList[j].m_strName + "::" + spklistinfo[i].m_SpeakerList[j].m_strModelName + "::" + spklistinfo[i].m_SpeakerList[j].m_strIconPath);
                     }
                 }
@@ -405,7 +406,7 @@ namespace Tizen.TV.Network.Speaker
             Marshal.FreeHGlobal(speakerInfoPtr);
 
             groupName = Marshal.PtrToStringAnsi(groupNamePtr);
-            speakerType = Marshal.PtrToStringAnsi(speakerTypePtr);
+            speakerType = Marshal.PtrToStringAnsi(speakerTypePtr, MaxSpeakerTypeSize).Split('\0')[0];
 
             Marshal.FreeHGlobal(groupNamePtr);
             Marshal.FreeHGlobal(speakerTypePtr);
@@ -432,7 +433,7 @@ namespace Tizen.TV.Network.Speaker
                     }
                 }
                 StreamReader nameReader = new StreamReader(new System.IO.MemoryStream(buffer));
-                spkInfoArray[i].m_strName = nameReader.ReadToEnd();
+                spkInfoArray[i].m_strName = nameReader.ReadToEnd().Split('\0')[0];
 
                 byte[] mdlBuffer = new byte[MaxSpeakerModelNameSize];
                 fixed (byte* strModelName = intspkInfo[i].m_strModelName)
@@ -443,7 +444,7 @@ namespace Tizen.TV.Network.Speaker
                     }
                 }
                 StreamReader modelReader = new StreamReader(new System.IO.MemoryStream(mdlBuffer));
-                spkInfoArray[i].m_strModelName = modelReader.ReadToEnd();
+                spkInfoArray[i].m_strModelName = modelReader.ReadToEnd().Split('\0')[0];
 
                 byte[] iconPathBuffer = new byte[MaxSpeakerIconPathSize];
                 fixed (byte* strIconPath = intspkInfo[i].m_strIconPath)
@@ -454,7 +455,7 @@ namespace Tizen.TV.Network.Speaker
                     }
                 }
                 StreamReader iconPathReader = new StreamReader(new System.IO.MemoryStream(iconPathBuffer));
-                spkInfoArray[i].m_strIconPath = iconPathReader.ReadToEnd();
+                spkInfoArray[i].m_strIconPath = iconPathReader.ReadToEnd().Split('\0')[0];
             }
 
             return spkInfoArray;
@@ -538,7 +539,7 @@ namespace Tizen.TV.Network.Speaker
 
             byte[] buffer = new byte[4 * 500]; //4bytes * 500
 
-            res = Interop.AcmApi.GetNetSpkListInfoArrayOnly(ref buffer, out number);
+            res = Interop.AcmApi.GetNetSpkListInfoArrayOnly(buffer, out number);
             if (res == -1)
             {
                 throw new InvalidOperationException("Normal operation failed");
@@ -546,9 +547,9 @@ namespace Tizen.TV.Network.Speaker
 
             for (int i = 0; i < res; i++)
             {
-                speakerList[i].m_nID = BitConverter.ToInt32(buffer, 0);
-                speakerList[i].m_nSelected = BitConverter.ToInt32(buffer, 4);
-                speakerList[i].m_nUpdate = BitConverter.ToInt32(buffer, 8);
+                speakerList[i].m_nID = BitConverter.ToInt32(buffer, i * 12);
+                speakerList[i].m_nSelected = BitConverter.ToInt32(buffer, i * 12 + 4);
+                speakerList[i].m_nUpdate = BitConverter.ToInt32(buffer, i * 12 + 8);
                 Console.WriteLine("");
             }
             return res;
