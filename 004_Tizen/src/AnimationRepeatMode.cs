@@ -1,3 +1,4 @@
+namespace Tizen.TV.HaloBinder;
 /// <summary>
 /// Animation Repeat Mode.
 /// <para>

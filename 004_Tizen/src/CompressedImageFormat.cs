@@ -1,3 +1,4 @@
+namespace Tizen.TV.HaloBinder;
 internal enum CompressedImageFormat
 {
     ETC1NoMIPMPAS,

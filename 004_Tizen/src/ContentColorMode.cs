@@ -1,3 +1,4 @@
+namespace Tizen.TV.HaloBinder;
 ///<since_tizen>5</since_tizen>
 public enum ContentColorMode
 {
@@ -15,4 +16,6 @@ public enum ContentColorMode
     /// <summary>blend four color</summary>
     /// <since_tizen>5</since_tizen>
     ContentBlendFourColor,
+    None = ContentNoBlend, Solid = ContentBlendOneColor, HorizontalGradient = ContentBlendTwoColorHorizontally,
+    VerticalGradient = ContentBlendTwoColorVertically, FourEdgeGradient = ContentBlendFourColor,
 };

@@ -1,3 +1,4 @@
+namespace Tizen.TV.HaloBinder;
 ///<since_tizen>3</since_tizen>
 public enum EllipsizeMode
 {
@@ -20,5 +21,7 @@ public enum EllipsizeMode
     /// Add Ellipsis(...) at the end of label text.
     /// </summary>
     /// <since_tizen>3</since_tizen>
-    End
+    End,
+    NONE = None,
+    ELLIPSIZE_TAIL = End
 }

@@ -1,3 +1,4 @@
+namespace Tizen.TV.HaloBinder;
 public enum FilterMode
 {
     Linear,

@@ -1,6 +1,7 @@
+namespace Tizen.TV.HaloBinder;
 enum KeyEventType
 {
-    Press,
-    Release,
-    Last
+    KeyPress,
+    KeyRelease,
+    KeyLast
 }

@@ -1,6 +1,7 @@
+namespace Tizen.TV.HaloBinder;
 enum KeyFocusEventType
 {
     KeyFocusIn,
     KeyFocusOut,
-    Last
+    KeyLast
 }

@@ -1,5 +1,6 @@
 using System;
 
+namespace Tizen.TV.HaloBinder;
 ///<since_tizen>3</since_tizen>
 public enum OutlineMode
 {

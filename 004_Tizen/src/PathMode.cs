@@ -1,3 +1,4 @@
+namespace Tizen.TV.HaloBinder;
 ///<since_tizen>3</since_tizen>
 public enum PathMode
 {

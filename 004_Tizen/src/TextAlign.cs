@@ -1,3 +1,4 @@
+namespace Tizen.TV.HaloBinder;
 ///<since_tizen>5</since_tizen>
 public enum TextAlign
 {

@@ -1,3 +1,4 @@
+namespace Tizen.TV.HaloBinder;
 public enum TextScrollType
 {
     StartOutsideStopOutside,     /* The text starts from the out of box to the left , and stops when it is out of box to the right */

@@ -1,3 +1,4 @@
+namespace Tizen.TV.HaloBinder;
 ///<since_tizen>3</since_tizen>
 public enum TextWrapMode
 {
@@ -10,5 +11,7 @@ public enum TextWrapMode
     /// Wrap Text by character.
     /// </summary>
     /// <since_tizen>3</since_tizen>
-    Char
+    Char,
+    WORD = Word,
+    CHAR = Char
 }

@@ -4,7 +4,6 @@ using System;
 
 	using System;
 
-	using static Interop.Libs;
 
 	public class Animation : Base 
 	{	

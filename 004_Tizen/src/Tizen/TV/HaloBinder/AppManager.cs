@@ -1,7 +1,6 @@
 using System;
 using Tizen;
 
-using static Interop.AppCommon;
 
 using System.Threading;
 

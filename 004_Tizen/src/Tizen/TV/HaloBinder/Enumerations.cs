@@ -2,15 +2,15 @@ using System.Runtime.InteropServices;
 
 namespace Tizen.TV.HaloBinder
 {
-    internal enum NativeAppMgrEvent : int
+    internal enum AppEventLifecycle : int
     {
-        Create = 0,
+        AppInitCallback = 0,
         Reset = 1,
-        Pause = 2,
-        Resume = 3,
-        Terminate = 4,
-        MemoryLow = 5,
-        LangChanged = 6,
+        AppPauseCallback = 2,
+        AppResumeCallback = 3,
+        AppTerminateCallback = 4,
+        AppMemoryLowCallback = 5,
+        AppLanguageChangedCallback = 6,
         AppfwLastEvent = 7,
     }
 

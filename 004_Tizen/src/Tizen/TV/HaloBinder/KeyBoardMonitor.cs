@@ -176,14 +176,14 @@ namespace Tizen.TV.HaloBinder
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
 
-                RegisterNativeCallback(EventType.KeyPress, KeyEventType.Press, value);
+                RegisterNativeCallback(EventType.KeyPress, KeyEventType.KeyPress, value);
             }
 
             remove
             {
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
-                UnRegisterNativeCallback((int)KeyEventType.Press, value);
+                UnRegisterNativeCallback((int)KeyEventType.KeyPress, value);
             }
         }
 
@@ -197,14 +197,14 @@ namespace Tizen.TV.HaloBinder
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
 
-                RegisterNativeCallback(EventType.KeyRelease, KeyEventType.Release, value);
+                RegisterNativeCallback(EventType.KeyRelease, KeyEventType.KeyRelease, value);
             }
 
             remove
             {
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
-                UnRegisterNativeCallback((int)KeyEventType.Release, value);
+                UnRegisterNativeCallback((int)KeyEventType.KeyRelease, value);
             }
         }
 

@@ -54,7 +54,7 @@ namespace Tizen.TV.HaloBinder
 
         internal void RegisterFocusToNative(EventType type, KeyFocusEventType eventType){
 			string typeToStr = EventHandlerInterop.getEventString (type);
-			NativeKeyFocusCallback nativeEventCallback =  (eventType == KeyFocusEventType.FocusIn) ? nativeKeyFocusIn : nativeKeyFocusOut;
+			NativeKeyFocusCallback nativeEventCallback =  (eventType == KeyFocusEventType.KeyFocusIn) ? nativeKeyFocusIn : nativeKeyFocusOut;
 
 			// Focus signals use their own connect call because their callback takes no event info,
 			// only the object and data.
@@ -73,7 +73,7 @@ namespace Tizen.TV.HaloBinder
             // The event info pointer is wrapped in a new BaseHandle on every call.
             BaseHandle nativeKeyEvent = new BaseHandle(eventInfo);
             if (NativeKeyboard != null)
-                NativeKeyboard(nativeKeyEvent, KeyEventType.KeyPress);
+                NativeKeyboard(nativeKeyEvent, (int)KeyEventType.KeyPress);
 			return eventStopped;
 		}
 
@@ -81,18 +81,18 @@ namespace Tizen.TV.HaloBinder
 			bool eventStopped = false;
             BaseHandle nativeKeyEvent = new BaseHandle(eventInfo);
             if (NativeKeyboard != null)
-                NativeKeyboard(nativeKeyEvent, KeyEventType.KeyRelease);
+                NativeKeyboard(nativeKeyEvent, (int)KeyEventType.KeyRelease);
 			return eventStopped;
 		}
 
 		private void OnKeyFocusInNativeEvent(IntPtr obj, IntPtr data){
             if (NativeKeyboardFocus != null)
-                NativeKeyboardFocus(KeyFocusEventType.FocusIn);
+                NativeKeyboardFocus((int)KeyFocusEventType.KeyFocusIn);
 		}
 
 		private void OnKeyFocusOutNativeEvent(IntPtr obj, IntPtr data){
             if (NativeKeyboardFocus != null)
-                NativeKeyboardFocus(KeyFocusEventType.FocusOut);
+                NativeKeyboardFocus((int)KeyFocusEventType.KeyFocusOut);
 		}
 
 		protected override bool ReleaseHandle(){
