@@ -377,6 +377,10 @@ seconds
 
 );
 
+localTm.Year += 1900;
+
+localTm.Mon += 1;
+
 Tizen
 
 .

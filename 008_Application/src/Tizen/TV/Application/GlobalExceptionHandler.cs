@@ -54,6 +54,7 @@ namespace Tizen.TV.Application
         /// <since_tizen> 3 </since_tizen>
         public static void Initialize(string tag)
         {
+            Tag = tag;
             try
             {
                 // Using reflection, initialize UnhandledExceptionHandler

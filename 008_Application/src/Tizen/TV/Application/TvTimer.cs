@@ -9,7 +9,6 @@
  */
 using System;
 using System.Runtime.InteropServices;
-using Interop = global::Interop;
 
 namespace Tizen.TV.Application {
 
@@ -151,7 +150,7 @@ namespace Tizen.TV.Application {
 
     /// <summary>
     /// Reads the ID first. When the ID is zero or below, the other fields keep their current
-    /// values; otherwise type, priority, delay and week flags are overwritten from native, and each
+    /// values; otherwise type, priority, date, delay and week flags are overwritten from native, and each
     /// failed call throws with its return code.
     /// </summary>
     private void LoadItem() {
@@ -176,6 +175,7 @@ namespace Tizen.TV.Application {
         if (ret != 0) {
           throw new Exception("GetDate failed:" + ret);
         }
+        this.date = FromTM(datetime);
 
         ret = Interop.TvTimer.GetDelay(timerHandle, out this.delay);
         if (ret != 0) {
@@ -187,6 +187,15 @@ namespace Tizen.TV.Application {
           throw new Exception("GetWeekFlag failed:" + ret);
         }
       }
+    }
+
+    // The native date is a C tm: years from 1900, months from 0.
+    internal static TimeUtil.TM ToTM(DateTime d) {
+      return new TimeUtil.TM { Year = d.Year - 1900, Mon = d.Month - 1, MDay = d.Day, Hour = d.Hour, Min = d.Minute, Sec = d.Second };
+    }
+
+    internal static DateTime FromTM(TimeUtil.TM tm) {
+      return new DateTime(tm.Year + 1900, tm.Mon + 1, tm.MDay, tm.Hour, tm.Min, tm.Sec);
     }
 
     /// <summary>
@@ -266,7 +275,7 @@ namespace Tizen.TV.Application {
           throw new Exception("ScheduleTimerAfterDelay failed:" + ret);
         }
       } else if ((this.delay == 0) && (this.date != DateTime.MinValue)) {
-        TimeUtil.TM datetime = new TimeUtil.TM();
+        TimeUtil.TM datetime = ToTM(this.date);
         int ret = Interop.TvTimer.ScheduleTimerAtDate(this.type, ref datetime, this.weeklyFlag, this.priority, null, IntPtr.Zero, out timerPtr);
         if (ret != 0) {
           throw new Exception("ScheduleTimerAtDate failed:" + ret);

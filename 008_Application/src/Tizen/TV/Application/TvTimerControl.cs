@@ -89,6 +89,7 @@ namespace Tizen.TV.Application
         /// <param name="userData">User data</param>
         private static void NativeTimerDisablePeriodCallback(ref TimeUtil.TM startDate, ref TimeUtil.TM endDate, int periodId, IntPtr userData)
         {
+            disablePeriodList.Add(new TvTimerDisablePeriod(TvTimer.FromTM(startDate), TvTimer.FromTM(endDate), periodId));
         }
 
         /// <summary>
@@ -202,8 +203,8 @@ namespace Tizen.TV.Application
         /// <param name="disablePeriod">disable period</param>
         public static int SetDisablePeriod(TvTimerDisablePeriod disablePeriod)
         {
-            TimeUtil.TM startDate = new TimeUtil.TM();
-            TimeUtil.TM endDate = new TimeUtil.TM();
+            TimeUtil.TM startDate = TvTimer.ToTM(disablePeriod.StartDate);
+            TimeUtil.TM endDate = TvTimer.ToTM(disablePeriod.EndDate);
             int periodId = 0;
             var ret = Interop.TvTimer.SetDisablePeriod(ref startDate, ref endDate, out periodId);
             if (ret != (int)TvTimerError.None)

@@ -3,8 +3,8 @@
  * top-of-stack flags that decide where it should go. UpdateDestination turns an application state
  * plus those flags into a destination state. ExecuteTransitionEvent maps a source and next state
  * to exactly one of five handlers through InvokeEventHandler. Each handler accepts only one
- * subscriber at a time. Start and Stop change only the flags and the manager's stack, never the
- * states or the handlers.
+ * subscriber at a time. Start and Stop change the flags and the manager's stack, then have the
+ * manager move the activities toward their new destinations.
  */
 using System;
 
@@ -15,8 +15,7 @@ namespace Tizen.TV.Application {
     internal delegate void ActivityDelegator();
 
     /// <summary>
-    /// Stays Stopped unless the internal State setter changes it; nothing in this class updates it
-    /// after a transition.
+    /// Stays Stopped until the manager moves the activity through its transitions.
     /// </summary>
     private Activity.ActivityState currentState = Activity.ActivityState.Stopped;
     /// <summary>
@@ -253,20 +252,25 @@ namespace Tizen.TV.Application {
     /// Start the activity
     /// </summary>
     public void Start() {
-      // Pushes this activity onto the manager's stack before marking it visible; no state changes
-      // and no handler fires here.
+      // Pushes this activity onto the manager's stack before marking it visible, then lets the
+      // manager move it for the current application state.
       UIActivityManager.GetInstance().AddManagedStackOnTop(this);
       this.IsVisible = true;
+      UIActivityManager.GetInstance().UpdateStates();
     }
 
     /// <summary>
     /// Stop the activity
     /// </summary>
     public void Stop() {
-      // Clears both flags that UpdateDestination reads, so a later Resumed aims for Paused; State
-      // and handlers are left untouched.
+      // Takes this activity off the stack (the next one becomes the top), clears both flags that
+      // UpdateDestination reads, and moves it to Stopped.
+      UIActivityManager.GetInstance().RemoveManagedStack(this);
       this.IsTopOfStartedStack = false;
       this.IsVisible = false;
+      this.DestinationState = Activity.ActivityState.Stopped;
+      UIActivityManager.GetInstance().MoveToDestination(this);
+      UIActivityManager.GetInstance().UpdateStates();
     }
 
     /// <summary>

@@ -2,7 +2,7 @@
  * Keeps one process-wide manager that tracks started UI activities in a linked list used as a
  * stack, with the head as the top. Adding an activity puts it at the head and clears the top flag
  * on every other entry. Removing an activity takes it out and, if it was the top, marks the new
- * head as the top. Adding, removing and the state refresh logging all hold the same lock object,
+ * head as the top. Adding, removing and the state refresh all hold the same lock object,
  * so the list and its flags change together. CreateInstance must run before GetInstance.
  */
 using System;
@@ -63,7 +63,7 @@ namespace Tizen.TV.Application
         /// </summary>
         internal LinkedList<UIActivityImpl> StartedUIActivityStack { get { return startedUIActivityStack; } }
 
-        internal Tizen.TV.Application.App.TizenUIApplication.ApplicationState ApplicationState
+        internal TizenUIApplication.ApplicationState ApplicationState
         {
             get
             {
@@ -106,8 +106,32 @@ namespace Tizen.TV.Application
             lock(lockUIActivityStack)
             {
                 global::Tizen.Log.Debug(LogTag, "UpdateStates is requested");
-
+                // Each started activity walks, one transition event per step, toward the state its
+                // flags and the application state choose; a snapshot, since events may start others.
+                foreach (UIActivityImpl activityImpl in startedUIActivityStack.ToList())
+                {
+                    activityImpl.UpdateDestination(applicationState);
+                    MoveToDestination(activityImpl);
+                }
                 global::Tizen.Log.Debug(LogTag, "UpdateStates is done");
+            }
+        }
+
+        internal void MoveToDestination(UIActivityImpl activityImpl)
+        {
+            lock(lockUIActivityStack)
+            {
+                while (activityImpl.State != activityImpl.DestinationState)
+                {
+                    Activity.ActivityState current = activityImpl.State;
+                    Activity.ActivityState next = stateMachine.GetNextActivityState(current, activityImpl.DestinationState);
+                    if (current == next)
+                    {
+                        break;
+                    }
+                    activityImpl.State = next;
+                    activityImpl.ExecuteTransitionEvent(current, next);
+                }
             }
         }
 
@@ -154,7 +178,7 @@ namespace Tizen.TV.Application
         /// <summary>
         /// Stays Idle until ApplicationState is set.
         /// </summary>
-        private App.TizenUIApplication.ApplicationState applicationState = App.TizenUIApplication.ApplicationState.Idle;
+        private TizenUIApplication.ApplicationState applicationState = TizenUIApplication.ApplicationState.Idle;
 
         /// <summary>
         /// Makes repeated Dispose calls do nothing.
