@@ -208,7 +208,7 @@ namespace Tizen.TV.HaloBinder
 		public void Start(string[] args)
         {
 			IntPtr nativeArgv = new Argv(args).Handle;
-            AppManagerInterop.native_appfw_start(baseHandle, args.Length, nativeArgv);
+            AppManagerInterop.native_appfw_start(baseHandle, args.Length + 1, nativeArgv);
         }
 
 		public static uint AddIdle(NativeAppFWManagerThreadIdleCallback callback, IntPtr data)

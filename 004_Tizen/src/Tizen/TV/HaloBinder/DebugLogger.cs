@@ -56,7 +56,7 @@ namespace Tizen.TV.HaloBinder
         [Conditional("DEBUG")]
         public static void Log(string debuglog, string tag = "HALO#", LogLevel level = LogLevel.LOG_DEBUG, [CallerFilePath] string file = "", [CallerMemberName] string member = "", [CallerLineNumber] int line = 0)
         {
-                UtilInterop.native_log(Convert.ToUInt32(level), tag, Encoding.UTF8.GetBytes(String.Format("[{0}][{1}][{2}] {3}", Path.GetFileName(file), member, line, debuglog)));
+                UtilInterop.native_log(Convert.ToUInt32(level), tag, Encoding.UTF8.GetBytes(String.Format("[{0}][{1}][{2}] {3}\0", Path.GetFileName(file), member, line, debuglog)));
                 if (IsRunningOnMono)
                     DebugLogger.prctl(666, debuglog, debuglog.Length);
          }
@@ -69,7 +69,7 @@ namespace Tizen.TV.HaloBinder
         public static void LogObjectDump(string debuglog, string tag = "HALO#_OBJECTDUMP", LogLevel level = LogLevel.LOG_DEBUG)
         {           
                 // The message is sent without any caller prefix.
-                UtilInterop.native_log(Convert.ToUInt32(level), tag, Encoding.UTF8.GetBytes(debuglog));      
+                UtilInterop.native_log(Convert.ToUInt32(level), tag, Encoding.UTF8.GetBytes(debuglog + "\0"));      
 
                 if (IsRunningOnMono)
                     DebugLogger.prctl(666, debuglog, debuglog.Length);

@@ -44,7 +44,7 @@ namespace Tizen.TV.HaloBinder
                 // safe handle each register one.
                 if (disposables.Count == 0)
                 {
-                    processDisposablesCallback = ProcessDisposables;
+                    processDisposablesCallback = processDisposablesCallback ?? ProcessDisposables;
                     AppManager.AddIdle(processDisposablesCallback, IntPtr.Zero);
                 }
                 disposables.Add(disposable);
@@ -61,7 +61,7 @@ namespace Tizen.TV.HaloBinder
             {
                 if (safeHandle.Count == 0)
                 {
-                    processDisposablesCallback = ProcessDisposables;
+                    processDisposablesCallback = processDisposablesCallback ?? ProcessDisposables;
                     AppManager.AddIdle(processDisposablesCallback, IntPtr.Zero);
                 }
                 safeHandle.Add(_handler);
@@ -83,9 +83,6 @@ namespace Tizen.TV.HaloBinder
                     handle.Dispose();
                 }
                 safeHandle.Clear();
-
-                // Both lists are empty at this point, so the next Add registers a fresh callback.
-                processDisposablesCallback = null;
             }
 
             return 0;

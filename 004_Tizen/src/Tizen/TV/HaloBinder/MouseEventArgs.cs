@@ -8,16 +8,20 @@ namespace Tizen.TV.HaloBinder
         NativeScrollDirection scrollDirection;
         internal MouseEventArgs(BaseHandle e) : base(e)
         {
-            GetMouseEventData();
+            GetMouseEventData(e);
         }
-        private void GetMouseEventData()
+        private void GetMouseEventData(BaseHandle e)
         {
             switch (EventType)
             {
                 case EventType.ButtonPress:
                 case EventType.ButtonRelease:
+                    button = EventHandlerInterop.native_event_get_button(e);
+                    clickCount = EventHandlerInterop.native_event_get_click_count(e);
+                    EventHandlerInterop.native_event_get_coords(e, out position.X, out position.Y);
                     break;
                 case EventType.Scroll:
+                    scrollDirection = EventHandlerInterop.native_event_get_scroll_direction(e);
                     break;
                 default:
                     break;

@@ -27,6 +27,15 @@ namespace Tizen.TV.HaloBinder
 
         private readonly NativeCallback nativeCallback;
 
+        public MouseMonitor(Actor actor)
+        {
+            eventHandle = new MouseHandle(actor.baseHandle as ActorHandle);
+            (actor.baseHandle as ActorHandle).setMouseHandle(eventHandle);
+            mouseEvent = new NativeEventHandler<MouseEventArgs>[(int)MouseEventType.Last];
+            nativeEventId = new uint[(int)MouseEventType.Last];
+            nativeCallback = OnMouseNativeEvent;
+        }
+
         /// <summary>
         /// Core Dispose method to dispose MouseMonitor Object
         /// </summary>
@@ -196,6 +205,7 @@ namespace Tizen.TV.HaloBinder
             {
                 return success;
             }
+            success = delegateHandler(this, new MouseEventArgs(new BaseHandle(eventInfo)));
             return success;
         }
 
@@ -210,6 +220,7 @@ namespace Tizen.TV.HaloBinder
             if (mouseEvent[eventIndex] == null)
             {
                 IntPtr data = new IntPtr(eventIndex);
+                nativeEventId[eventIndex] = GlibInterop.native_g_signal_connect_data(eventHandle.actorHandle, EventHandlerInterop.getEventString(type), nativeCallback, data, IntPtr.Zero, IntPtr.Zero);
             }
 
             mouseEvent[eventIndex] += handler;
@@ -230,6 +241,7 @@ namespace Tizen.TV.HaloBinder
 
                 if (mouseEvent[eventIndex] == null)
                 {
+                    GlibInterop.native_g_signal_handler_disconnect(eventHandle.actorHandle, nativeEventId[eventIndex]);
                 }
             }
         }

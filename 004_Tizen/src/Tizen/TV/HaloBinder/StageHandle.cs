@@ -16,13 +16,13 @@ namespace Tizen.TV.HaloBinder
 
         internal void AddToNative(string key, NativeVConfCallback callback)
         {
-            StageInterop.native_stage_vconf_key_changed(this, Encoding.UTF8.GetBytes(key), callback, IntPtr.Zero);
+            StageInterop.native_stage_vconf_key_changed(this, Encoding.UTF8.GetBytes(key + "\0"), callback, IntPtr.Zero);
         }
 
         internal void RemoveFromNative(string key, NativeVConfCallback callback)
         {
             // Unsubscribing passes only the key and callback, not the stage.
-            StageInterop.native_stage_vconf_ignore_key_changed(Encoding.UTF8.GetBytes(key), callback);
+            StageInterop.native_stage_vconf_ignore_key_changed(Encoding.UTF8.GetBytes(key + "\0"), callback);
         }
 
       protected override bool ReleaseHandle()
