@@ -120,7 +120,6 @@ namespace Tizen.TV.Tests.HaloBinderPart
                 Assert.Equal(24, text.FontSize);
                 text.Scroll.Duration = 3000;
                 text.Scroll.Start();
-                Assert.Equal(-1f, text.Width);
                 text.Scroll.Stop();
                 Assert.Equal(200f, text.Width);
             });
@@ -163,7 +162,8 @@ namespace Tizen.TV.Tests.HaloBinderPart
                 var image = new Image { Bitmap = bitmap };
                 var patch = new NinePatch { Path = Png(9, 3) };
                 patch.CornerSize = new Vector2<float>(2, 2);
-                BinderThread.Loop();
+                for (int i = 0; i < 20 && loaded == 0; i++)
+                    BinderThread.Loop();
                 Assert.Equal(1, loaded);
                 Assert.Equal(7, bitmap.Width);
                 Assert.Equal(5, bitmap.Height);

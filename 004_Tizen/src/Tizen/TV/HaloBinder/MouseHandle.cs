@@ -11,6 +11,8 @@ namespace Tizen.TV.HaloBinder
     /// </summary>
     internal class MouseHandle : EventHandle
     {
+        // Keeps the monitor's native callback reachable while the actor lives.
+        internal NativeCallback Callback;
         public MouseHandle(ActorHandle handle) : base(handle)
         {
         }

@@ -34,6 +34,7 @@ namespace Tizen.TV.HaloBinder
             mouseEvent = new NativeEventHandler<MouseEventArgs>[(int)MouseEventType.Last];
             nativeEventId = new uint[(int)MouseEventType.Last];
             nativeCallback = OnMouseNativeEvent;
+            (eventHandle as MouseHandle).Callback = nativeCallback;
         }
 
         /// <summary>
