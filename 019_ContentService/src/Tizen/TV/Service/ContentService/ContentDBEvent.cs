@@ -20,7 +20,7 @@ namespace Tizen.TV.Service.ContentService
     /**
      * @brief ContentDBEventArgs contains the event argument for the DB change event
      */
-    public class ContentDBEventArgs : EventArgs
+    public partial class ContentDBEventArgs : EventArgs
     {
         /// <summary>
         /// Filled from each incoming message. OperationType is InsertAll when no section ID came,
@@ -44,6 +44,9 @@ namespace Tizen.TV.Service.ContentService
             PackageID = packageId;
             OperationType = type;
             SectionID = sectionId;
+            PackageName = packageId;
+            Operation = type;
+            ID = sectionId;
         }
     }
 
