@@ -262,6 +262,7 @@ namespace Tizen.TV.Service.SourceList
             }
 
             Log.Info(logTag, "register_sourcelist_changed_callback");
+            registeredCallBack = callBack;
             register_sourcelist_changed_callback(callBack);
         }
 
@@ -277,6 +278,7 @@ namespace Tizen.TV.Service.SourceList
             }
 
             unregister_sourcelist_changed_callback();
+            registeredCallBack = null;
         }
 
         /// <summary>
@@ -469,6 +471,8 @@ namespace Tizen.TV.Service.SourceList
 
         #region Field
         private const string logTag = "dotnet-sourcelist";
+        // Kept while native holds it, so the garbage collector does not free the callback.
+        private static SourceListChanged registeredCallBack;
         #endregion
 
         #region PrivateMethods
