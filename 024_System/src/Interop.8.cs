@@ -9,7 +9,7 @@ internal static partial class Interop
     internal static partial class avoc_bd
     {
         [DllImport(Interop.Libraries.libavoc_ubd, EntryPoint = "avoc_register_callback")]
-        internal static extern unsafe LibavocOriginEnum.avoc_error_e avoc_register_callback(char* signal_name, void* callback, void* data);
+        internal static extern unsafe LibavocOriginEnum.avoc_error_e avoc_register_callback(string signal_name, void* callback, void* data);
 
         [DllImport(Interop.Libraries.libavoc_ubd, EntryPoint = "avoc_av_video_set_picture_mode")]
         internal static extern LibavocOriginEnum.avoc_error_e avoc_av_video_set_picture_mode(LibavocBdOriginEnum.avoc_av_video_picture_mode_e picture_mode);

@@ -18,7 +18,7 @@ namespace Tizen.TV.System.Avoc
         {
            void * __local_callback = callback;
            void * __local_data = data;
-           AvocErrore __retVal = (AvocErrore)Interop.avoc_bd.avoc_register_callback(signal_name, __local_callback, __local_data);
+           AvocErrore __retVal = (AvocErrore)Interop.avoc_bd.avoc_register_callback(new string(signal_name), __local_callback, __local_data);
            return __retVal;
         }
 
