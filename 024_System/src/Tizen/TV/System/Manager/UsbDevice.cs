@@ -93,7 +93,7 @@ namespace Tizen.TV.System.Manager
                     UsbDeviceData usbDevice = new UsbDeviceData((IntPtr)Marshal.PtrToStructure(item_ptr, typeof(IntPtr)));
                     resultList.Add(usbDevice);
                 }
-                Interop.UsbDevice.usb_device_free_device_list_0(device_list);
+                Interop.UsbDevice.usb_device_free_device_list_0(list_ptr);
             }
             return resultList;
         }
