@@ -1,7 +1,6 @@
 using System;
 using Tizen;
 
-using static Interop.AppCommon;
 
 using System.Threading;
 
@@ -209,7 +208,7 @@ namespace Tizen.TV.HaloBinder
 		public void Start(string[] args)
         {
 			IntPtr nativeArgv = new Argv(args).Handle;
-            AppManagerInterop.native_appfw_start(baseHandle, args.Length, nativeArgv);
+            AppManagerInterop.native_appfw_start(baseHandle, args.Length + 1, nativeArgv);
         }
 
 		public static uint AddIdle(NativeAppFWManagerThreadIdleCallback callback, IntPtr data)
