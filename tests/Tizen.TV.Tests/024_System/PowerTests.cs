@@ -35,12 +35,20 @@ namespace Tizen.TV.Tests.TvSystem
         public void PowerOffStandbyRebootAndWakeUp()
         {
             var off = new List<PowerOffEventArgs>();
-            var woken = new List<PowerWakeupReason>();
+            var woken = new List<string>();
+            int entered = 0;
             EventHandler<PowerOffEventArgs> entering = (s, e) => off.Add(e);
-            EventHandler<PowerOffEventArgs> standby = (s, e) => off.Add(e);
-            EventHandler<WakeUpEventArgs> wakenUp = (s, e) => woken.Add(e.Reason);
+            EventHandler<PowerOffEventArgs> enteredOff = (s, e) => entered++;
+            EventHandler<WakeUpEventArgs> resuming = (s, e) => woken.Add("resuming");
+            EventHandler<WakeUpEventArgs> wakingUp = (s, e) => woken.Add("waking");
+            EventHandler<WakeUpEventArgs> resumed = (s, e) => woken.Add("resumed");
+            EventHandler<WakeUpEventArgs> wakenUp = (s, e) => woken.Add("woken " + e.Reason);
             Deviced.EnteringPowerOff += entering;
-            Deviced.EnteredBackGroundStandby += standby;
+            Deviced.EnteredPowerOff += enteredOff;
+            Deviced.EnteredBackGroundStandby += entering;
+            Deviced.PowerResuming += resuming;
+            Deviced.WakingUp += wakingUp;
+            Deviced.PowerResumed += resumed;
             Deviced.WakenUp += wakenUp;
             int wakeups = Deviced.DevicePowerGetWakeupCount();
 
@@ -59,10 +67,16 @@ namespace Tizen.TV.Tests.TvSystem
             Assert.Equal((PowerOffReason.PowerKey, PowerOffType.PowerOff, false), (off[0].Reason, off[0].OffType, off[0].InActiveMode));
             Assert.Equal((PowerOffReason.SleepTimer, PowerOffType.NoPowerOff, true), (off[1].Reason, off[1].OffType, off[1].InActiveMode));
             Assert.Equal((PowerOffReason.Upgrade, PowerOffType.ReStart), (off[2].Reason, off[2].OffType));
-            Assert.Equal(new[] { PowerWakeupReason.RemoteController, PowerWakeupReason.RemoteController }, woken);
+            Assert.Equal(2, entered);
+            Assert.Equal(new[] { "resuming", "waking", "resumed", "woken RemoteController" }, woken.GetRange(0, 4));
+            Assert.Equal(8, woken.Count);
             Assert.Equal(wakeups + 2, Deviced.DevicePowerGetWakeupCount());
             Deviced.EnteringPowerOff -= entering;
-            Deviced.EnteredBackGroundStandby -= standby;
+            Deviced.EnteredPowerOff -= enteredOff;
+            Deviced.EnteredBackGroundStandby -= entering;
+            Deviced.PowerResuming -= resuming;
+            Deviced.WakingUp -= wakingUp;
+            Deviced.PowerResumed -= resumed;
             Deviced.WakenUp -= wakenUp;
         }
     }
