@@ -709,6 +709,15 @@ namespace Tizen.TV.NUI
         /// <summary>
         /// Normal is 0, so an unset value of this type reads as Normal.
         /// </summary>
+        internal enum InfoIconDefine
+        {
+            First,
+            Second,
+            Third,
+            Fourth,
+            MAX,
+        }
+
         internal enum FocusedState
         {
             Normal = 0,

@@ -77,6 +77,17 @@ namespace Tizen.TV.NUI
             StateAll = 5,
         }
 
+        // The style's names for the States slots of Attributes.BackgroundAttrsArry.
+        public enum StyleState
+        {
+            NORMAL_UNFOCUSED = States.Normal,
+            NORMAL_FOCUSED = States.Focused,
+            SELECTED_FOCUSED = States.Dimmed,
+            DESABLE_UNFOCUSED = States.Disabled,
+            SELECTED_UNFOCUSED = States.Selected,
+            MAX = States.StateAll,
+        }
+
         /// <summary>
         /// BackgroundAttrsArry gives background image attributes per state, indexed by (int)States,
         /// and BackgroundAttrs is the fallback SetAttributes uses for any state whose entry is
@@ -125,7 +136,7 @@ namespace Tizen.TV.NUI
         /// since currentState is Normal after Initialize; other backgrounds are applied by
         /// UpdateState when their state is entered.
         /// </summary>
-        public InputField(bool isMultiline = false, Attributes attr = null) : base(null, null)
+        public InputField(bool isMultiline = false, Attributes attr = null) : base(null as Control.Attributes, null)
         {
             Initialize(isMultiline);
 

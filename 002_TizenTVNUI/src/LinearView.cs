@@ -903,7 +903,7 @@ namespace Tizen.TV.NUI
         protected static readonly float EPSINON = 0.00001f;
 
         protected List<Group> groupList;
-        protected LinearBridge itemBridge;
+        protected GridBridge itemBridge;
         protected View scrollArea;
         protected View itemGroup;
         protected Rect itemGroupRect;
@@ -1012,7 +1012,7 @@ namespace Tizen.TV.NUI
          * @param attrs view attribute of LisView
          * @param bridge bind a bridge to LinearView
          */
-        public LinearView(Attributes attrs, LinearBridge bridge, string name = null) : base(attrs, name)
+        public LinearView(Attributes attrs, GridBridge bridge, string name = null) : base(attrs, name)
         {
             Initialize(attrs);
             SetBridge(bridge);
@@ -1153,7 +1153,7 @@ namespace Tizen.TV.NUI
          *
          * @param bridge :data provider.
          */
-        public void SetBridge(LinearBridge bridge)
+        public void SetBridge(GridBridge bridge)
         {
             PrintDebugInfo("bridge = " + bridge);
             if (null == bridge)
@@ -1190,7 +1190,7 @@ namespace Tizen.TV.NUI
         /**
          * @return the data bridge currently
          */
-        public LinearBridge GetBridge()
+        public GridBridge GetBridge()
         {
             return itemBridge;
         }
@@ -3548,29 +3548,29 @@ namespace Tizen.TV.NUI
             }
         }
 
-        private void OnDataChange(object o, LinearBridge.DataChangeEventArgs e)
+        private void OnDataChange(object o, GridBridge.DataChangeEventArgs e)
         {
             PrintDebugInfo("OnDataChange - " + e.ChangeType.ToString());
 
             switch (e.ChangeType)
             {
-                case LinearBridge.DataChangeEventType.Add:
+                case GridBridge.DataChangeEventType.Add:
                     AddItem(e.param[0]);
                     break;
 
-                case LinearBridge.DataChangeEventType.Remove:
+                case GridBridge.DataChangeEventType.Remove:
                     DeleteItem(e.param[0], e.param[1], e.param[2], e.param[3]);
                     break;
 
-                case LinearBridge.DataChangeEventType.Insert:
+                case GridBridge.DataChangeEventType.Insert:
                     InsertItem(e.param[0], e.param[1]);
                     break;
 
-                case LinearBridge.DataChangeEventType.Clear:
+                case GridBridge.DataChangeEventType.Clear:
                     ResetLinearView();
                     break;
 
-                case LinearBridge.DataChangeEventType.Load:
+                case GridBridge.DataChangeEventType.Load:
                     {
                         if (0 == itemBridge.GetTotalCount())
                         {
@@ -3598,7 +3598,7 @@ namespace Tizen.TV.NUI
                     }
                     break;
 
-                case LinearBridge.DataChangeEventType.Reset:
+                case GridBridge.DataChangeEventType.Reset:
                     RequestLayout();
                     Load();
                     if (CurrentState == States.Focused || CurrentState == States.Moving)

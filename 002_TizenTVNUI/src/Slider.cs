@@ -118,7 +118,7 @@ namespace Tizen.TV.NUI
 	    /// </summary>
         public Slider(Attributes attrs = null) : base(attrs, "Slider")
         {
-            NUILog.Info("Slider create with attributes");
+            Logger.Info("Slider create with attributes");
             initialAttributes(attrs);
             initialize();
         }
@@ -128,14 +128,14 @@ namespace Tizen.TV.NUI
 	    /// </summary>
         public Slider(string style) : base(style, "Slider")
         {
-            NUILog.Info("Slider create with sytle " + style);
+            Logger.Info("Slider create with sytle " + style);
             Slider.Attributes attr = Style.GetAttribute(style, null) as Slider.Attributes;
             initialAttributes(attr);
             initialize();
         }
 
         static private Slider CreateInstance() {
-	        Slider slider = new Slider(null);
+	        Slider slider = new Slider(null as Attributes);
             return slider;
         }
 
@@ -149,7 +149,7 @@ namespace Tizen.TV.NUI
             }
             set {
                 if (value == null) {
-                    NUILog.Info("Error! Size is null");
+                    Logger.Info("Error! Size is null");
                 } else if (!base.Size.NotEqualTo(value)) {
                     // The value is same as before. Do nothing
                 } else {
@@ -481,8 +481,8 @@ namespace Tizen.TV.NUI
 		        bottomIndicatorText = value;
                 if (bottomText != null) {
 		            bottomText.Text = bottomIndicatorText;
-		            NUILog.Info("bottomText.text = " + bottomText.Text);
-		            NUILog.Info("bottomText.SizeHeight = " + bottomText.SizeHeight);
+		            Logger.Info("bottomText.text = " + bottomText.Text);
+		            Logger.Info("bottomText.SizeHeight = " + bottomText.SizeHeight);
                     updateIndicator();
                 }
 	        }
@@ -569,10 +569,10 @@ namespace Tizen.TV.NUI
         /// Initial Attributes for Slider
         /// </summary>
         private void initialAttributes(Attributes attr) {
-	        NUILog.Info("initialAttributes");
+	        Logger.Info("initialAttributes");
 
             if (attr == null) {
-		        NUILog.Error("attr is null");
+		        Logger.Error("attr is null");
                 return;
             }
 
@@ -610,7 +610,7 @@ namespace Tizen.TV.NUI
             } else {
                 loadingTrackColor = attr.LoadingTrackColor;
             }
-            NUILog.Info("tooltip size");
+            Logger.Info("tooltip size");
             if (attr.TooltipSize == null) {
                 tooltipSize = new Tizen.NUI.Size(200, 116, 0);
             } else {
@@ -652,7 +652,7 @@ namespace Tizen.TV.NUI
         /// To Initailize Widget
         /// </summary>
         private void initialize() {
-            NUILog.Info("initial");
+            Logger.Info("initial");
 
             // Layout of slider
             layoutView = new Tizen.NUI.FlexContainer();
@@ -800,7 +800,7 @@ namespace Tizen.TV.NUI
         /// Callback of focus gain event
         /// </summary>
         void onFocusGained(object source, System.EventArgs e) {
-            NUILog.Info("Enter");
+            Logger.Info("Enter");
 
             // show tooltip
             if (tooltip != null && stateTooltipEnable) {
@@ -821,7 +821,7 @@ namespace Tizen.TV.NUI
         /// Callback of focus lost event
         /// </summary>
         void onFocusLost(object source, System.EventArgs e) {
-            NUILog.Info("Enter");
+            Logger.Info("Enter");
 
             // hide tooltip
             if (tooltip != null && stateTooltipEnable) {
@@ -871,7 +871,7 @@ namespace Tizen.TV.NUI
                     subTexts[index].HorizontalAlignment = Tizen.NUI.HorizontalAlignment.End;
                     break;
                 default:
-                    NUILog.Error("Wrong Sub text index");
+                    Logger.Error("Wrong Sub text index");
                     break;
             }
             posX = bgTrack.PositionX;
@@ -910,7 +910,7 @@ namespace Tizen.TV.NUI
         /// Update display situation for Slider's components
         /// </summary>
         private void updateSize() {
-            NUILog.Info("Enter");
+            Logger.Info("Enter");
 
             layoutView.Size = Size;
 
@@ -960,20 +960,20 @@ namespace Tizen.TV.NUI
         /// This function is responsible for showing progress,loading and thumb
         /// </summary>
         private void updateValue() {
-            NUILog.Info("Enter");
+            Logger.Info("Enter");
 
-            NUILog.Debug("maxValue = " + maxValue + ", minValue = " + minValue);
-            NUILog.Debug("curValue = " + curValue + ", loadingValue = " + loadingValue);
+            Logger.Debug("maxValue = " + maxValue + ", minValue = " + minValue);
+            Logger.Debug("curValue = " + curValue + ", loadingValue = " + loadingValue);
             if (minValue < 0 || maxValue < 0 || minValue >= maxValue) {
-                NUILog.Error("Error! min/max value is wrong.");
+                Logger.Error("Error! min/max value is wrong.");
                 return;
             }
             if (curValue < 0 || curValue < minValue || curValue > maxValue) {
-                NUILog.Error("Error! current value is wrong.");
+                Logger.Error("Error! current value is wrong.");
                 return;
             }
             if (loadingValue < 0 || loadingValue < minValue || loadingValue > maxValue) {
-                NUILog.Error("Error! loading value is wrong.");
+                Logger.Error("Error! loading value is wrong.");
                 return;
             }
 
@@ -1012,7 +1012,7 @@ namespace Tizen.TV.NUI
                         upperText.PositionY = (upperIndicatorView.SizeHeight - upperText.SizeHeight) / 2;
                     }
                 }
-                NUILog.Debug("slidedTrack.SizeWidth = " + slidedTrack.SizeWidth + ", loadingTrack.SizeWidth = " + loadingTrack.SizeWidth);
+                Logger.Debug("slidedTrack.SizeWidth = " + slidedTrack.SizeWidth + ", loadingTrack.SizeWidth = " + loadingTrack.SizeWidth);
 
             } else {
                 float bgTrackSize = bgTrack.SizeHeight;
@@ -1038,7 +1038,7 @@ namespace Tizen.TV.NUI
                     loadingHeight = (int)(divValue * bgTrackSize + 0.5f);
                 }
                 loadingTrack.SizeHeight = loadingHeight;
-                NUILog.Debug("slidedTrack.SizeHeight = " + slidedTrack.SizeHeight + ", loadingTrack.SizeHeight = " + loadingTrack.SizeHeight);
+                Logger.Debug("slidedTrack.SizeHeight = " + slidedTrack.SizeHeight + ", loadingTrack.SizeHeight = " + loadingTrack.SizeHeight);
             }
         }
 
@@ -1047,7 +1047,7 @@ namespace Tizen.TV.NUI
         /// It is different between type of arrow/text/sign
         /// </summary>
         private void updateIndicator() {
-            NUILog.Info("Enter indicator type = " + indicatorType);
+            Logger.Info("Enter indicator type = " + indicatorType);
 
             if (indicatorType == IndicatorStyle.Text) {
                 if (bottomText == null) {
@@ -1106,10 +1106,10 @@ namespace Tizen.TV.NUI
         /// Position of tooltip is related to type of Slider
         /// </summary>
         private void updateTooltip() {
-	        NUILog.Info("Enter");
+	        Logger.Info("Enter");
 
             if (tooltip == null) {
-		        NUILog.Error("Fail! tooltip is null");
+		        Logger.Error("Fail! tooltip is null");
                 return;
             }
 
@@ -1139,10 +1139,10 @@ namespace Tizen.TV.NUI
 
         protected override void OnUpdate(Control.Attributes attrs)
         {
-            NUILog.Info("Enter");
+            Logger.Info("Enter");
             if (attrs == null)
             {
-                NUILog.Warn("Attribute is null");
+                Logger.Warn("Attribute is null");
                 return;
             }
 

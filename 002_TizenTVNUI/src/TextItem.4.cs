@@ -109,10 +109,10 @@ namespace Tizen.TV.NUI
             }
 
             float offsetX = 0.0f;
-            // With InvalidType the offset stays 0, so the text sits exactly at its style position.
+            // With None the offset stays 0, so the text sits exactly at its style position.
             TextItem.TypeState typeState = StyleTypeState();
             Tizen.Log.Info("TV.NUI", "Apply MainText Position, typeState = " + typeState);
-            if (typeState != TextItem.TypeState.InvalidType)
+            if (typeState != TextItem.TypeState.None)
             {
                 // the main icon should be placed on the left of the main text, as per design
                 offsetX = MainIconWidthUsed(typeState);

@@ -698,7 +698,7 @@ namespace Tizen.TV.NUI
             }
 
             Tizen.Log.Info("TV.NUI", "Update Switch state = " + switchState);
-            switchObj.CurrentState = (switchState ? Switch.OnOffStates.On : Switch.OnOffStates.Off);
+            switchObj.CurrentState = (switchState ? Switch.OnOffStates.OnState : Switch.OnOffStates.OffState);
         }
 
         /// <summary>

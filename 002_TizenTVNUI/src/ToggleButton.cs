@@ -422,7 +422,7 @@ namespace Tizen.TV.NUI
         {
             if (toolTip == null)
             {
-                toolTip = new Tooltip(null);
+                toolTip = new Tooltip(null as Tooltip.Attributes);
                 toolTip.Name = "toggle button tooltip";
                 if (style == null)
                 {

@@ -50,10 +50,10 @@ namespace Tizen.TV.NUI
             attr.BackgroundAttrs.ResourceURL = BackgroundImageResourceURL;
 
             attr.ArrowAttrs = new Tooltip.Attributes.ArrowAttributes();
-            attr.ArrowAttrs.ResourceUrl[(int)Tooltip.ArrowPosition.Bottom] = ArrowBottomImageResourceURL;
-            attr.ArrowAttrs.ResourceUrl[(int)Tooltip.ArrowPosition.Up] = ArrowTopImageResourceURL;
-            attr.ArrowAttrs.ResourceUrl[(int)Tooltip.ArrowPosition.Left] = ArrowLeftImageResourceURL;
-            attr.ArrowAttrs.ResourceUrl[(int)Tooltip.ArrowPosition.Right] = ArrowRightImageResourceURL;
+            attr.ArrowAttrs.ResourceUrl[0] = ArrowBottomImageResourceURL;
+            attr.ArrowAttrs.ResourceUrl[1] = ArrowTopImageResourceURL;
+            attr.ArrowAttrs.ResourceUrl[2] = ArrowLeftImageResourceURL;
+            attr.ArrowAttrs.ResourceUrl[3] = ArrowRightImageResourceURL;
             attr.ArrowAttrs.Size = new Tizen.NUI.Size(42, 30);
             attr.ArrowAttrs.XOffset = 22;
             attr.ArrowAttrs.YOffset = 7;
