@@ -42,13 +42,20 @@ namespace Tizen.NUI
         {
             switch (property.ToLowerInvariant())
             {
-                case "scale": view.Scale = value is Size s ? new Vector3(s.Width, s.Height, s.Depth) : (Vector3)value; break;
+                case "scale": view.Scale = ToVector3(value); break;
                 case "opacity": case "coloralpha": view.Opacity = Convert.ToSingle(value); break;
                 case "positionx": view.PositionX = Convert.ToSingle(value); break;
                 case "positiony": view.PositionY = Convert.ToSingle(value); break;
-                case "position": view.Position = (Position)value; break;
+                case "position": Vector3 p = ToVector3(value); view.Position = new Position(p.X, p.Y, p.Z); break;
             }
         }
+
+        private static Vector3 ToVector3(object value) => value switch
+        {
+            Size s => new Vector3(s.Width, s.Height, s.Depth),
+            Position p => new Vector3(p.X, p.Y, p.Z),
+            _ => (Vector3)value,
+        };
     }
 
     public partial class KeyFrames : BaseHandle

@@ -1,0 +1,80 @@
+using Tizen.NUI;
+using Tizen.NUI.BaseComponents;
+using Tizen.TV.NUI;
+using Xunit;
+
+namespace Tizen.TV.Tests.NUI
+{
+    [Collection("StandIn")]
+    public class ButtonFamilyTests
+    {
+        [Fact]
+        public void ToggleButtonClickMovesToNextIconAndTooltipText()
+        {
+            var t = Ui.Styled(new ToggleButton(new[] { "a.png", "b.png", "c.png" }, "C_ButtonToggle_White"), 100, 100);
+            t.TooltipTexts = new[] { "one", "two", "three" };
+            int changedFrom = -1;
+            t.IconChanged += (s, from) => changedFrom = from;
+            Ui.Focus(t);
+            PlatformStandIn.PressKey("Return");
+            Assert.Equal(0, changedFrom);
+            var shown = (ImageView)(Ui.Find(t, "toggle button next icon").Opacity == 1 ? Ui.Find(t, "toggle button next icon") : Ui.Find(t, "toggle button icon"));
+            Assert.Equal("b.png", shown.ResourceUrl);
+            Assert.NotNull(FindText(t, "two"));
+            PlatformStandIn.PressKey("Return");
+            PlatformStandIn.PressKey("Return");
+            Assert.Equal(2, changedFrom);
+        }
+
+        private static TextLabel FindText(View root, string text)
+        {
+            for (uint i = 0; i < root.GetChildCount(); i++)
+            {
+                if (root.GetChildAt(i) is TextLabel l && l.Text == text) return l;
+                TextLabel found = FindText(root.GetChildAt(i), text);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void DropdownButtonArrowFollowsFocusAndReturnSelects()
+        {
+            var d = Ui.Styled(new DropdownButton("C_ButtonDropdown_WhiteDown"), 400, 84);
+            var icon = (ImageView)Ui.Find(d, "Icon");
+            Assert.EndsWith("arrow_down.png", icon.ResourceUrl);
+            Ui.Focus(d);
+            PlatformStandIn.PressKey("Return");
+            Assert.Equal(Button.States.Selected, d.CurrentState);
+            Assert.EndsWith("arrow_up.png", icon.ResourceUrl);
+            Ui.Focus(Ui.Styled(new Button(), 10, 10));
+            Assert.Equal(Button.States.Selected, d.CurrentState);
+        }
+
+        [Fact]
+        public void SpinControlStepsWithinRangeAndTakesTypedNumber()
+        {
+            var s = Ui.Styled(new SpinControl("C_SpinControl_White"), 200, 100);
+            s.SpinType = SpinControl.SpinTypes.Number;
+            s.MinValue = 0;
+            s.MaxValue = 10;
+            s.Step = 3;
+            s.CurrentValue = 5;
+            Ui.Focus(s);
+            PlatformStandIn.PressKey("Up");
+            Assert.Equal(8, s.CurrentValue);
+            PlatformStandIn.PressKey("Up");
+            PlatformStandIn.PressKey("Up");
+            Assert.Equal(10, s.CurrentValue);
+            Assert.Equal("10", ((TextLabel)Ui.Find(s, "spinControl textContent")).Text);
+
+            PlatformStandIn.PressKey("Return");
+            Assert.Equal(Button.States.Selected, s.CurrentState);
+            PlatformStandIn.PressKey("4");
+            PlatformStandIn.PressKey("Return");
+            Assert.Equal(4, s.CurrentValue);
+            PlatformStandIn.PressKey("Down");
+            Assert.Equal(1, s.CurrentValue);
+        }
+    }
+}
