@@ -25,7 +25,7 @@ namespace Tizen.NUI.BaseComponents
         public bool PositionUsesAnchorPoint { get; set; } = true;
         public ResizePolicyType WidthResizePolicy { get; set; }
         public ResizePolicyType HeightResizePolicy { get; set; }
-        public Color BackgroundColor { get; set; }
+        public Color BackgroundColor { get; set; } = new Color(0, 0, 0, 0);
         public float Opacity { get; set; } = 1;
         public bool Focusable { get; set; }
         public ClippingModeType ClippingMode { get; set; }
@@ -106,11 +106,11 @@ namespace Tizen.NUI.BaseComponents
         public string Text { get; set; }
         public string FontFamily { get; set; }
         public float PointSize { get; set; }
-        public Color TextColor { get; set; }
+        public Color TextColor { get; set; } = Color.Black;
         public HorizontalAlignment HorizontalAlignment { get; set; }
         public VerticalAlignment VerticalAlignment { get; set; }
-        public Color ShadowColor { get; set; }
-        public Vector2 ShadowOffset { get; set; }
+        public Color ShadowColor { get; set; } = Color.Black;
+        public Vector2 ShadowOffset { get; set; } = new Vector2(0, 0);
         public float LineSpacing { get; set; }
         public bool MultiLine { get; set; }
         public override Size NaturalSize => new Size((Text ?? "").Length * PointSize, PointSize + LineSpacing);
@@ -128,14 +128,14 @@ namespace Tizen.NUI.BaseComponents
         public string Text { get => text; set { if (text == value) return; text = value; TextChanged?.Invoke(this, new TextChangedEventArgs { TextField = this }); } }
         public string FontFamily { get; set; }
         public float PointSize { get; set; }
-        public Color TextColor { get; set; }
+        public Color TextColor { get; set; } = Color.Black;
         public HorizontalAlignment HorizontalAlignment { get; set; }
         public VerticalAlignment VerticalAlignment { get; set; }
         public bool EnableCursorBlink { get; set; }
-        public Vector4 Padding { get; set; }
+        public Vector4 Padding { get; set; } = new Vector4(0, 0, 0, 0);
         public string PlaceholderText { get; set; }
         public string PlaceholderTextFocused { get; set; }
-        public Color PlaceholderTextColor { get; set; }
+        public Color PlaceholderTextColor { get; set; } = Color.Black;
         public event EventHandler<TextChangedEventArgs> TextChanged;
     }
 
@@ -146,10 +146,10 @@ namespace Tizen.NUI.BaseComponents
         public string Text { get => text; set { if (text == value) return; text = value; TextChanged?.Invoke(this, new TextChangedEventArgs { TextEditor = this }); } }
         public string FontFamily { get; set; }
         public float PointSize { get; set; }
-        public Color TextColor { get; set; }
+        public Color TextColor { get; set; } = Color.Black;
         public HorizontalAlignment HorizontalAlignment { get; set; }
         public bool EnableCursorBlink { get; set; }
-        public Vector4 Padding { get; set; }
+        public Vector4 Padding { get; set; } = new Vector4(0, 0, 0, 0);
         public event EventHandler<TextChangedEventArgs> TextChanged;
     }
 }
