@@ -20,21 +20,10 @@ namespace Tizen.TV.Tests.NUI
             Assert.Equal(0, changedFrom);
             var shown = (ImageView)(Ui.Find(t, "toggle button next icon").Opacity == 1 ? Ui.Find(t, "toggle button next icon") : Ui.Find(t, "toggle button icon"));
             Assert.Equal("b.png", shown.ResourceUrl);
-            Assert.NotNull(FindText(t, "two"));
+            Assert.Contains(Ui.All<TextLabel>(t), l => l.Text == "two");
             PlatformStandIn.PressKey("Return");
             PlatformStandIn.PressKey("Return");
             Assert.Equal(2, changedFrom);
-        }
-
-        private static TextLabel FindText(View root, string text)
-        {
-            for (uint i = 0; i < root.GetChildCount(); i++)
-            {
-                if (root.GetChildAt(i) is TextLabel l && l.Text == text) return l;
-                TextLabel found = FindText(root.GetChildAt(i), text);
-                if (found != null) return found;
-            }
-            return null;
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using Tizen.NUI;
 using Tizen.NUI.BaseComponents;
@@ -19,6 +20,17 @@ namespace Tizen.TV.Tests.NUI
                 if (found != null) return found;
             }
             return null;
+        }
+
+        public static List<T> All<T>(View root, List<T> found = null) where T : View
+        {
+            found ??= new List<T>();
+            for (uint i = 0; i < root.GetChildCount(); i++)
+            {
+                if (root.GetChildAt(i) is T t) found.Add(t);
+                All(root.GetChildAt(i), found);
+            }
+            return found;
         }
 
         public static T Styled<T>(T view, float w, float h) where T : View
