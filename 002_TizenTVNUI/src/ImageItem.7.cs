@@ -347,13 +347,13 @@ namespace Tizen.TV.NUI
                 if (attrs.size != null)
                 {
                     this.size[0] = new Size(attrs.size[0].Width, attrs.size[0].Height, 0);
-                    this.size[1] = new Size(attrs.size[0].Width, attrs.size[1].Height, 0);
+                    this.size[1] = new Size(attrs.size[1].Width, attrs.size[1].Height, 0);
                 }
 
                 if (attrs.position != null)
                 {
                     this.position[0] = new Position(attrs.position[0].X, attrs.position[0].Y, 0f);
-                    this.position[1] = new Position(attrs.position[0].X, attrs.position[1].Y, 0f);
+                    this.position[1] = new Position(attrs.position[1].X, attrs.position[1].Y, 0f);
                 }
             }
 

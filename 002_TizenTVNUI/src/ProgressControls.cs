@@ -252,6 +252,9 @@ namespace Tizen.TV.NUI
             get => itemGroup;
             set { itemGroup = value; value?.Add(this); }
         }
+
+        // A radio button is checked by selecting it; its group unchecks the others.
+        protected override void OnSelected() => CheckState = true;
     }
 
     public class CheckBox : Selection
@@ -263,5 +266,7 @@ namespace Tizen.TV.NUI
 
         public CheckBox(Attributes attrs = null) : base(attrs) { }
         public CheckBox(string style) : base(style) { }
+
+        protected override void OnSelected() => CheckState = !CheckState;
     }
 }
