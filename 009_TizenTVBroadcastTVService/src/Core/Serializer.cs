@@ -62,7 +62,7 @@ namespace Tizen.TV.Broadcast.TVService.Core
         {
             Type objType = obj.GetType();
             if (objType.IsEnum)
-                obj = (int)obj;
+                obj = Convert.ChangeType(obj, Enum.GetUnderlyingType(objType));
             int length = Marshal.SizeOf(obj);
             byte[] buf = new byte[length];
             IntPtr ptr = Marshal.AllocHGlobal(length);

@@ -784,7 +784,7 @@ namespace Tizen.TV.Broadcast.TVService.Types
                         serviceTypes.Add((int)EISDBServiceType.ISDB_SERVICE_TYPE_PPV_MANAGEMENT_AUDIO);
                         serviceTypes.Add((int)EISDBServiceType.ISDB_SERVICE_TYPE_PPV_DATA);
                         serviceTypes.Add((int)EISDBServiceType.ISDB_SERVICE_TYPE_PPV_MANAGEMENT_DATA);
-                        serviceTypes.Add((int)EISDBServiceType.ISDB_SERVICE_TYPE_ENGINEERING);
+                        serviceTypes.Add((int)EISDBServiceType.ISDB_SERVICE_TYPE_ENGINEEING);
                         serviceTypes.Add((int)EISDBServiceType.ISDB_SERVICE_TYPE_PROMOTION);
                         serviceTypes.Add((int)EISDBServiceType.ISDB_SERVICE_TYPE_UNKNOWN);
                         break;

@@ -498,7 +498,7 @@ namespace Tizen.TV.Broadcast.TVService.Types
 
         protected Boolean t_GetText(ref string text, ref int Length, ETextType type)
         {
-            if ((int)type < 0 || (int)type >= (int)ETextType.TEXT_TYPE_NUM)
+            if ((int)type < 0 || (int)type >= (int)ETextType.MAX_TEXT_TYPE)
             {
                 return false;
             }

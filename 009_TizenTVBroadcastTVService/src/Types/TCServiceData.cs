@@ -10,7 +10,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Tizen.TV.Broadcast.TVService.Core;
-using Tizen.TV.Broadcast.TVService.Core.Formatter;
+using static Tizen.TV.Broadcast.TVService.Core.Formatter;
 
 namespace Tizen.TV.Broadcast.TVService.Types
 {
@@ -312,7 +312,7 @@ namespace Tizen.TV.Broadcast.TVService.Types
                 serializer.WriteHeader(TreeNodeType.LEAF_FIXED, new TagAttribute((short)entry.Key));
                 serializer.WriteStructedObject(entry.Value);
             }
-            else if (t.Name.Equals("Int64"))
+            else if (t.Name.Equals("Int64") || t.Name.Equals("UInt64"))
             {
                 serializer.WriteHeader(TreeNodeType.LEAF_VAR, new TagAttribute((short)entry.Key));
                 // An explicit length of 8 bytes comes before the 64-bit value.
@@ -337,10 +337,10 @@ namespace Tizen.TV.Broadcast.TVService.Types
                 serializer.WriteHeader(TreeNodeType.LEAF_VAR, new TagAttribute((short)entry.Key));
                 int streamPos = serializer.GetStreamPosition();
                 serializer.WriteDummyLength();
-                serializer.WriteStringUTF8(entry.Value as string);
+                serializer.WriteStringUTF8((entry.Value as StringUTF8Wrapper).Str);
                 serializer.Writelenth(streamPos, serializer.GetStreamLength() - streamPos - 4/* for streamPos */);
             }
-            else if (t.Name.Equals("Byte"))
+            else if (t.Name.Equals("Byte") || t.Name.Equals("UInt16"))
             {
                 serializer.WriteHeader(TreeNodeType.LEAF_FIXED, new TagAttribute((short)entry.Key));
                 serializer.WriteStructedObject(Convert.ToInt32(entry.Value));

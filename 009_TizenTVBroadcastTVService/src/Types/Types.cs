@@ -490,7 +490,8 @@ namespace Tizen.TV.Broadcast.TVService.Types
         CHANNEL_TYPE_SDTV = 7,
         CHANNEL_TYPE_MEDIA = 8,
         CHANNEL_TYPE_VIRTUAL,
-        CHANNEL_TYPE_MAX = 10
+        CHANNEL_TYPE_MAX = 10,
+        CHANNEL_TYPE_RADIO, CHANNEL_TYPE_ADTV1, CHANNEL_TYPE_ADTV3
     }
 
     public enum EBuiltinSound
@@ -630,7 +631,8 @@ namespace Tizen.TV.Broadcast.TVService.Types
         ANTENNA_MODE_AIR = 0,
         ANTENNA_MODE_CABLE,
         ANTENNA_MODE_SATELLITE,
-        ANTENNA_MODE_MAX
+        ANTENNA_MODE_MAX,
+        ANTENNA_MODE_ATV
     }
 
 

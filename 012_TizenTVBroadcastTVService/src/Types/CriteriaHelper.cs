@@ -14,7 +14,7 @@ namespace Tizen.TV.Broadcast.TVService.Types
     /// <summary>
     /// This class makes a criteria.
     /// </summary>
-    public class CriteriaHelper
+    public class TCCriteriaHelper
     {
         /// <summary>
         /// @internal Where tag.
@@ -47,7 +47,7 @@ namespace Tizen.TV.Broadcast.TVService.Types
             /// stored by value in m_orderBy.
             /// </summary>
             public int sortColumn;
-            public SortOrder sortOrder;
+            public ESortOrder sortOrder;
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace Tizen.TV.Broadcast.TVService.Types
         /// <summary>
         /// The constructor of the  <see cref="CriteriaHelper" /> class.
         /// </summary>
-        public CriteriaHelper()
+        public TCCriteriaHelper()
         {
             // Every instance starts with empty collections and navigation mode 0, so criteria from
             // one helper never leak into another.
@@ -198,13 +198,13 @@ namespace Tizen.TV.Broadcast.TVService.Types
         /// </summary>
         public void OrderBy(int sortColumn)
         {
-            OrderBy(sortColumn, SortOrder.Ascending);
+            OrderBy(sortColumn, ESortOrder.ASCENDING);
         }
 
         /// <summary>
         /// @internal Retrieves SQL Query with ORDER BY clause on column, with column sorting value
         /// </summary>
-        public void OrderBy(int sortColumn, SortOrder sortOrder)
+        public void OrderBy(int sortColumn, ESortOrder sortOrder)
         {
             SortOrderPair sop = new SortOrderPair();
             sop.sortColumn = sortColumn;

@@ -9,7 +9,7 @@ namespace Tizen.TV.Broadcast.TVService.Types
 {
     public class TVSHandle : IComparable
     {
-        private Profile _profileId;
+        private EProfile _profileId;
         private UInt16 _subId;
 
         /// <summary>
@@ -17,11 +17,11 @@ namespace Tizen.TV.Broadcast.TVService.Types
         /// </summary>
         public TVSHandle()
         {
-            this.profileId = Profile.Main;
+            this.profileId = EProfile.PROFILE_TYPE_MAIN;
             this.subId = 0;
         }
 
-        public TVSHandle(Profile profile, UInt16 screenid)
+        public TVSHandle(EProfile profile, UInt16 screenid)
         {
             this.profileId = profile;
             this.subId = screenid;
@@ -36,7 +36,7 @@ namespace Tizen.TV.Broadcast.TVService.Types
         /// <summary>
         /// Profile Id.
         /// </summary>
-        public Profile profileId
+        public EProfile profileId
         {
             get { return _profileId; }
             set { _profileId = value; }

@@ -296,7 +296,7 @@ namespace Tizen.TV.Broadcast.TVService.Utils
         /// row and returns that row's column 0. Input 0 matches no cell, because the table holds
         /// only positive values and -1, so it yields LanguageCode.Unknown.
         /// </summary>
-        public static LanguageCode MultipleSound(uint iso639LanguageCode)
+        public static ELanguageCode MultipleSound(uint iso639LanguageCode)
         {
             // k starts at -1 because the while condition pre-increments it before the first read,
             // so the first row examined is row 0.
@@ -321,11 +321,11 @@ namespace Tizen.TV.Broadcast.TVService.Utils
                     // 0xFF000012 keeps its top byte through lowerLangCode, because its middle
                     // bytes are zero, and ends as Unknown.
                     if (code == MTSSIGroup[k, j])
-                        return (LanguageCode)MTSSIGroup[k, 0];
+                        return (ELanguageCode)MTSSIGroup[k, 0];
                 }
             }
             // Reached only after every row up to the sentinel has been scanned without a match.
-            return LanguageCode.Unknown;
+            return ELanguageCode.LANGUAGE_CODE_UNKNOWN;
         }
     }
 }

@@ -40,5 +40,23 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
             }
             return _instance;
         }
+
+        public unsafe int SetGeneralStatus(TSCIMStatusInfo cimStatusInfo)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            helper.PushIn(cimStatusInfo);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "SetGeneralStatus", (short)EFunctionCode_ICIStatus.FC_SETGENERALSTATUS, false) ? ret : -1;
+        }
+
+        public unsafe int SetHostControlStatus(TSCIMStatusHostControl cimHostControlStatus)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            helper.PushIn(cimHostControlStatus);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "SetHostControlStatus", (short)EFunctionCode_ICIStatus.FC_SETHOSTCONTROLSTATUS, false) ? ret : -1;
+        }
     }
 }

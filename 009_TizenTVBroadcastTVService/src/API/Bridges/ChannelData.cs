@@ -61,5 +61,113 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
             helper.PushIn(_tvsHandle.profileId);
             helper.PushIn((int)_tvsHandle.subId);
         }
+
+        public unsafe int GetDigitalFrequency(TSTvMode tvMode, ushort channelNumber, EFrequencyType freqType, ref int freq)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            int o0 = freq;
+            _AddInterfaceProfiling(helper);
+            helper.PushIn(tvMode);
+            helper.PushIn(channelNumber);
+            helper.PushIn(freqType);
+            helper.PushOut(new ValueWrapper(&o0, typeof(int)));
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            bool ok = helper.Run(_pTVSConnection, _interfaceName, "GetDigitalFrequency", (short)EFunctionCode_IChannelData.FC_GETDIGITALFREQUENCY, false);
+            freq = o0;
+            return ok ? ret : -1;
+        }
+
+        public unsafe int GetDigitalChannelNumber(TSTvMode tvMode, int freq, EFrequencyType freqType, ref ushort channelNumber)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            ushort o0 = channelNumber;
+            _AddInterfaceProfiling(helper);
+            helper.PushIn(tvMode);
+            helper.PushIn(freq);
+            helper.PushIn(freqType);
+            helper.PushOut(new ValueWrapper(&o0, typeof(ushort)));
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            bool ok = helper.Run(_pTVSConnection, _interfaceName, "GetDigitalChannelNumber", (short)EFunctionCode_IChannelData.FC_GETDIGITALCHANNELNUMBER, false);
+            channelNumber = o0;
+            return ok ? ret : -1;
+        }
+
+        public unsafe int GetDigitalChannels(TSTvMode tvMode, List<TSChannelData> channels)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            _AddInterfaceProfiling(helper);
+            helper.PushIn(tvMode);
+            helper.PushOut(channels);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "GetDigitalChannels", (short)EFunctionCode_IChannelData.FC_GETDIGITALCHANNELS, false) ? ret : -1;
+        }
+
+        public unsafe int GetAnalogFrequency(TSTvMode tvMode, ushort channelNumber, ref int freq)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            int o0 = freq;
+            _AddInterfaceProfiling(helper);
+            helper.PushIn(tvMode);
+            helper.PushIn(channelNumber);
+            helper.PushOut(new ValueWrapper(&o0, typeof(int)));
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            bool ok = helper.Run(_pTVSConnection, _interfaceName, "GetAnalogFrequency", (short)EFunctionCode_IChannelData.FC_GETANALOGFREQUENCY, false);
+            freq = o0;
+            return ok ? ret : -1;
+        }
+
+        public unsafe int GetAnalogChannelNumber(TSTvMode tvMode, int freq, ref ushort channelNumber)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            ushort o0 = channelNumber;
+            _AddInterfaceProfiling(helper);
+            helper.PushIn(tvMode);
+            helper.PushIn(freq);
+            helper.PushOut(new ValueWrapper(&o0, typeof(ushort)));
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            bool ok = helper.Run(_pTVSConnection, _interfaceName, "GetAnalogChannelNumber", (short)EFunctionCode_IChannelData.FC_GETANALOGCHANNELNUMBER, false);
+            channelNumber = o0;
+            return ok ? ret : -1;
+        }
+
+        public unsafe int GetAnalogChannels(TSTvMode tvMode, List<TSChannelData> channels)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            _AddInterfaceProfiling(helper);
+            helper.PushIn(tvMode);
+            helper.PushOut(channels);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "GetAnalogChannels", (short)EFunctionCode_IChannelData.FC_GETANALOGCHANNELS, false) ? ret : -1;
+        }
+
+        public unsafe int GetAlternativeChannels(TSTvMode tvMode, ushort channelNumber, List<ushort> alternativeChannelNumbers)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            _AddInterfaceProfiling(helper);
+            helper.PushIn(tvMode);
+            helper.PushIn(channelNumber);
+            helper.PushOut(alternativeChannelNumbers);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "GetAlternativeChannels", (short)EFunctionCode_IChannelData.FC_GETALTERNATIVECHANNELS, false) ? ret : -1;
+        }
+
+        public unsafe int GetNetworkName(TSTvMode tvMode, ushort netId, String networkName)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            _AddInterfaceProfiling(helper);
+            helper.PushIn(tvMode);
+            helper.PushIn(netId);
+            helper.PushIn(networkName);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "GetNetworkName", (short)EFunctionCode_IChannelData.FC_GETNETWORKNAME, false) ? ret : -1;
+        }
     }
 }

@@ -75,5 +75,18 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
             }
             return rValue;
         }
+
+        private unsafe bool t_Get(EConfigAppTag tag, ref int value)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            int o0 = value;
+            helper.PushIn(tag);
+            helper.PushOut(new ValueWrapper(&o0, typeof(int)));
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            bool ok = helper.Run(_pTVSConnection, _interfaceName, "t_Get", (short)EFunctionCode_IConfigApp.FC_T_GET, false);
+            value = o0;
+            return ok && ret == 0;
+        }
     }
 }

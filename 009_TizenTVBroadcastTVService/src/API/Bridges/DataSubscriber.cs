@@ -74,7 +74,7 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
                     // the table is empty, that is, by the first proxy added.
                     if (_instances.Count == 0)
                     {
-                        _pTVSConnection.SetCallbackFunction(EIPCMessageType.D_SUBSCRIBER_CALLBACK_CAPTION, OnCallback);
+                        _pTVSConnection.SetCallbackFunction(EIPCMessageType.IPC_MESSAGE_DATA, OnCallback);
                     }
                     _instances.Add(tvsHandle, _instance);
                 }
@@ -93,7 +93,7 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
                     return;
                 }
 
-                _pTVSConnection.UnsetCallbackFunction(EIPCMessageType.D_SUBSCRIBER_CALLBACK_CAPTION, OnCallback);
+                _pTVSConnection.UnsetCallbackFunction(EIPCMessageType.IPC_MESSAGE_DATA, OnCallback);
                 
                 // Entries whose handle has no proxy left are skipped, because Unsubscribe is
                 // called on the proxy that owns the handle.
@@ -150,6 +150,35 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
         {
             helper.PushIn(_tvsHandle.profileId);
             helper.PushIn((int)_tvsHandle.subId);
+        }
+
+        public unsafe int SubscribeForCaption(CaptionCallback captionCallback, IntPtr pUserData, ref int handle)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            int o0 = handle;
+            _AddInterfaceProfiling(helper);
+            helper.PushIn(pUserData);
+            helper.PushOut(new ValueWrapper(&o0, typeof(int)));
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            bool ok = helper.Run(_pTVSConnection, _interfaceName, "SubscribeForCaption", (short)EFunctionCode_IDataSubscriber.FC_SUBSCRIBEFORCAPTION, false);
+            handle = o0;
+            if (ok && ret == 0)
+                lock (looker)
+                    _captionUserData[handle] = new TSCaptionCallback(captionCallback, _tvsHandle, pUserData);
+            return ok ? ret : -1;
+        }
+
+        public unsafe int Unsubscribe(int handle)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            _AddInterfaceProfiling(helper);
+            helper.PushIn(handle);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+             lock (looker)
+                _captionUserData.Remove(handle);
+           return helper.Run(_pTVSConnection, _interfaceName, "Unsubscribe", (short)EFunctionCode_IDataSubscriber.FC_UNSUBSCRIBE, false) ? ret : -1;
         }
     }
 }

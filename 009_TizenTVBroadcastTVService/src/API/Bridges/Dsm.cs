@@ -57,7 +57,7 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
                         // one proxy means one registration.
                         _instance = new Dsm();
                         // SET IPC callback message
-                        _pTVSConnection.SetCallbackFunction(EIPCMessageType.D_DSM_CALLBACK, _OnCallback);
+                        _pTVSConnection.SetCallbackFunction(EIPCMessageType.IPC_MESSAGE_DSM, _OnCallback);
                     }
                 }
             }
@@ -73,7 +73,7 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
             lock (looker)
             {
                 // UNSET IPC callback message
-                _pTVSConnection.UnsetCallbackFunction(EIPCMessageType.D_DSM_CALLBACK, _OnCallback);
+                _pTVSConnection.UnsetCallbackFunction(EIPCMessageType.IPC_MESSAGE_DSM, _OnCallback);
 
                 _instance = null;
                 _pTVSConnection = null;
@@ -229,6 +229,220 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
         public void SetCallbackFunction(DsmCallback callback)
         {
             _dsmCallback = callback;
+        }
+
+        public unsafe int RequestAttach(ref uint sessionHandle, List<byte> nsap, EDsmDataServiceType dataServiceType, EDsmAttachType attachType, IntPtr userParam, bool clearCache = false)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            uint o0 = sessionHandle;
+            helper.PushIn(nsap);
+            helper.PushIn(dataServiceType);
+            helper.PushIn(attachType);
+            helper.PushIn(userParam);
+            helper.PushIn(clearCache);
+            helper.PushOut(new ValueWrapper(&o0, typeof(uint)));
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            bool ok = helper.Run(_pTVSConnection, _interfaceName, "RequestAttach", (short)EFunctionCode_IDsm.FC_REQUESTATTACH, false);
+            sessionHandle = o0;
+            return ok ? ret : -1;
+        }
+
+        public unsafe int Detach(uint sessionHandle)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            helper.PushIn(sessionHandle);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "Detach", (short)EFunctionCode_IDsm.FC_DETACH, false) ? ret : -1;
+        }
+
+        public unsafe int RequestObjectLoad(uint sessionHandle, String path, EDsmObjectLoadType loadType, IntPtr userParam)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            helper.PushIn(sessionHandle);
+            helper.PushIn(path);
+            helper.PushIn(loadType);
+            helper.PushIn(userParam);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "RequestObjectLoad", (short)EFunctionCode_IDsm.FC_REQUESTOBJECTLOAD, false) ? ret : -1;
+        }
+
+        public unsafe int AbortObjectLoad(uint sessionHandle, String path)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            helper.PushIn(sessionHandle);
+            helper.PushIn(path);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "AbortObjectLoad", (short)EFunctionCode_IDsm.FC_ABORTOBJECTLOAD, false) ? ret : -1;
+        }
+
+        public unsafe int AddMonitor(uint sessionHandle, String path, IntPtr userParam)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            helper.PushIn(sessionHandle);
+            helper.PushIn(path);
+            helper.PushIn(userParam);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "AddMonitor", (short)EFunctionCode_IDsm.FC_ADDMONITOR, false) ? ret : -1;
+        }
+
+        public unsafe int DeleteMonitor(uint sessionHandle, String path, IntPtr userParam)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            helper.PushIn(sessionHandle);
+            helper.PushIn(path);
+            helper.PushIn(userParam);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "DeleteMonitor", (short)EFunctionCode_IDsm.FC_DELETEMONITOR, false) ? ret : -1;
+        }
+
+        public unsafe int RequestObjectName(uint sessionHandle, String parentDirPath, TSDsmObjectLocation objectLocation, IntPtr userParam)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            helper.PushIn(sessionHandle);
+            helper.PushIn(parentDirPath);
+            helper.PushIn(objectLocation);
+            helper.PushIn(userParam);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "RequestObjectName", (short)EFunctionCode_IDsm.FC_REQUESTOBJECTNAME, false) ? ret : -1;
+        }
+
+        public unsafe int GetServiceContextList(uint sessionHandle, ref uint SclCount, List<byte> serviceContextData)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            uint o0 = SclCount;
+            helper.PushIn(sessionHandle);
+            helper.PushOut(new ValueWrapper(&o0, typeof(uint)));
+            helper.PushOut(serviceContextData);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            bool ok = helper.Run(_pTVSConnection, _interfaceName, "GetServiceContextList", (short)EFunctionCode_IDsm.FC_GETSERVICECONTEXTLIST, false);
+            SclCount = o0;
+            return ok ? ret : -1;
+        }
+
+        public unsafe int GetUserInfoBytes(uint sessionHandle, List<byte> userInfoBytes)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            helper.PushIn(sessionHandle);
+            helper.PushOut(userInfoBytes);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "GetUserInfoBytes", (short)EFunctionCode_IDsm.FC_GETUSERINFOBYTES, false) ? ret : -1;
+        }
+
+        public unsafe int RequestStreamOpen(uint sessionHandle, ref uint streamHandle, String path, IntPtr userParam)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            uint o0 = streamHandle;
+            helper.PushIn(sessionHandle);
+            helper.PushIn(path);
+            helper.PushIn(userParam);
+            helper.PushOut(new ValueWrapper(&o0, typeof(uint)));
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            bool ok = helper.Run(_pTVSConnection, _interfaceName, "RequestStreamOpen", (short)EFunctionCode_IDsm.FC_REQUESTSTREAMOPEN, false);
+            streamHandle = o0;
+            return ok ? ret : -1;
+        }
+
+        public unsafe int CloseStream(uint streamHandle)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            helper.PushIn(streamHandle);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "CloseStream", (short)EFunctionCode_IDsm.FC_CLOSESTREAM, false) ? ret : -1;
+        }
+
+        public unsafe int RequestStreamInfo(uint streamHandle, IntPtr userParam)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            helper.PushIn(streamHandle);
+            helper.PushIn(userParam);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "RequestStreamInfo", (short)EFunctionCode_IDsm.FC_REQUESTSTREAMINFO, false) ? ret : -1;
+        }
+
+        public unsafe int RequestStreamTap(uint streamHandle, IntPtr userParam)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            helper.PushIn(streamHandle);
+            helper.PushIn(userParam);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "RequestStreamTap", (short)EFunctionCode_IDsm.FC_REQUESTSTREAMTAP, false) ? ret : -1;
+        }
+
+        public unsafe int RequestEventList(uint streamHandle, IntPtr userParam)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            helper.PushIn(streamHandle);
+            helper.PushIn(userParam);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "RequestEventList", (short)EFunctionCode_IDsm.FC_REQUESTEVENTLIST, false) ? ret : -1;
+        }
+
+        public unsafe int SubscribeEvent(uint streamHandle, ushort eventID, IntPtr userParam)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            helper.PushIn(streamHandle);
+            helper.PushIn(eventID);
+            helper.PushIn(userParam);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "SubscribeEvent", (short)EFunctionCode_IDsm.FC_SUBSCRIBEEVENT, false) ? ret : -1;
+        }
+
+        public unsafe int SubscribeEvent(uint streamHandle, string eventName, IntPtr userParam)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            helper.PushIn(streamHandle);
+            helper.PushIn(eventName);
+            helper.PushIn(userParam);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "SubscribeEvent", (short)EFunctionCode_IDsm.FC_SUBSCRIBEEVENT_2, false) ? ret : -1;
+        }
+
+        public unsafe int UnsubscribeEvent(uint streamHandle, ushort eventID)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            helper.PushIn(streamHandle);
+            helper.PushIn(eventID);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "UnsubscribeEvent", (short)EFunctionCode_IDsm.FC_UNSUBSCRIBEEVENT, false) ? ret : -1;
+        }
+
+        public unsafe int UnsubscribeEvent(uint streamHandle, string eventName)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            helper.PushIn(streamHandle);
+            helper.PushIn(eventName);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "UnsubscribeEvent", (short)EFunctionCode_IDsm.FC_UNSUBSCRIBEEVENT_2, false) ? ret : -1;
+        }
+
+        public unsafe int SetServedApplicationProfile(ushort applicationProfile, byte versionMajor, byte versionMinor, byte versionMicro)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            helper.PushIn(applicationProfile);
+            helper.PushIn(versionMajor);
+            helper.PushIn(versionMinor);
+            helper.PushIn(versionMicro);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "SetServedApplicationProfile", (short)EFunctionCode_IDsm.FC_APPLICATIONPROFILE, false) ? ret : -1;
         }
     }
 }

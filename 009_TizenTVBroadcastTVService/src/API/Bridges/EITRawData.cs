@@ -41,5 +41,54 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
             }
             return _instance;
         }
+
+        public unsafe int GetRawEpgDataUsingAlloc(UInt16 in_tsid, UInt16 in_onid, UInt16 in_sid, TTRawEpgData out_raw_epg_data)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            helper.PushIn(in_tsid);
+            helper.PushIn(in_onid);
+            helper.PushIn(in_sid);
+            helper.PushOut(out_raw_epg_data);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "GetRawEpgDataUsingAlloc", (short)EFunctionCode_IEITRawData.FC_GETRAWEPGDATAUSINGALLOC, false) ? ret : -1;
+        }
+
+        public unsafe int GetRawEpgDataUsingAlloc(UInt16 in_tsid, UInt16 in_onid, UInt16 in_sid, UInt16 in_event_id, TTRawEpgData out_raw_epg_data)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            helper.PushIn(in_tsid);
+            helper.PushIn(in_onid);
+            helper.PushIn(in_sid);
+            helper.PushIn(in_event_id);
+            helper.PushOut(out_raw_epg_data);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "GetRawEpgDataUsingAlloc", (short)EFunctionCode_IEITRawData.FC_GETRAWEPGDATAUSINGALLOC_2, false) ? ret : -1;
+        }
+
+        public unsafe int GetRawEpgDataUsingAlloc(UInt16 in_tsid, UInt16 in_onid, UInt16 in_sid, UInt32 in_start_time, UInt32 in_duration, TTRawEpgData out_raw_epg_data)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            helper.PushIn(in_tsid);
+            helper.PushIn(in_onid);
+            helper.PushIn(in_sid);
+            helper.PushIn(in_start_time);
+            helper.PushIn(in_duration);
+            helper.PushOut(out_raw_epg_data);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "GetRawEpgDataUsingAlloc", (short)EFunctionCode_IEITRawData.FC_GETRAWEPGDATAUSINGALLOC_3, false) ? ret : -1;
+        }
+
+        public unsafe int GetRawEpgDataUsingAlloc(Int32 in_handle, TTRawEpgData out_raw_epg_data)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            helper.PushIn(in_handle);
+            helper.PushOut(out_raw_epg_data);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "GetRawEpgDataUsingAlloc", (short)EFunctionCode_IEITRawData.FC_GETRAWEPGDATAUSINGALLOC_4, false) ? ret : -1;
+        }
     }
 }

@@ -42,5 +42,27 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
             }
             return _instance;
         }
+
+        public unsafe int GetEWBSData(ref Byte packageId, ref EDisasterStatus disasterStatus, ref EDisasterCode disasterCode, ref UInt32 areaCode, String areaDescription)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            Byte o0 = packageId;
+            EDisasterStatus o1 = disasterStatus;
+            EDisasterCode o2 = disasterCode;
+            UInt32 o3 = areaCode;
+            helper.PushIn(areaDescription);
+            helper.PushOut(new ValueWrapper(&o0, typeof(Byte)));
+            helper.PushOut(new ValueWrapper(&o1, typeof(EDisasterStatus)));
+            helper.PushOut(new ValueWrapper(&o2, typeof(EDisasterCode)));
+            helper.PushOut(new ValueWrapper(&o3, typeof(UInt32)));
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            bool ok = helper.Run(_pTVSConnection, _interfaceName, "GetEWBSData", (short)EFunctionCode_IEWBS.FC_GETEWBSDATA, false);
+            packageId = o0;
+            disasterStatus = o1;
+            disasterCode = o2;
+            areaCode = o3;
+            return ok ? ret : -1;
+        }
     }
 }

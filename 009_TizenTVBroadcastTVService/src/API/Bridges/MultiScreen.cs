@@ -42,5 +42,46 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
             }
             return _instance;
         }
+
+        public unsafe int GetScreenId(int slot, ref int screenId)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            int o0 = screenId;
+            helper.PushIn(slot);
+            helper.PushOut(new ValueWrapper(&o0, typeof(int)));
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            bool ok = helper.Run(_pTVSConnection, _interfaceName, "GetScreenId", (short)EFunctionCode_IMultiScreen.FC_GETSCREENID, false);
+            screenId = o0;
+            return ok ? ret : -1;
+        }
+
+        public unsafe int SetScreenId(int slot, int screenId)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            helper.PushIn(slot);
+            helper.PushIn(screenId);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "SetScreenId", (short)EFunctionCode_IMultiScreen.FC_SETSCREENID, false) ? ret : -1;
+        }
+
+        public unsafe int StartMultiScreenMode(EMultiScreenMode mode)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            helper.PushIn(mode);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "StartMultiScreenMode", (short)EFunctionCode_IMultiScreen.FC_STARTMULTISCREENMODE, false) ? ret : -1;
+        }
+
+        public unsafe int StopMultiScreenMode(int slot)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            helper.PushIn(slot);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "StopMultiScreenMode", (short)EFunctionCode_IMultiScreen.FC_STOPMULTISCREENMODE, false) ? ret : -1;
+        }
     }
 }

@@ -42,5 +42,25 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
             }
             return _instance;
         }
+
+        public unsafe int StartSubView(EProfile profile, ESource source, TCServiceData serviceData)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            helper.PushIn(profile);
+            helper.PushIn(source);
+            helper.PushIn(serviceData);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "StartSubView", (short)EFunctionCode_IMultiView.FC_STARTSUBVIEW, false) ? ret : -1;
+        }
+
+        public unsafe int StopSubView(EProfile profile)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            helper.PushIn(profile);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            return helper.Run(_pTVSConnection, _interfaceName, "StopSubView", (short)EFunctionCode_IMultiView.FC_STOPSUBVIEW, false) ? ret : -1;
+        }
     }
 }

@@ -100,8 +100,8 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 			{
 				if (PESDataSubscriber._instances.Count != 0)
 				{
-					_pTVSConnection.UnsetCallbackFunction(EIPCMessageType.IPC_MESSAGE_PUSH_PES_DATA, OnCallback);
-					_pTVSConnection.UnsetCallbackFunction(EIPCMessageType.IPC_MESSAGE_PUSH_PES_DATAV2, OnExCallback);
+					_pTVSConnection.UnsetCallbackFunction(EIPCMessageType.IPC_MESSAGE_PESDATA, OnCallback);
+					_pTVSConnection.UnsetCallbackFunction(EIPCMessageType.IPC_MESSAGE_EXPESDATA, OnExCallback);
 					foreach (KeyValuePair<int, TSPESDataCallback<PESDataCallback>> current in PESDataSubscriber._pesData)
 					{
 						if (PESDataSubscriber._instances.ContainsKey(current.Value.tvsHandle))
@@ -141,8 +141,8 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 					PESDataSubscriber._instance = new PESDataSubscriber(tvsHandle);
 					if (PESDataSubscriber._instances.Count == 0)
 					{
-						PESDataSubscriber._pTVSConnection.SetCallbackFunction(EIPCMessageType.IPC_MESSAGE_PUSH_PES_DATA, OnCallback);
-						PESDataSubscriber._pTVSConnection.SetCallbackFunction(EIPCMessageType.IPC_MESSAGE_PUSH_PES_DATAV2, OnExCallback);
+						PESDataSubscriber._pTVSConnection.SetCallbackFunction(EIPCMessageType.IPC_MESSAGE_PESDATA, OnCallback);
+						PESDataSubscriber._pTVSConnection.SetCallbackFunction(EIPCMessageType.IPC_MESSAGE_EXPESDATA, OnExCallback);
 					}
 					PESDataSubscriber._instances.Add(tvsHandle, PESDataSubscriber._instance);
 				}
@@ -191,6 +191,57 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 		{
 			helper.PushIn(this._tvsHandle.profileId);
 			helper.PushIn((int)this._tvsHandle.subId);
+		}
+
+		public unsafe int Subscribe(PESDataCallback pesDataCallback, IntPtr pUserData, ref int handle)
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			int o0 = handle;
+			_AddInterfaceProfiling(helper);
+			helper.PushIn(pUserData);
+			helper.PushOut(new ValueWrapper(&o0, typeof(int)));
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			bool ok = helper.Run(_pTVSConnection, _interfaceName, "Subscribe", (short)EFunctionCode_IPESDataSubscriber.FC_SUBSCRIBE, false);
+			handle = o0;
+			if (ok && ret == 0)
+				lock (PESDataSubscriber.looker)
+					_pesData[handle] = new TSPESDataCallback<PESDataCallback>(pesDataCallback, _tvsHandle, pUserData);
+			return ok ? ret : -1;
+		}
+
+		public unsafe int Subscribe(ExPESDataCallback exPesDataCallback, ulong serviceId, int componentTag, IntPtr pUserData, ref int handle)
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			int o0 = handle;
+			_AddInterfaceProfiling(helper);
+			helper.PushIn(serviceId);
+			helper.PushIn(componentTag);
+			helper.PushIn(pUserData);
+			helper.PushOut(new ValueWrapper(&o0, typeof(int)));
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			bool ok = helper.Run(_pTVSConnection, _interfaceName, "Subscribe", (short)EFunctionCode_IPESDataSubscriber.FC_SUBSCRIBE_2, false);
+			handle = o0;
+			if (ok && ret == 0)
+				lock (PESDataSubscriber.looker)
+					_exPesData[handle] = new TSPESDataCallback<ExPESDataCallback>(exPesDataCallback, _tvsHandle, pUserData);
+			return ok ? ret : -1;
+		}
+
+		public unsafe int Unsubscribe(int handle)
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			_AddInterfaceProfiling(helper);
+			helper.PushIn(handle);
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+				lock (PESDataSubscriber.looker)
+			{
+				_pesData.Remove(handle);
+				_exPesData.Remove(handle);
+			}
+		return helper.Run(_pTVSConnection, _interfaceName, "Unsubscribe", (short)EFunctionCode_IPESDataSubscriber.FC_UNSUBSCRIBE, false) ? ret : -1;
 		}
 	}
 }

@@ -67,5 +67,30 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 			subId = (ushort)this._recordId;
 			return 1;
 		}
+
+		public unsafe int Destroy()
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			_AddInterfaceProfiling(helper);
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			return helper.Run(_pTVSConnection, _interfaceName, "Destroy", (short)EFunctionCode_IPVR.FC_DESTROY, false) ? ret : -1;
+		}
+
+		public unsafe int ControlRecording(uint inSize, String pInData, ref uint outSize, String pOutData)
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			uint o0 = outSize;
+			_AddInterfaceProfiling(helper);
+			helper.PushIn(inSize);
+			helper.PushIn(pInData);
+			helper.PushIn(pOutData);
+			helper.PushOut(new ValueWrapper(&o0, typeof(uint)));
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			bool ok = helper.Run(_pTVSConnection, _interfaceName, "ControlRecording", (short)EFunctionCode_IPVR.FC_CONTROLRECORDING, false);
+			outSize = o0;
+			return ok ? ret : -1;
+		}
 	}
 }

@@ -60,5 +60,39 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 			TSPlaybackData playbackData = new TSPlaybackData();
 			return this.PipelineActivate(uri, serviceData, playbackData);
 		}
+
+		public unsafe int Destroy()
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			_AddInterfaceProfiling(helper);
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			return helper.Run(_pTVSConnection, _interfaceName, "Destroy", (short)EFunctionCode_IPlayback.FC_DESTROY, false) ? ret : -1;
+		}
+
+		public unsafe int PipelineActivate(String uri, TCServiceData serviceData, TSPlaybackData playbackData)
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			_AddInterfaceProfiling(helper);
+			helper.PushIn(uri);
+			helper.PushIn(serviceData);
+			helper.PushIn(playbackData);
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			return helper.Run(_pTVSConnection, _interfaceName, "PipelineActivate", (short)EFunctionCode_IPlayback.FC_PIPELINEACTIVATE, false) ? ret : -1;
+		}
+
+		public unsafe int ControlPlayback(uint inSize, string pInData, uint outSize, string pOutData)
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			_AddInterfaceProfiling(helper);
+			helper.PushIn(inSize);
+			helper.PushIn(pInData);
+			helper.PushIn(outSize);
+			helper.PushIn(pOutData);
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			return helper.Run(_pTVSConnection, _interfaceName, "ControlPlayback", (short)EFunctionCode_IPlayback.FC_CONTROLPLAYBACK, false) ? ret : -1;
+		}
 	}
 }

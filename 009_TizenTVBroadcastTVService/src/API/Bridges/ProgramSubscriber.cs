@@ -71,5 +71,90 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 				}
 			}
 		}
+
+		public unsafe int SubscribeProgram(TCProgramFilteringItem progItem, ref int handle)
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			int o0 = handle;
+			helper.PushIn(progItem);
+			helper.PushOut(new ValueWrapper(&o0, typeof(int)));
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			bool ok = helper.Run(_pTVSConnection, _interfaceName, "SubscribeProgram", (short)EFunctionCode_IProgramSubscriber.FC_SUBSCRIBEPROGRAM, false);
+			handle = o0;
+			if (ok && ret == 0)
+				lock (ProgramSubscriber.looker)
+					ProgramSubscriber._handles.Add(handle);
+			return ok ? ret : -1;
+		}
+
+		public unsafe int UnSubscribeProgram(int handle)
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			helper.PushIn(handle);
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+				lock (ProgramSubscriber.looker)
+				ProgramSubscriber._handles.Remove(handle);
+		return helper.Run(_pTVSConnection, _interfaceName, "UnSubscribeProgram", (short)EFunctionCode_IProgramSubscriber.FC_UNSUBSCRIBEPROGRAM, false) ? ret : -1;
+		}
+
+		public unsafe int SubscribeProgramListPF(int userParam, ulong serviceId, ESubscribeType type, ref int handle)
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			int o0 = handle;
+			helper.PushIn(userParam);
+			helper.PushIn(serviceId);
+			helper.PushIn(type);
+			helper.PushOut(new ValueWrapper(&o0, typeof(int)));
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			bool ok = helper.Run(_pTVSConnection, _interfaceName, "SubscribeProgramListPF", (short)EFunctionCode_IProgramSubscriber.FC_SUBSCRIBEPROGRAMLISTPF, false);
+			handle = o0;
+			if (ok && ret == 0)
+				lock (ProgramSubscriber.looker)
+					ProgramSubscriber._handles.Add(handle);
+			return ok ? ret : -1;
+		}
+
+		public unsafe int SubscribeProgramList(int userParam, ulong serviceId, uint startTime, uint duration, ESubscribeType type, ref int handle)
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			int o0 = handle;
+			helper.PushIn(userParam);
+			helper.PushIn(serviceId);
+			helper.PushIn(startTime);
+			helper.PushIn(duration);
+			helper.PushIn(type);
+			helper.PushOut(new ValueWrapper(&o0, typeof(int)));
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			bool ok = helper.Run(_pTVSConnection, _interfaceName, "SubscribeProgramList", (short)EFunctionCode_IProgramSubscriber.FC_SUBSCRIBEPROGRAMLIST, false);
+			handle = o0;
+			if (ok && ret == 0)
+				lock (ProgramSubscriber.looker)
+					ProgramSubscriber._handles.Add(handle);
+			return ok ? ret : -1;
+		}
+
+		public unsafe int UnSubscribeProgramList(int handle)
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			helper.PushIn(handle);
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+				lock (ProgramSubscriber.looker)
+				ProgramSubscriber._handles.Remove(handle);
+		return helper.Run(_pTVSConnection, _interfaceName, "UnSubscribeProgramList", (short)EFunctionCode_IProgramSubscriber.FC_UNSUBSCRIBEPROGRAMLIST, false) ? ret : -1;
+		}
+
+		public unsafe int MonitoringType(EProgramMonitoringType out_monitoring_type)
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			helper.PushIn(out_monitoring_type);
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			return helper.Run(_pTVSConnection, _interfaceName, "MonitoringType", (short)EFunctionCode_IProgramSubscriber.FC_MONITORINGTYPE, false) ? ret : -1;
+		}
 	}
 }

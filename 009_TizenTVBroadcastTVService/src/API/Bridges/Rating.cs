@@ -53,5 +53,40 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 			helper.PushIn(this._tvsHandle.profileId);
 			helper.PushIn((int)this._tvsHandle.subId);
 		}
+
+		public unsafe int GetRatingInfo(List<TSRatingInfo> ratingInfo)
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			_AddInterfaceProfiling(helper);
+			helper.PushOut(ratingInfo);
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			return helper.Run(_pTVSConnection, _interfaceName, "GetRatingInfo", (short)EFunctionCode_IRating.FC_GETRATINGINFO, false) ? ret : -1;
+		}
+
+		public unsafe int SetRatingData(ERatingData ratingData, uint value)
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			_AddInterfaceProfiling(helper);
+			helper.PushIn(ratingData);
+			helper.PushIn(value);
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			return helper.Run(_pTVSConnection, _interfaceName, "SetRatingData", (short)EFunctionCode_IRating.FC_SETRATINGDATA, false) ? ret : -1;
+		}
+
+		public unsafe int GetRatingData(ERatingData ratingData, ref uint value)
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			uint o0 = value;
+			_AddInterfaceProfiling(helper);
+			helper.PushIn(ratingData);
+			helper.PushOut(new ValueWrapper(&o0, typeof(uint)));
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			bool ok = helper.Run(_pTVSConnection, _interfaceName, "GetRatingData", (short)EFunctionCode_IRating.FC_GETRATINGDATA, false);
+			value = o0;
+			return ok ? ret : -1;
+		}
 	}
 }

@@ -52,5 +52,42 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 		{
 			helper.PushIn(this._regionIndex);
 		}
+
+		public unsafe int GetRRS(TCRegionRating rrSystem)
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			_AddInterfaceProfiling(helper);
+			helper.PushOut(rrSystem);
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			return helper.Run(_pTVSConnection, _interfaceName, "GetRRS", (short)EFunctionCode_IRatingSystem.FC_GETRRS, false) ? ret : -1;
+		}
+
+		public unsafe int GetRRSLock(int dimension, int ratingValue, ref bool onOff)
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			bool o0 = onOff;
+			_AddInterfaceProfiling(helper);
+			helper.PushIn(dimension);
+			helper.PushIn(ratingValue);
+			helper.PushOut(new ValueWrapper(&o0, typeof(bool)));
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			bool ok = helper.Run(_pTVSConnection, _interfaceName, "GetRRSLock", (short)EFunctionCode_IRatingSystem.FC_GETRRSLOCK, false);
+			onOff = o0;
+			return ok ? ret : -1;
+		}
+
+		public unsafe int SetRRSLock(int dimension, int ratingValue, bool onOff)
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			_AddInterfaceProfiling(helper);
+			helper.PushIn(dimension);
+			helper.PushIn(ratingValue);
+			helper.PushIn(onOff);
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			return helper.Run(_pTVSConnection, _interfaceName, "SetRRSLock", (short)EFunctionCode_IRatingSystem.FC_SETRRSLOCK, false) ? ret : -1;
+		}
 	}
 }

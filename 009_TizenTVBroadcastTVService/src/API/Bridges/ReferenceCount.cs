@@ -60,5 +60,107 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 			helper.PushIn(this._tvsHandle.profileId);
 			helper.PushIn((int)this._tvsHandle.subId);
 		}
+
+		public unsafe int IncreaseCount()
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			_AddInterfaceProfiling(helper);
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			return helper.Run(_pTVSConnection, _interfaceName, "IncreaseCount", (short)EFunctionCode_IReferenceCount.FC_INCREASECOUNT, false) ? ret : -1;
+		}
+
+		public unsafe int DecreaseCount()
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			_AddInterfaceProfiling(helper);
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			return helper.Run(_pTVSConnection, _interfaceName, "DecreaseCount", (short)EFunctionCode_IReferenceCount.FC_DECREASECOUNT, false) ? ret : -1;
+		}
+
+		public unsafe int ClearReferenceCount()
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			_AddInterfaceProfiling(helper);
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			return helper.Run(_pTVSConnection, _interfaceName, "ClearReferenceCount", (short)EFunctionCode_IReferenceCount.FC_CLEARREFERENCECOUNT, false) ? ret : -1;
+		}
+
+		public unsafe int AddReferenceCount()
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			_AddInterfaceProfiling(helper);
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			return helper.Run(_pTVSConnection, _interfaceName, "AddReferenceCount", (short)EFunctionCode_IReferenceCount.FC_ADDREFERENCECOUNT, false) ? ret : -1;
+		}
+
+		public unsafe int ReleaseReferenceCount()
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			_AddInterfaceProfiling(helper);
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			return helper.Run(_pTVSConnection, _interfaceName, "ReleaseReferenceCount", (short)EFunctionCode_IReferenceCount.FC_RELEASEREFERENCECOUNT, false) ? ret : -1;
+		}
+
+		public unsafe int GetReferenceCount(ref int value)
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			int o0 = value;
+			_AddInterfaceProfiling(helper);
+			helper.PushOut(new ValueWrapper(&o0, typeof(int)));
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			bool ok = helper.Run(_pTVSConnection, _interfaceName, "GetReferenceCount", (short)EFunctionCode_IReferenceCount.FC_GETREFERENCECOUNT, false);
+			value = o0;
+			return ok ? ret : -1;
+		}
+
+		public unsafe int AddReferenceCountReady()
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			_AddInterfaceProfiling(helper);
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			return helper.Run(_pTVSConnection, _interfaceName, "AddReferenceCountReady", (short)EFunctionCode_IReferenceCount.FC_ADDREFERENCECOUNTREADY, false) ? ret : -1;
+		}
+
+		public unsafe int ReleaseReferenceCountReady()
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			_AddInterfaceProfiling(helper);
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			return helper.Run(_pTVSConnection, _interfaceName, "ReleaseReferenceCountReady", (short)EFunctionCode_IReferenceCount.FC_RELEASEREFERENCECOUNTREADY, false) ? ret : -1;
+		}
+
+		public unsafe int GetReferenceCountReady(ref int value)
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			int o0 = value;
+			_AddInterfaceProfiling(helper);
+			helper.PushOut(new ValueWrapper(&o0, typeof(int)));
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			bool ok = helper.Run(_pTVSConnection, _interfaceName, "GetReferenceCountReady", (short)EFunctionCode_IReferenceCount.FC_GETREFERENCECOUNTREADY, false);
+			value = o0;
+			return ok ? ret : -1;
+		}
+
+		public unsafe int GetReferenceCountHelp(ref int value)
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			int o0 = value;
+			_AddInterfaceProfiling(helper);
+			helper.PushOut(new ValueWrapper(&o0, typeof(int)));
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			bool ok = helper.Run(_pTVSConnection, _interfaceName, "GetReferenceCountHelp", (short)EFunctionCode_IReferenceCount.FC_GETREFERENCECOUNTHELP, false);
+			value = o0;
+			return ok ? ret : -1;
+		}
 	}
 }

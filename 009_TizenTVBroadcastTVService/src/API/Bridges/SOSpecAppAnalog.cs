@@ -64,5 +64,18 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
         private static TVServiceAPIConnection _pTVSConnection = null;
         private string _interfaceName = "com.quavilor.ISOSpecAppAnalog";
         private static object looker = new object();
+
+        private unsafe bool t_Get(ESOSpecAnalogTag tag, ref int value)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            int o0 = value;
+            helper.PushIn(tag);
+            helper.PushOut(new ValueWrapper(&o0, typeof(int)));
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            bool ok = helper.Run(_pTVSConnection, _interfaceName, "t_Get", (short)EFunctionCode_ISOSpecAppAnalog.FC_T_GET, false);
+            value = o0;
+            return ok && ret == 0;
+        }
     }
 }

@@ -38,5 +38,47 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 			}
 			return SatelliteControl._instance;
 		}
+
+		public unsafe int SendPositionerCommand(EPositionerCommand command, int param = -1)
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			helper.PushIn(command);
+			helper.PushIn(param);
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			return helper.Run(_pTVSConnection, _interfaceName, "SendPositionerCommand", (short)EFunctionCode_ISatelliteControl.FC_SENDPOSITIONERCOMMAND, false) ? ret : -1;
+		}
+
+		public unsafe int SendSatCRCommand(ushort tunerId, ESatCRCommand satCRCmd, TSSatCRSettings satCRSettings)
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			helper.PushIn(tunerId);
+			helper.PushIn(satCRCmd);
+			helper.PushIn(satCRSettings);
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			return helper.Run(_pTVSConnection, _interfaceName, "SendSatCRCommand", (short)EFunctionCode_ISatelliteControl.FC_SENDSATCRCOMMAND, false) ? ret : -1;
+		}
+
+		public unsafe int GetLnbPower(ref bool enable)
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			bool o0 = enable;
+			helper.PushOut(new ValueWrapper(&o0, typeof(bool)));
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			bool ok = helper.Run(_pTVSConnection, _interfaceName, "GetLnbPower", (short)EFunctionCode_ISatelliteControl.FC_GETLNBPOWER, false);
+			enable = o0;
+			return ok ? ret : -1;
+		}
+
+		public unsafe int SetLnbPower(bool enable)
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			helper.PushIn(enable);
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			return helper.Run(_pTVSConnection, _interfaceName, "SetLnbPower", (short)EFunctionCode_ISatelliteControl.FC_SETLNBPOWER, false) ? ret : -1;
+		}
 	}
 }

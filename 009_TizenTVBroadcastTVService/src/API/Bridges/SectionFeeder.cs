@@ -59,5 +59,44 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 			helper.PushIn(this._tvsHandle.profileId);
 			helper.PushIn((int)this._tvsHandle.subId);
 		}
+
+		public unsafe int Start(TCServiceData channel)
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			_AddInterfaceProfiling(helper);
+			helper.PushIn(channel);
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			return helper.Run(_pTVSConnection, _interfaceName, "Start", (short)EFunctionCode_ISectionFeeder.FC_START, false) ? ret : -1;
+		}
+
+		public unsafe int StartForCI(TCServiceData channel)
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			_AddInterfaceProfiling(helper);
+			helper.PushIn(channel);
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			return helper.Run(_pTVSConnection, _interfaceName, "StartForCI", (short)EFunctionCode_ISectionFeeder.FC_STARTFORCI, false) ? ret : -1;
+		}
+
+		public unsafe int Stop()
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			_AddInterfaceProfiling(helper);
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			return helper.Run(_pTVSConnection, _interfaceName, "Stop", (short)EFunctionCode_ISectionFeeder.FC_STOP, false) ? ret : -1;
+		}
+
+		public unsafe int FeedSection(TCSectionData section)
+		{
+			MarshalHelperProxy helper = new MarshalHelperProxy();
+			int ret = 0;
+			_AddInterfaceProfiling(helper);
+			helper.PushIn(section);
+			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+			return helper.Run(_pTVSConnection, _interfaceName, "FeedSection", (short)EFunctionCode_ISectionFeeder.FC_FEEDSECTION, false) ? ret : -1;
+		}
 	}
 }

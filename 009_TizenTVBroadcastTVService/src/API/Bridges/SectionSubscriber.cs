@@ -78,5 +78,53 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
         private string _interfaceName = "com.quavilor.ISectionSubscriber";
         private TVSHandle _tvsHandle = new TVSHandle();
         private static SortedDictionary<Int32, TVSHandle> _receivers = new SortedDictionary<Int32, TVSHandle>();
+
+        public unsafe int Subscribe(int userParam, TCSectionCriteriaHelper criteria, ref int handle)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            int o0 = handle;
+            _AddInterfaceProfiling(helper);
+            helper.PushIn(userParam);
+            helper.PushIn(criteria);
+            helper.PushOut(new ValueWrapper(&o0, typeof(int)));
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            bool ok = helper.Run(_pTVSConnection, _interfaceName, "Subscribe", (short)EFunctionCode_ISectionSubscriber.FC_SUBSCRIBE, false);
+            handle = o0;
+            if (ok && ret == 0)
+                lock (looker)
+                    _receivers[handle] = _tvsHandle;
+            return ok ? ret : -1;
+        }
+
+        public unsafe int SubscribeByFilter(int userParam, TCSectionFilterCriteriaHelper filterCriteria, ref int handle)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            int o0 = handle;
+            _AddInterfaceProfiling(helper);
+            helper.PushIn(userParam);
+            helper.PushIn(filterCriteria);
+            helper.PushOut(new ValueWrapper(&o0, typeof(int)));
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            bool ok = helper.Run(_pTVSConnection, _interfaceName, "SubscribeByFilter", (short)EFunctionCode_ISectionSubscriber.FC_SUBSCRIBEBYFILTER, false);
+            handle = o0;
+            if (ok && ret == 0)
+                lock (looker)
+                    _receivers[handle] = _tvsHandle;
+            return ok ? ret : -1;
+        }
+
+        public unsafe int Unsubscribe(int handle)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            _AddInterfaceProfiling(helper);
+            helper.PushIn(handle);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+             lock (looker)
+                _receivers.Remove(handle);
+           return helper.Run(_pTVSConnection, _interfaceName, "Unsubscribe", (short)EFunctionCode_ISectionSubscriber.FC_UNSUBSCRIBE, false) ? ret : -1;
+        }
     }
 }

@@ -123,5 +123,50 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
             return Subscribe(type, new object(), EProfile.PROFILE_TYPE_MAIN, 0);
         }
 
+        public unsafe int Subscribe(ESignalType type, object pUserData, EProfile profileid = EProfile.PROFILE_TYPE_MAIN, ushort screenid = 0)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            helper.PushIn(type);
+            helper.PushIn(profileid);
+            helper.PushIn(screenid);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            lock (looker)
+                UserDataMap[new TSSignalKey(type, profileid, screenid)] = pUserData;
+            return helper.Run(_pTVSConnection, _interfaceName, "Subscribe", (short)EFunctionCode_ISignalSubscriber.FC_SUBSCRIBE, false) ? ret : -1;
+        }
+
+        public unsafe int Unsubscribe(ESignalType type, EProfile profileid = EProfile.PROFILE_TYPE_MAIN, ushort screenid = 0)
+        {
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            int ret = 0;
+            helper.PushIn(type);
+            helper.PushIn(profileid);
+            helper.PushIn(screenid);
+            helper.PushOut(new ValueWrapper(&ret, typeof(int)));
+            lock (looker)
+                UserDataMap.Remove(new TSSignalKey(type, profileid, screenid));
+            return helper.Run(_pTVSConnection, _interfaceName, "Unsubscribe", (short)EFunctionCode_ISignalSubscriber.FC_UNSUBSCRIBE, false) ? ret : -1;
+        }
+
+        public static unsafe void OnSignalCallback(int messageId, IntPtr messageBuffer)
+        {
+            int type = 0, profile = 0, screen = 0;
+            TSSignalData data = new TSSignalData();
+            object userData = null;
+            MarshalHelperProxy helper = new MarshalHelperProxy();
+            helper.PushOut(new ValueWrapper(&type, typeof(int)));
+            helper.PushOut(new ValueWrapper(&profile, typeof(int)));
+            helper.PushOut(new ValueWrapper(&screen, typeof(int)));
+            helper.PushOut(new ValueWrapper(&data, typeof(TSSignalData)));
+            using (MessageBuffer buffer = new MessageBuffer(messageBuffer))
+                helper.Load(buffer);
+            lock (looker)
+            {
+                if (m_callbackobj == null || !UserDataMap.TryGetValue(new TSSignalKey((ESignalType)type, (EProfile)profile, (ushort)screen), out userData))
+                    return;
+            }
+            m_callbackobj((ESignalType)type, (EProfile)profile, (ushort)screen, data, userData);
+        }
     }
 }
