@@ -1,4 +1,5 @@
 using System;
+using Tizen.TV.HaloBinder;
 namespace Tizen.TV.Halo
 {
     public abstract class Activity
@@ -301,7 +302,7 @@ namespace Tizen.TV.Halo
         /// <returns>Is the key event handled.</returns>
         private bool handleKeyEvent(object o, KeyEventArgs e)
         {
-            if(e.Type == KeyEventArgs.KeyEventType.KeyDown)
+            if(e.Type == KeyEventType.Press)
             {
                 if(e.Value == KeyCode.Back || e.Value == KeyCode.BackSpace)
                 {

@@ -261,7 +261,9 @@ namespace Tizen.TV.Halo
             /// Animation is paused.
             /// </summary>
             /// <Since_tizen>4<Since_tizen>
-            Paused = 3
+            Paused = 3,
+
+            Ready = Stopped
         }
 
         /// <summary>
@@ -285,6 +287,10 @@ namespace Tizen.TV.Halo
             End = 2
         }
         #endregion
+
+        public Animation() : this(0)
+        {
+        }
 
         public Animation(int duration)
         {
@@ -461,11 +467,11 @@ namespace Tizen.TV.Halo
         {
             get
             {
-                return nativeAnimation.RepeatMode;
+                return (LoopModes)nativeAnimation.RepeatMode;
             }
             set
             {
-                nativeAnimation.RepeatMode = value;
+                nativeAnimation.RepeatMode = (AnimationRepeatMode)value;
             }
         }
 

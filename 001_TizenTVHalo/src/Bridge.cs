@@ -8,7 +8,6 @@
  * the old items first. EdenBridge narrows view creation to a size-free overload and adds per-item
  * size queries.
  */
-using Tizen.NUI.BaseComponents;
 using System.Diagnostics;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;

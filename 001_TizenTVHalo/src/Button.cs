@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Tizen.TV.HaloBinder;
 
 namespace Tizen.TV.Halo
 {
@@ -27,6 +28,7 @@ namespace Tizen.TV.Halo
             Selected = 2,
             Disabled = 3,
             Disabled_focused = 4,
+            TypeNone = 5,
         }
 
         /// <summary>

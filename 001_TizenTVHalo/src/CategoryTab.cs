@@ -7,13 +7,6 @@ using Tizen.TV.Halo;
 
 namespace Tizen.TV.Halo
 {
-    public enum CategoryTabState
-    {
-        StateUnselected = 0,   /*no unselected*/
-        StateSelected = 1,   /*has focus*/
-        StateHighlighted = 2    /*focused tab but focus not belong to itself*/
-    };
-
     public class CategoryTabEventArgs : EventArgs
     {
         public int param;

@@ -2,7 +2,6 @@ using System;
 using Tizen.Applications;
 using Tizen.TV.HaloBinder;
 using Tizen.TV.Halo;
-using Tizen.TV.Halo.Animation;
 
 namespace Tizen.TV.Halo
 {

@@ -1,4 +1,5 @@
 using System;
+using Tizen.TV.HaloBinder;
 
 namespace Tizen.TV.Halo
 {
@@ -11,7 +12,7 @@ namespace Tizen.TV.Halo
 		private MultiObjectAnimation iconAni = null;
 		public DropDown(string style)
 		{
-			var a = Halo.Style.Instance.GetAttribute(style) as Attributes;
+			var a = global::Tizen.TV.Halo.Style.Instance.GetAttribute(style) as Attributes;
 			if (a != null)
 			{
 				InitDropDown(a);

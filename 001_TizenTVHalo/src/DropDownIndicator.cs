@@ -13,6 +13,7 @@ namespace Tizen.TV.Halo
         /// <summary>
         /// Indicator down icon
         /// </summary>
-        IndicatorDown
+        IndicatorDown,
+        Upward = IndicatorUp
     }
 }

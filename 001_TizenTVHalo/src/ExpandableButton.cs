@@ -16,7 +16,7 @@ namespace Tizen.TV.Halo
 
         public ExpandableButton(string style)
         {
-            var attr = Halo.Style.Instance.GetAttribute(style) as Attributes;
+            var attr = global::Tizen.TV.Halo.Style.Instance.GetAttribute(style) as Attributes;
 
             if (attr != null)
             {

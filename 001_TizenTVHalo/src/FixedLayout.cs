@@ -180,7 +180,7 @@ namespace Tizen.TV.Halo
         /// <summary>
         /// LayoutParams for each child
         /// </summary>
-        public class LayoutParams : Halo.LayoutParams
+        public class LayoutParams : global::Tizen.TV.Halo.LayoutParams
         {
             /// <summary>
             /// Ctor

@@ -14,6 +14,7 @@ namespace Tizen.TV.Halo
         /// <summary>
         /// Type of an element that has lost the focus
         /// </summary>
-        Out
+        Out,
+        FocusIn = In
     }
 }

@@ -184,7 +184,7 @@ namespace Tizen.TV.Halo
             base.UpdateOrientation();
         }
 
-        public class LayoutParams : Halo.LayoutParams
+        public class LayoutParams : global::Tizen.TV.Halo.LayoutParams
         {
             private Vector2<int> posInGrid = new Vector2<int>(0, 0);
             private Vector2<int> sizeInGrid = new Vector2<int>(1, 1);

@@ -17,6 +17,9 @@ namespace Tizen.TV.Halo
         /// <summary>
         /// HAlignmentRight - right alignment mode
         /// </summary>
-        Right
+        Right,
+        LEFT = Left,
+        CENTER = Center,
+        Start = Left
     }
 }

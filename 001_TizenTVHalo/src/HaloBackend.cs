@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using Tizen.Applications;
 using Tizen.Applications.CoreBackend;
 using Tizen.TV.HaloBinder;
+using EventType = Tizen.Applications.CoreBackend.EventType;
 
 namespace Tizen.TV.Halo
 {

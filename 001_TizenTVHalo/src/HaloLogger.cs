@@ -44,70 +44,70 @@ namespace Tizen.TV.Halo
         {
             // The caller-info attributes fill in file, member and line when they are left out, so
             // callers pass only the value and optionally a tag and level.
-            DebugLogger.Log(value.ToString(), tag, level, file, member, line);
+            DebugLogger.Log(value.ToString(), tag, (DebugLogger.LogLevel)level, file, member, line);
         }
         [Conditional("DEBUG")]
         public static void Log(decimal value, string tag = "HALO#", HaloLogger.LogLevel level = HaloLogger.LogLevel.LOG_DEBUG, [CallerFilePath] string file = "", [CallerMemberName] string member = "", [CallerLineNumber] int line = 0)
         {
-            DebugLogger.Log(value.ToString(), tag, level, file, member, line);
+            DebugLogger.Log(value.ToString(), tag, (DebugLogger.LogLevel)level, file, member, line);
         }
         [Conditional("DEBUG")]
         public static void Log(double value, string tag = "HALO#", HaloLogger.LogLevel level = HaloLogger.LogLevel.LOG_DEBUG, [CallerFilePath] string file = "", [CallerMemberName] string member = "", [CallerLineNumber] int line = 0)
         {
             // Numbers are formatted by ToString with the current culture, so the decimal separator
             // depends on the locale.
-            DebugLogger.Log(value.ToString(), tag, level, file, member, line);
+            DebugLogger.Log(value.ToString(), tag, (DebugLogger.LogLevel)level, file, member, line);
         }
         [Conditional("DEBUG")]
         public static void Log(float value, string tag = "HALO#", HaloLogger.LogLevel level = HaloLogger.LogLevel.LOG_DEBUG, [CallerFilePath] string file = "", [CallerMemberName] string member = "", [CallerLineNumber] int line = 0)
         {
-            DebugLogger.Log(value.ToString(), tag, level, file, member, line);
+            DebugLogger.Log(value.ToString(), tag, (DebugLogger.LogLevel)level, file, member, line);
         }
         [Conditional("DEBUG")]
         public static void Log(int value, string tag = "HALO#", HaloLogger.LogLevel level = HaloLogger.LogLevel.LOG_DEBUG, [CallerFilePath] string file = "", [CallerMemberName] string member = "", [CallerLineNumber] int line = 0)
         {
-            DebugLogger.Log(value.ToString(), tag, level, file, member, line);
+            DebugLogger.Log(value.ToString(), tag, (DebugLogger.LogLevel)level, file, member, line);
         }
         [Conditional("DEBUG")]
         public static void Log(uint value, string tag = "HALO#", HaloLogger.LogLevel level = HaloLogger.LogLevel.LOG_DEBUG, [CallerFilePath] string file = "", [CallerMemberName] string member = "", [CallerLineNumber] int line = 0)
         {
-            DebugLogger.Log(value.ToString(), tag, level, file, member, line);
+            DebugLogger.Log(value.ToString(), tag, (DebugLogger.LogLevel)level, file, member, line);
         }
         [Conditional("DEBUG")]
         public static void Log(long value, string tag = "HALO#", HaloLogger.LogLevel level = HaloLogger.LogLevel.LOG_DEBUG, [CallerFilePath] string file = "", [CallerMemberName] string member = "", [CallerLineNumber] int line = 0)
         {
-            DebugLogger.Log(value.ToString(), tag, level, file, member, line);
+            DebugLogger.Log(value.ToString(), tag, (DebugLogger.LogLevel)level, file, member, line);
         }
         [Conditional("DEBUG")]
         public static void Log(ulong value, string tag = "HALO#", HaloLogger.LogLevel level = HaloLogger.LogLevel.LOG_DEBUG, [CallerFilePath] string file = "", [CallerMemberName] string member = "", [CallerLineNumber] int line = 0)
         {
-            DebugLogger.Log(value.ToString(), tag, level, file, member, line);
+            DebugLogger.Log(value.ToString(), tag, (DebugLogger.LogLevel)level, file, member, line);
         }
         [Conditional("DEBUG")]
         public static void Log(bool value, string tag = "HALO#", HaloLogger.LogLevel level = HaloLogger.LogLevel.LOG_DEBUG, [CallerFilePath] string file = "", [CallerMemberName] string member = "", [CallerLineNumber] int line = 0)
         {
             // A bool is logged as True or False.
-            DebugLogger.Log(value.ToString(), tag, level, file, member, line);
+            DebugLogger.Log(value.ToString(), tag, (DebugLogger.LogLevel)level, file, member, line);
         }
         [Conditional("DEBUG")]
         public static void Log(object value, string tag = "HALO#", HaloLogger.LogLevel level = HaloLogger.LogLevel.LOG_DEBUG, [CallerFilePath] string file = "", [CallerMemberName] string member = "", [CallerLineNumber] int line = 0)
         {
             // Relies on value.ToString(), so a null object throws NullReferenceException before
             // anything is logged.
-            DebugLogger.Log(value.ToString(), tag, level, file, member, line);
+            DebugLogger.Log(value.ToString(), tag, (DebugLogger.LogLevel)level, file, member, line);
         }
         [Conditional("DEBUG")]
         public static void Log(char[] buffer, string tag = "HALO#", HaloLogger.LogLevel level = HaloLogger.LogLevel.LOG_DEBUG, [CallerFilePath] string file = "", [CallerMemberName] string member = "", [CallerLineNumber] int line = 0)
         {
             // Builds a string from the whole array; the string constructor turns a null array into
             // an empty string.
-            DebugLogger.Log(new string(buffer), tag, level, file, member, line);
+            DebugLogger.Log(new string(buffer), tag, (DebugLogger.LogLevel)level, file, member, line);
         }
         [Conditional("DEBUG")]
         public static void Log(string value, string tag = "HALO#", HaloLogger.LogLevel level = HaloLogger.LogLevel.LOG_DEBUG, [CallerFilePath] string file = "", [CallerMemberName] string member = "", [CallerLineNumber] int line = 0)
         {
             // The string is forwarded as is, so a null value reaches DebugLogger unchanged.
-            DebugLogger.Log(value, tag, level, file, member, line);
+            DebugLogger.Log(value, tag, (DebugLogger.LogLevel)level, file, member, line);
         }
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace Tizen.TV.Halo
         {
             // Carries no caller location, unlike the Log overloads; the tag defaults to the
             // object-dump tag that DumpObjectInfo also passes.
-            DebugLogger.LogObjectDump(value, tag, level);
+            DebugLogger.LogObjectDump(value, tag, (DebugLogger.LogLevel)level);
         }
     }
 }

@@ -125,11 +125,11 @@ public class ImageContent : Content
 	{
 		get
 		{
-			return image.Wrap;
+			return (WrapMode)image.Wrap;
 		}
 		set
 		{
-			 image.Wrap = value;
+			 image.Wrap = (Native.TextureWrapMode)value;
 		}
 	}
 

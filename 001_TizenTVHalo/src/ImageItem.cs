@@ -1,4 +1,5 @@
 using System;
+using Tizen.TV.HaloBinder;
 
 namespace Tizen.TV.Halo
 {
@@ -17,7 +18,7 @@ namespace Tizen.TV.Halo
 
         public ImageItem(string style)
         {
-            var attr = Halo.Style.Instance.GetAttribute(style) as Attributes;
+            var attr = global::Tizen.TV.Halo.Style.Instance.GetAttribute(style) as Attributes;
             this.initItem(attr);
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
+using Tizen.TV.HaloBinder;
 
 namespace Tizen.TV.Halo
 {
@@ -72,7 +73,7 @@ namespace Tizen.TV.Halo
 
         public InputField(String style) : base()
         {
-            var attr = Halo.Style.Instance.GetAttribute(style) as Attributes;
+            var attr = global::Tizen.TV.Halo.Style.Instance.GetAttribute(style) as Attributes;
             if (attr != null)
             {
                 initialAttributes(attr);

@@ -39,6 +39,7 @@ namespace Tizen.TV.Halo
         /// <summary>
         /// All state of a category tab item
         /// </summary>
-        All
+        All,
+        MaxState = All
     }
 }

@@ -6,7 +6,10 @@ namespace Tizen.TV.Halo
     {
         Press,
         Release,
-        LongPress
+        LongPress,
+        Down = Press,
+        Pressed = Press,
+        KeyDown = Press
     };
 
 }

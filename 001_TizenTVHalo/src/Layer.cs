@@ -150,7 +150,7 @@ namespace Tizen.TV.Halo
                 else if (this.clippingBox != null)
                 {
                     // set clipping
-                    binderActor.Clip = new Vector4<float>(clippingBox.X, clippingBox.Y, clippingBox.W, clippingBox.H);
+                    binderActor.Clip = new HaloBinder.Vector4<float>(clippingBox.X, clippingBox.Y, clippingBox.W, clippingBox.H);
                 }
             }
         }
@@ -172,7 +172,7 @@ namespace Tizen.TV.Halo
                 this.clippingBox = value;
                 if (this.clippingEnable && this.clippingBox != null)
                 {
-                    binderActor.Clip = new Vector4<float>(clippingBox.X, clippingBox.Y, clippingBox.W, clippingBox.H);
+                    binderActor.Clip = new HaloBinder.Vector4<float>(clippingBox.X, clippingBox.Y, clippingBox.W, clippingBox.H);
                 }
             }
         }

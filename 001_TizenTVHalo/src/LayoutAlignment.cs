@@ -10,6 +10,7 @@ namespace Tizen.TV.Halo
         /// <summary> The item is aligned by the end position of the bounding box.  </summary>
         End,
         /// <summary> The item is aligned by the boundary of the bounding box.  </summary>
-        Stretch
+        Stretch,
+        Begin = Start
     }
 }

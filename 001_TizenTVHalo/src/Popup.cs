@@ -637,7 +637,7 @@ namespace Tizen.TV.Halo
         // ===== private function =====
         private void focusEventHandler(object sender, FocusEventArgs e)
         {
-            if(e.FocusType == FocusEventArgs.Type.In)
+            if(e.FocusType == FocusType.In)
             {
                 this.PanelView.SetFocus();
             }
@@ -645,7 +645,7 @@ namespace Tizen.TV.Halo
 
         private bool keyEventHandler(object sender, KeyEventArgs e)
         {
-            if(e.Type == KeyEventArgs.Combination.Press)
+            if(e.Type == KeyEventType.Press)
             {
                if(timer != null)
                {

@@ -360,7 +360,7 @@ namespace Tizen.TV.Halo
 
         private void focusEventHandler(object sender, FocusEventArgs e)
         {
-            if (e.FocusType == FocusEventArgs.FocusEventType.focusIn)
+            if (e.FocusType == FocusType.In)
             {
                 TTSText = (titleText == null ? "" : titleText.Text) + (messageText == null ? "" : messageText.Text);
                 if (autoTTS)

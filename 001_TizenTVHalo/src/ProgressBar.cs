@@ -400,8 +400,8 @@ namespace Tizen.TV.Halo
                 trackParams.VerticalAlignment = LayoutAlignment.Center;
                 progressParams.HorizontalAlignment = LayoutAlignment.Start;
                 progressParams.VerticalAlignment = LayoutAlignment.Center;
-                thumbParams.RelativeAlign = ContentRelativeLayout.Align.AlignVCenter;
-                thumbParams.RelativePosition = ContentRelativeLayout.Position.RightOf;
+                thumbParams.RelativeAlign = 4;
+                thumbParams.RelativePosition = 3;
             }
             else if (direction == AlignmentDirection.Vertical)
             {
@@ -412,8 +412,8 @@ namespace Tizen.TV.Halo
                 trackParams.HorizontalAlignment = LayoutAlignment.Center;
                 progressParams.HorizontalAlignment = LayoutAlignment.Center;
                 progressParams.VerticalAlignment = LayoutAlignment.Start;
-                thumbParams.RelativeAlign = ContentRelativeLayout.Align.AlignHCenter;
-                thumbParams.RelativePosition = ContentRelativeLayout.Position.Above;
+                thumbParams.RelativeAlign = 5;
+                thumbParams.RelativePosition = 0;
             }
             thumbParams.RelativeSibling = progressImage;
             SetParams(trackImage, trackParams);

@@ -1,4 +1,3 @@
-using Tizen.TV.Messages;
 
 namespace Tizen.TV.Halo
 {

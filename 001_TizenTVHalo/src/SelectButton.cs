@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Tizen.TV.HaloBinder;
-using Tizen.TV.Messages;
-using Tizen.TV.UIControls;
 
 namespace Tizen.TV.Halo
 {
@@ -670,7 +668,7 @@ namespace Tizen.TV.Halo
         {
             this.oldCheckState = this.IsChecked;
             SelectButtonState newState;
-            if(e.FocusType == Tizen.TV.UIControls.FocusEventArgs.Type.In)
+            if(e.FocusType == FocusType.In)
             {
                 isFocused = true;
 

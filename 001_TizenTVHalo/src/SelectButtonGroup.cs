@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Tizen.TV.Messages;
 using Tizen.TV.HaloBinder;
-using Tizen.TV.UIControls;
 
 namespace Tizen.TV.Halo
 {

@@ -98,11 +98,11 @@ namespace Tizen.TV.Halo
 		{
 			get
 			{
-				return shadow.Type;
+				return (ShadowType)shadow.Type;
 			}
 			set
 			{
-				shadow.Type = value;
+				shadow.Type = (HaloBinder.ShadowType)value;
 			}
 		}
 	}

@@ -155,7 +155,7 @@ namespace Tizen.TV.Halo
 			{
 				hAlignment = value;
 				// Both alignment setters store the value and write it straight to the actor.
-				text.Alignment = hAlignment;
+				text.Alignment = (TextAlign)hAlignment;
 			}
 		}
 
@@ -168,7 +168,7 @@ namespace Tizen.TV.Halo
 			set
 			{
 				vAlignment = value;
-				text.VerticalAlign = vAlignment;
+				text.VerticalAlign = (TextVerticalAlign)vAlignment;
 			}
 		}
 
@@ -237,7 +237,7 @@ namespace Tizen.TV.Halo
 				// Each scroll property updates the local copy and the matching field of the
 				// actor's Scroll object in one step.
 				scroll.type = value;
-				text.Scroll.Type = scroll.type;
+				text.Scroll.Type = (TextScrollType)scroll.type;
 			}
 		}
 
@@ -251,7 +251,7 @@ namespace Tizen.TV.Halo
 			set
 			{
 				scroll.direction = value;
-				text.Scroll.Dir = scroll.direction;
+				text.Scroll.Dir = (AnimationDirection)scroll.direction;
 			}
 		}
 
@@ -414,7 +414,7 @@ namespace Tizen.TV.Halo
 			set
 			{
 				outline.type = value;
-				text.Outline.Type = outline.type;
+				text.Outline.Type = (OutlineMode)outline.type;
 			}
 		}
 
@@ -465,7 +465,8 @@ namespace Tizen.TV.Halo
 			public enum Direction
 			{
 				Forword,
-				Backward
+				Backward,
+				Right_Left = Forword
 			}
 
 			public Type type;
@@ -498,7 +499,11 @@ namespace Tizen.TV.Halo
 			{
 				Single,
 				Dual,
-				Triple
+				Triple,
+				In = Single,
+				Middle = Dual,
+				Out = Triple,
+				Overlay = Single
 			}
 
 			public bool enable;
@@ -605,8 +610,8 @@ namespace Tizen.TV.Halo
 		{
 			text.Scroll.Duration = scroll.duration;
 			text.Scroll.Speed = scroll.speed;
-			text.Scroll.Type = scroll.type;
-			text.Scroll.Dir = scroll.direction;
+			text.Scroll.Type = (TextScrollType)scroll.type;
+			text.Scroll.Dir = (AnimationDirection)scroll.direction;
 			text.Scroll.Gap = scroll.space;
 			text.Scroll.RepeateCount = scroll.repeat;
 		}
@@ -614,7 +619,7 @@ namespace Tizen.TV.Halo
 		private void updateOutlineAttributes()
 		{
 			text.Outline.Enable = outline.enable;
-			text.Outline.Type = outline.type;
+			text.Outline.Type = (OutlineMode)outline.type;
 			text.Outline.Color = new Vector4<byte>((byte)outline.color.R, (byte)outline.color.G,
 				(byte)outline.color.B, (byte)outline.color.A);
 			text.Outline.Opacity = new Vector3<float>(outline.opacity.v[0], outline.opacity.v[1], outline.opacity.v[2]);

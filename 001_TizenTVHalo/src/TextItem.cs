@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Tizen.TV.HaloBinder;
 
 namespace Tizen.TV.Halo
 {

@@ -1,4 +1,5 @@
 using System;
+using Tizen.TV.HaloBinder;
 namespace Tizen.TV.Halo
 {
     public class ToggleButton : Button

@@ -15,7 +15,8 @@ namespace Tizen.TV.Halo
             LeftTop, LeftCenter, LeftBottom,
             RightTop,RightCenter,RightBottom,
             TopLeft,TopCenter,TopRight,
-            BottomLeft,BottomCenter,BottomRight
+            BottomLeft,BottomCenter,BottomRight,
+            Under_Left = BottomLeft, Bottom_Center = BottomCenter, OverBottomCenter = TopCenter, OverMiddleLeft = RightCenter
         }
 
         // the background layer of TipText
@@ -353,6 +354,20 @@ namespace Tizen.TV.Halo
         /// <param name="target"> The view which be aligned</param>
         /// <param name="gap"> spacing between the tool tip and the target view </param>
         /// <since_tizen> 3 </since_tizen>
+        public enum Direction { MIDDLE }
+
+        public enum TipCountingMode { First }
+
+        public void AlignToView(View target, Direction direction)
+        {
+            AlignToView(target);
+        }
+
+        public void SetTipText(string text, TipCountingMode mode)
+        {
+            SetTipText(text, (int)mode);
+        }
+
         public void AlignToView(View target, int gap = 0)
         {
             HaloLogger.Log("[------ enter into ToolTip AlignToView ------]");

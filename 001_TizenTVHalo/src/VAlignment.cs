@@ -10,6 +10,7 @@ namespace Tizen.TV.Halo
         /// <summary> The item is aligned by the middle position of the bounding box.  </summary>
         Middle,
         /// <summary> The item is aligned by the bottom position of the bounding box. </summary>
-        Bottom
+        Bottom,
+        CENTER = Middle
     }
 }

@@ -25,6 +25,11 @@ namespace Tizen.TV.Halo
             v[0] = v1;
             v[1] = v2;
         }
+
+        public T X { get { return v[0]; } set { v[0] = value; } }
+        public T Y { get { return v[1]; } set { v[1] = value; } }
+        public static implicit operator HaloBinder.Vector2<T>(Vector2<T> a) { return a == null ? default(HaloBinder.Vector2<T>) : new HaloBinder.Vector2<T>(a.v[0], a.v[1]); }
+        public static implicit operator Vector2<T>(HaloBinder.Vector2<T> a) { return new Vector2<T>(a.X, a.Y); }
     }
 
     /// <summary>
@@ -54,6 +59,12 @@ namespace Tizen.TV.Halo
             v[1] = v2;
             v[2] = v3;
         }
+
+        public T X { get { return v[0]; } set { v[0] = value; } }
+        public T Y { get { return v[1]; } set { v[1] = value; } }
+        public T Z { get { return v[2]; } set { v[2] = value; } }
+        public static implicit operator HaloBinder.Vector3<T>(Vector3<T> a) { return a == null ? default(HaloBinder.Vector3<T>) : new HaloBinder.Vector3<T>(a.v[0], a.v[1], a.v[2]); }
+        public static implicit operator Vector3<T>(HaloBinder.Vector3<T> a) { return new Vector3<T>(a.X, a.Y, a.Z); }
     }
 
     /// <summary>
@@ -85,6 +96,13 @@ namespace Tizen.TV.Halo
             v[2] = v3;
             v[3] = v4;
         }
+
+        public T X { get { return v[0]; } set { v[0] = value; } }
+        public T Y { get { return v[1]; } set { v[1] = value; } }
+        public T Z { get { return v[2]; } set { v[2] = value; } }
+        public T W { get { return v[3]; } set { v[3] = value; } }
+        public static implicit operator HaloBinder.Vector4<T>(Vector4<T> a) { return a == null ? default(HaloBinder.Vector4<T>) : new HaloBinder.Vector4<T>(a.v[0], a.v[1], a.v[2], a.v[3]); }
+        public static implicit operator Vector4<T>(HaloBinder.Vector4<T> a) { return new Vector4<T>(a.X, a.Y, a.Z, a.W); }
     }
 
     /// <summary>

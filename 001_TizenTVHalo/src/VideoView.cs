@@ -31,7 +31,7 @@ namespace Tizen.TV.Halo
         {
             get
             {
-                return this.IsDisposed ? ControllerTypes.InvalidType : nativeVideo.Type;
+                return this.IsDisposed ? ControllerTypes.InvalidType : (ControllerTypes)nativeVideo.Type;
             }
             set
             {
@@ -41,7 +41,7 @@ namespace Tizen.TV.Halo
                 var prevState = ControllerType;
                 if (prevState != value)
                 {
-                    nativeVideo.Type = value;
+                    nativeVideo.Type = (HaloBinder.VideoControllerType)value;
                     NotifyStateChanged(ControllerType.GetType().ToString(), prevState, value);
                 }
             }
@@ -85,7 +85,7 @@ namespace Tizen.TV.Halo
         {
             get
             {
-                return IsDisposed ? PlayerStates.None : nativeVideo.PlayerState;
+                return IsDisposed ? PlayerStates.None : (PlayerStates)nativeVideo.PlayerState;
             }
         }
 

@@ -535,7 +535,7 @@ namespace Tizen.TV.Halo
             {
                 switch (e.EventType)
                 {
-                    case EventType.KeyPressed:
+                    case EventType.KeyPress:
                         switch (e.Key)
                         {
                             case KeyCode.Left:

@@ -9,5 +9,10 @@ namespace Tizen.TV.Halo
         WordWrap,
         /// <summary> Text will be wrapped by characters </summary>
         CharWarp,
+        Wrap = WordWrap,
+        CharWrap = CharWarp,
+        WORD = WordWrap,
+        CHAR = CharWarp,
+        NONE = NoWrap,
     }
 }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
-using Tizen.TV.Halo.Loading;
-using Tizen.TV.Halo.Resource;
+using static Tizen.TV.Halo.Loading;
 
 namespace Tizen.TV.HaloStyle
 {    

@@ -1,6 +1,5 @@
 using Tizen.TV.Halo;
-using Tizen.TV.Halo.Pagination;
-using Tizen.TV.Halo.Resource;
+using static Tizen.TV.Halo.Pagination;
 
 
 namespace Tizen.TV.HaloStyle

@@ -1,6 +1,5 @@
 using Tizen.TV.Halo;
-using Tizen.TV.Halo.Popup;
-using Tizen.TV.Halo.Resource;
+using static Tizen.TV.Halo.Popup;
 
 namespace Tizen.TV.HaloStyle
 {

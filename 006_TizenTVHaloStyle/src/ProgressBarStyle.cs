@@ -1,6 +1,5 @@
 using Tizen.TV.Halo;
-using Tizen.TV.Halo.ProgressBar;
-using Tizen.TV.Halo.Resource;
+using static Tizen.TV.Halo.ProgressBar;
 
 namespace Tizen.TV.HaloStyle
 {

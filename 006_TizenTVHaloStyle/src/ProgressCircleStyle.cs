@@ -1,8 +1,7 @@
 using System.Collections.Generic;
 
 using Tizen.TV.Halo;
-using Tizen.TV.Halo.ProgressCircle;
-using Tizen.TV.Halo.Resource;
+using static Tizen.TV.Halo.ProgressCircle;
 
 namespace Tizen.TV.HaloStyle
 {

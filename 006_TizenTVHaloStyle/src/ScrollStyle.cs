@@ -1,5 +1,5 @@
 using Tizen.TV.Halo;
-using Tizen.TV.Halo.Scroll;
+using static Tizen.TV.Halo.Scroll;
 
 namespace Tizen.TV.HaloStyle
 {

@@ -1,8 +1,7 @@
 using System.Collections.Generic;
 
 using Tizen.TV.Halo;
-using Tizen.TV.Halo.Resource;
-using Tizen.TV.Halo.Slider;
+using static Tizen.TV.Halo.Slider;
 
 namespace Tizen.TV.HaloStyle
 {

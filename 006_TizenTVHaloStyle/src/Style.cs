@@ -169,7 +169,7 @@ namespace Tizen.TV.HaloStyle
                     }
                 }
             }
-            Halo.HaloLogger.Log("Error: There is no style name : " + style, "HALO#", LogLevel.LogError);
+            Halo.HaloLogger.Log("Error: There is no style name : " + style, "HALO#", LogLevel.LOG_ERROR);
             return null;
         }
 

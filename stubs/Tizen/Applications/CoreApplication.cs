@@ -25,6 +25,8 @@ namespace Tizen.Applications
             Backend.AddEventHandler(EventType.Created, OnCreate);
             Backend.AddEventHandler(EventType.Terminated, OnTerminate);
             Backend.AddEventHandler<AppControlReceivedEventArgs>(EventType.AppControlReceived, OnAppControlReceived);
+            Backend.AddEventHandler<LowMemoryEventArgs>(EventType.LowMemory, OnLowMemory);
+            Backend.AddEventHandler<LocaleChangedEventArgs>(EventType.LocaleChanged, OnLocaleChanged);
             Backend.Run(args);
         }
 
