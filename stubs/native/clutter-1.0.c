@@ -565,7 +565,7 @@ static void start(obj *t)
 {
     if (!t || t->dead)
         return;
-    t->v[PLAYING] = 1, t->last = now_ms();
+    t->v[PLAYING] = 1, t->last = -1; /* the first frame comes at the start time, as on the device */
     for (int i = 0; i < t->nkids; i++)
         start(t->kids[i]);
 }
@@ -596,7 +596,7 @@ double clutter_timeline_get_progress(obj *t) { return t ? progress(t) : 0; }
 /* Advances a playing timeline to now: writes its property, emits new-frame, and stopped at its end. */
 static void step(obj *t)
 {
-    double now = now_ms(), dt = now - t->last;
+    double now = now_ms(), dt = t->last < 0 ? 0 : now - t->last;
     t->last = now;
     if (t->v[DELAY] > 0) {
         t->v[DELAY] -= dt;
