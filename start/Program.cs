@@ -17,8 +17,11 @@ internal static class Program
             case "service":
                 app = new Tizen.TV.Application.TVServiceApplication();
                 break;
+            case "halo":
+                app = new HaloApp();
+                break;
             default:
-                Console.Error.WriteLine("usage: start ui|service [key value]...");
+                Console.Error.WriteLine("usage: start ui|service|halo [key value]...");
                 return 1;
         }
         app.Run(args.Skip(1).ToArray());

@@ -24,6 +24,7 @@ namespace Tizen.TV.Halo
         {
             AppManager.Instance.BackendInitialize();
             EventManager.CreateEventManager();
+            FocusManager.Enable = true;
 
             Assembly haloStyle = null;
             try

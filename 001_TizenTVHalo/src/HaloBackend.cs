@@ -55,6 +55,7 @@ namespace Tizen.TV.Halo
 
         private void OnApplicationInit(AppManagerEventArgs arg)
         {
+            Halo.Initialize();
             if (_handlers.ContainsKey(EventType.Created))
             {
                 (_handlers[EventType.Created] as Action)?.Invoke();

@@ -275,7 +275,10 @@ void clutter_actor_set_content_blend_color(obj *a, int mode, u8 *c1, u8 *c2, u8 
 /* Key focus: one actor per stage. */
 static void set_focus(obj *s, obj *a)
 {
-    if (!s || a == s->focus)
+    if (!s)
+        return;
+    last_stage = s; /* the window taking key focus receives the keys */
+    if (a == s->focus)
         return;
     obj *old = s->focus;
     s->focus = a == s ? NULL : a;
@@ -712,7 +715,7 @@ static void run_loop(void)
     }
 }
 
-/* Delivers create, reset (with a bundle of the key/value pairs after the program name), runs the loop, then terminate. */
+/* Delivers create, reset (with a bundle of the key/value pairs after the program name), resume, runs the loop, then pause and terminate. */
 void clutter_appfw_start(obj *app, int argc, char **argv)
 {
     struct bundle *b = calloc(1, sizeof(struct bundle));
@@ -722,7 +725,11 @@ void clutter_appfw_start(obj *app, int argc, char **argv)
         app_cb[APP_CREATE](NULL);
     if (reset_cb)
         reset_cb(b, NULL);
+    if (app_cb[APP_RESUME])
+        app_cb[APP_RESUME](NULL);
     run_loop();
+    if (app_cb[APP_PAUSE])
+        app_cb[APP_PAUSE](NULL);
     if (app_cb[APP_TERMINATE])
         app_cb[APP_TERMINATE](NULL);
 }
