@@ -29,12 +29,12 @@ namespace Tizen.TV.Halo
 
         public void AddEventHandler(EventType evType, Action handler)
         {
-            _handlers.Add(evType, handler);
+            _handlers[evType] = handler;
         }
 
         public void AddEventHandler<TEventArgs>(EventType evType, Action<TEventArgs> handler) where TEventArgs : EventArgs
         {
-            _handlers.Add(evType, handler);
+            _handlers[evType] = handler;
         }
 
         public void Run(string[] args)

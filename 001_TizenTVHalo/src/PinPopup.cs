@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Tizen.TV.HaloBinder;
 
 namespace Tizen.TV.Halo
@@ -311,8 +312,14 @@ namespace Tizen.TV.Halo
 
 			if (pinFields.Count == 1) 
 			{
+				GetVconfPin();
 				if (vconfPin != null && vconfPin.Length == pinFields[0].PinBoxCount) 
 				{
+					pinPopupEventArgs.isPinValid = vconfPin.SequenceEqual(pinFields[0].CurrentPin);
+					if (!pinPopupEventArgs.isPinValid)
+						pinFields[0].Clear();
+					if (compareCompleteHandler != null)
+						compareCompleteHandler(this, pinPopupEventArgs);
 				}
 			}
 			else if (pinFields.Count == 2) 
