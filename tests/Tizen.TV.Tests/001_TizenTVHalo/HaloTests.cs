@@ -39,8 +39,9 @@ namespace Tizen.TV.Tests.HaloPart
         public void AppRunsItsLifecycleFromTheMainLoopWithHaloInitialised()
         {
             var app = new App();
-            BinderThread.Run(() => app.Run(new[] { "mode", "demo" }));
-            Assert.Equal(new[] { "created True", "control demo", "resumed", "paused", "terminated" }, app.Seen);
+            BinderThread.Run(() => { app.Run(new[] { "mode", "demo" }); app.Run(new[] { "mode", "again" }); });
+            Assert.Equal(new[] { "created True", "control demo", "resumed", "paused", "terminated" }, app.Seen.GetRange(0, 5));
+            Assert.Equal("control again", app.Seen[6]);
         }
 
         [Fact]
