@@ -92,5 +92,21 @@ namespace Tizen.TV.Tests.HaloPart
                 Assert.Equal("third", sublist.Text1String(sublist.FocusItemIndex));
             });
         }
+
+        [Fact]
+        public void ToggleButtonTogglesOnReturnAndReportsTheEnd()
+        {
+            var finished = new List<int>();
+            BinderThread.Run(() =>
+            {
+                Screen();
+                var toggle = new ToggleButton("C_BUTTONTOGGLE_WHITE") { Size = new Size(200, 80), ToggleIcons = new[] { "on.png", "off.png" }, ToggleTips = new[] { "On", "Off" } };
+                toggle.ToggleFinishEvent += (s, e) => finished.Add(e.toggleIndex);
+                Shown(toggle);
+                Press(Return);
+                BinderThread.Loop();
+            });
+            Assert.Single(finished);
+        }
     }
 }
