@@ -54,6 +54,30 @@ namespace Tizen.TV.Tests.HaloPart
         }
 
         [Fact]
+        public void MultiObjectAndLinkedAnimationsReachTheirEndValues()
+        {
+            BinderThread.Run(() =>
+            {
+                View a = Box(0, 0), b = Box(0, 0);
+                Screen().Add(a);
+                Screen().Add(b);
+                var both = new MultiObjectAnimation { Duration = 60 };
+                both.SetObjectDestination(a, "X", 200);
+                both.SetObjectDestination(b, "Y", 100);
+                both.Play();
+                Animation first = new Animation(60), then = new Animation(60);
+                first.AnimateTo(a, "Y", 50);
+                then.AnimateTo(b, "X", 300);
+                var linker = new AnimationLinker();
+                linker.Add(first);
+                linker.Add(then, first, AnimationLinker.DelayType.AfterPreviousStopped);
+                linker.Play();
+                BinderThread.Loop();
+                Assert.Equal(new[] { 200, 50, 300, 100 }, new[] { a.X, a.Y, b.X, b.Y });
+            });
+        }
+
+        [Fact]
         public void FlowLayoutPlacesChildrenInARowWithSpacing()
         {
             BinderThread.Run(() =>
