@@ -108,5 +108,47 @@ namespace Tizen.TV.Tests.HaloPart
             });
             Assert.Single(finished);
         }
+
+        [Fact]
+        public void PaginationStepsThroughItsPagesAndLoopsOnlyWhenAsked()
+        {
+            BinderThread.Run(() =>
+            {
+                Screen();
+                var pages = new Pagination("C_Pagination_WhiteSmall") { PageCount = 3 };
+                Shown(pages);
+                pages.Next();
+                pages.Next();
+                pages.Next();
+                Assert.Equal(3, pages.CurrentPage);
+                pages.StateLoopEnable = true;
+                pages.Next();
+                Assert.Equal(1, pages.CurrentPage);
+            });
+        }
+
+        class Rows : GridBridge
+        {
+            public Rows(List<object> items) : base(items) { }
+            public override View GetItemView(int group, int item, int w, int h) => new View();
+            public override void UpdateItem(int group, int item, View view) { }
+            public override void FocusChange(int group, int item, View view, bool focused) { }
+            public override void UnloadItem(int group, int item, View view) { }
+            public override void UnloadItemByViewType(int viewType, View view) { }
+        }
+
+        [Fact]
+        public void GridBridgeKeepsItsItemsAndTellsOfChanges()
+        {
+            var bridge = new Rows(new List<object> { "a", "b", "c" });
+            var changes = new List<string>();
+            bridge.DataChangeEvent += (s, e) => changes.Add(e.ChangeType + " " + e.param[1] + " " + bridge.GetItemCount());
+            bridge.RemoveItems(1, 1);
+            bridge.RemoveItems(1, 5);
+            bridge.Add("d");
+            Assert.Equal(new[] { "Remove 1 3", "Load 1 2", "Add 0 3" }, changes);
+            Assert.Equal("d", bridge.GetData(2));
+            Assert.Null(bridge.GetData(0, 1));
+        }
     }
 }
