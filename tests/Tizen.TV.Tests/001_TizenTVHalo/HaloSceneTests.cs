@@ -78,6 +78,20 @@ namespace Tizen.TV.Tests.HaloPart
         }
 
         [Fact]
+        public void FixedLayoutAlignsAChildInsideItsMargin()
+        {
+            BinderThread.Run(() =>
+            {
+                var fixedLayout = new FixedLayout { Size = new Size(400, 200), Margin = new Margin(10, 20, 30, 40) };
+                Screen().Add(fixedLayout);
+                View child = Box(0, 0);
+                fixedLayout.Add(child);
+                fixedLayout.SetParams(child, new FixedLayout.LayoutParams { HorizontalAlignment = LayoutAlignment.Center, VerticalAlignment = LayoutAlignment.End });
+                Assert.Equal(new[] { 30 + (400 - 70 - 100) / 2, 200 - 20 - 50 }, new[] { child.X, child.Y });
+            });
+        }
+
+        [Fact]
         public void FlowLayoutPlacesChildrenInARowWithSpacing()
         {
             BinderThread.Run(() =>
