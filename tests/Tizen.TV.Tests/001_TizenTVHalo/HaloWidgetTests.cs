@@ -150,5 +150,22 @@ namespace Tizen.TV.Tests.HaloPart
             Assert.Equal("d", bridge.GetData(2));
             Assert.Null(bridge.GetData(0, 1));
         }
+
+        [Fact]
+        public void SpinnerCellStepsItsValueWithUpAndDown()
+        {
+            BinderThread.Run(() =>
+            {
+                Screen();
+                var spinner = new Spinner { Size = new Size(300, 100) };
+                spinner.CreateMultiSpinnerCell(new SpinnerCell.Attributes { Size = new Size(100, 100), Position = new Position(0, 0, 0) }, 1, 0);
+                spinner.SetFormatValuesByIndex(0, "{0:D2}", new object[] { 0, 59 }, 30);
+                Shown(spinner);
+                Press(Up);
+                Press(Up);
+                Press(Down);
+                Assert.Equal("31", spinner.ContentArray[0]);
+            });
+        }
     }
 }
