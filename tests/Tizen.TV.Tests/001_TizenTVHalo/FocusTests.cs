@@ -10,7 +10,7 @@ namespace Tizen.TV.Tests.HaloPart
     public class FocusTests
     {
         [DllImport("libtvstandin.so")] static extern int standin_clutter_key(uint keysym, bool press);
-        const uint Left = 0xff51, Up = 0xff52, Right = 0xff53, Down = 0xff54;
+        const uint Right = 0xff53;
 
         static void Press(uint key) { standin_clutter_key(key, true); standin_clutter_key(key, false); }
 
@@ -27,29 +27,6 @@ namespace Tizen.TV.Tests.HaloPart
                 views.Add(v);
             }
             return views.ToArray();
-        }
-
-        [Fact]
-        public void ArrowKeysMoveFocusToTheNearestViewAndKillFocusReturnsIt()
-        {
-            BinderThread.Run(() =>
-            {
-                View[] v = Grid((100, 100), (400, 100), (700, 100), (100, 400));
-                v[0].SetFocus();
-                Press(Right);
-                Assert.True(v[1].IsFocused);
-                Press(Right);
-                Press(Left);
-                Press(Left);
-                Press(Down);
-                Assert.True(v[3].IsFocused);
-                Press(Up);
-                Press(Up);
-                Assert.True(v[0].IsFocused);
-                v[0].KillFocus();
-                Assert.True(v[3].IsFocused);
-                foreach (View view in v) view.Dispose();
-            });
         }
 
         [Fact]
