@@ -162,8 +162,6 @@ namespace Tizen.TV.NUI
             Stop();
             if (target == null || ImageArray == null || ImageArray.Length == 0) return;
             animation = new Animation(ImageArray.Length * 1000 / Math.Max(FPS, 1)) { Looping = Looping };
-            KeyFrames frames = new KeyFrames();
-            for (int i = 0; i < ImageArray.Length; i++) frames.Add((float)i / ImageArray.Length, ImageArray[i]);
             target.ResourceUrl = ImageArray[0];
             ImageView view = target;
             string[] images = ImageArray;
