@@ -93,7 +93,7 @@ namespace Tizen.TV.System.Manager
                     UsbDeviceData usbDevice = new UsbDeviceData((IntPtr)Marshal.PtrToStructure(item_ptr, typeof(IntPtr)));
                     resultList.Add(usbDevice);
                 }
-                Interop.UsbDevice.usb_device_free_device_list_0(device_list);
+                Interop.UsbDevice.usb_device_free_device_list_0(list_ptr);
             }
             return resultList;
         }
@@ -136,11 +136,11 @@ namespace Tizen.TV.System.Manager
                 }
                 usbConnectedHandlers(null, e);
             };
-            int rt = Interop.UsbDevice.usb_set_connected_cb_0(DelegateToPtr(usbConnectedEventListener), IntPtr.Zero);
+            Interop.UsbDevice.usb_set_connected_cb_0(DelegateToPtr(usbConnectedEventListener), IntPtr.Zero);
         }
         private static void StopUsbConnectedEventListener()
         {
-            int rt = Interop.UsbDevice.usb_unset_connected_cb_0();
+            Interop.UsbDevice.usb_unset_connected_cb_0();
         }
 
 
