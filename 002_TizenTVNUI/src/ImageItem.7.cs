@@ -706,9 +706,6 @@ namespace Tizen.TV.NUI
             WhiteMultiline05 = 7,
         }
 
-        /// <summary>
-        /// Normal is 0, so an unset value of this type reads as Normal.
-        /// </summary>
         internal enum InfoIconDefine
         {
             First,
@@ -718,6 +715,9 @@ namespace Tizen.TV.NUI
             MAX,
         }
 
+        /// <summary>
+        /// Normal is 0, so an unset value of this type reads as Normal.
+        /// </summary>
         internal enum FocusedState
         {
             Normal = 0,
