@@ -5,7 +5,6 @@
  */
 global using Tizen.NUI;
 using System;
-using Tizen.NUI;
 using Tizen.NUI.BaseComponents;
 
 namespace Tizen.TV.NUI

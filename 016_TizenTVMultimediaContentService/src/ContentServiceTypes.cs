@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+#pragma warning disable CS0169 // a handle's one field is the native pointer, filled only by marshalling
 
 namespace Tizen.TV.Multimedia.ContentService
 {

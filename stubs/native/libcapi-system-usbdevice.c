@@ -134,7 +134,7 @@ int usb_device_list_get_next(struct list *l, void **out)
 #define STR_GETTER(name, field) const char *usb_device_get_##name(void *h) { struct device *d = dev_of(h); return d ? d->field : NULL; }
 INT_GETTER(class, cls) INT_GETTER(sub_class, sub) INT_GETTER(protocol, proto) INT_GETTER(vendor_id, vendor)
 INT_GETTER(product_id, product) INT_GETTER(bus, bus) INT_GETTER(address, address) INT_GETTER(number, number) INT_GETTER(port, port)
-INT_GETTER(filesystem_type, fs) INT_GETTER(disk_type, disk) INT_GETTER(state, state)
+static INT_GETTER(filesystem_type, fs) static INT_GETTER(disk_type, disk) static INT_GETTER(state, state)
 STR_GETTER(ports_all, ports) STR_GETTER(manufacturer, manufacturer) STR_GETTER(product, product_name) STR_GETTER(devname, devname)
 STR_GETTER(devpath, devpath) STR_GETTER(mountpath, mountpath) STR_GETTER(serial, serial) STR_GETTER(partlabel, partlabel)
 STR_GETTER(model, model) STR_GETTER(device_id, id)
