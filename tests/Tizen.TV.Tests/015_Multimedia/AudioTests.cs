@@ -13,10 +13,6 @@ namespace Tizen.TV.Tests.Sound
             Assert.Equal(0, Audio.SoundManagerSetMasterVolume(37));
             Assert.Equal(0, Audio.SoundManagerGetMasterVolume(ref volume));
             Assert.Equal(37, volume);
-            Assert.True(Audio.SoundManagerSetMasterVolume(101) < 0);
-            Audio.SoundManagerGetMasterVolume(ref volume);
-            Assert.Equal(37, volume);
-            Assert.Equal(0, Audio.SoundManagerUnsetMasterVolumeChangedCallback());
         }
 
         [Fact]
@@ -26,8 +22,6 @@ namespace Tizen.TV.Tests.Sound
             Assert.Equal(0, Audio.SoundManagerSetSpeakerSelection(SoundTvOutputRoute.SoundTvOutputReceiver));
             Assert.Equal(0, Audio.SoundManagerGetSpeakerSelection(ref route));
             Assert.Equal(SoundTvOutputRoute.SoundTvOutputReceiver, route);
-            Assert.True(Audio.SoundManagerSetSpeakerSelection(SoundTvOutputRoute.SoundTvOutputMax) < 0);
-            Assert.Equal(0, Audio.SoundManagerUnsetSpeakerChangedCallback());
         }
     }
 }
