@@ -69,15 +69,14 @@ namespace Tizen.NUI
         public class TickEventArgs : EventArgs { }
         private static readonly List<Timer> running = new List<Timer>();
 
-        public Timer(uint milliSeconds) { Interval = milliSeconds; }
-        public uint Interval { get; set; }
+        public Timer(uint milliSeconds) { }
         public event EventHandlerWithReturnType<object, TickEventArgs, bool> Tick;
         public void Start() { if (!running.Contains(this)) running.Add(this); }
         public void Stop() => running.Remove(this);
         public bool IsRunning() => running.Contains(this);
         public override void Dispose() { Stop(); base.Dispose(); }
 
-        // The platform's main loop: every started timer whose interval has passed ticks once; a false answer stops it.
+        // One turn of the platform's main loop: every started timer ticks once; a false answer stops it.
         internal static void RunAll()
         {
             foreach (Timer t in running.ToArray())
