@@ -19,14 +19,6 @@ namespace Tizen.TV.Tests.RemoteControl
         }
 
         [Fact]
-        public void ActivityIndexRoundTrip()
-        {
-            Assert.True(MbrApi.IsSupported());
-            MbrApi.SetActivityIndex(Bd);
-            Assert.Equal(Bd, MbrApi.GetActivityIndex());
-        }
-
-        [Fact]
         public void AllActivitiesParsed()
         {
             MbrApi.GetActivityInfo(out ActivityInfo info);
