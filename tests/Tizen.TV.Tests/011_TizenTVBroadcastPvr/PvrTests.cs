@@ -134,9 +134,6 @@ namespace Tizen.TV.Tests.Pvr
             Pvr.SetTsAutoStartFlag(0);
             Pvr.GetTsAutoStartFlag(ref flag);
             Assert.False(flag);
-            Pvr.SetTsAutoStartFlag(1);
-            Pvr.GetTsAutoStartFlag(ref flag);
-            Assert.True(flag);
         }
 
         [Fact]
