@@ -17,8 +17,8 @@ namespace Tizen.TV.Tests.NetworkSpeaker
 
         static void Found(int id, string type, bool selected)
         {
-            standin_acm_speaker_found(id, id == 1 ? LongName : "Kitchen", 5, type, selected, Left, "Left", "HW-Q90R");
-            standin_acm_speaker_found(id, id == 1 ? LongName : "Kitchen", 5, type, selected, Right, "Right", "HW-Q90R");
+            standin_acm_speaker_found(id, id == 1 ? LongName : "Kitchen", 5, type, selected, Left, "Left", "Bar-7");
+            standin_acm_speaker_found(id, id == 1 ? LongName : "Kitchen", 5, type, selected, Right, "Right", "Bar-7");
         }
 
         [Fact]
@@ -29,8 +29,8 @@ namespace Tizen.TV.Tests.NetworkSpeaker
             Assert.Equal(LongName, group.m_strListName);
             Assert.Equal("5.1", group.m_strSpeakerType);
             Assert.Equal(new[] { "Left", "Right" }, group.m_SpeakerList.Select(s => s.m_strName));
-            Assert.Equal("HW-Q90R", group.m_SpeakerList[1].m_strModelName);
-            Assert.Equal("/usr/share/icons/HW-Q90R.png", group.m_SpeakerList[1].m_strIconPath);
+            Assert.Equal("Bar-7", group.m_SpeakerList[1].m_strModelName);
+            Assert.Equal("/usr/share/icons/Bar-7.png", group.m_SpeakerList[1].m_strIconPath);
             Assert.Equal(1, group.m_nUpdate);
         }
 
