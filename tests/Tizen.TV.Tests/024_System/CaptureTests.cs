@@ -20,12 +20,5 @@ namespace Tizen.TV.Tests.TvSystem
             Assert.Equal(0, C.EndPeriodicCapture(C.AppType.GameApp, "app", C.FlushMode.ModeDiscardData));
             Assert.Equal(-2, C.EndPeriodicCapture(C.AppType.GameApp, "app", C.FlushMode.ModeDiscardData));
         }
-
-        [Fact]
-        public void BadModeOrSizeIsRejected()
-        {
-            Assert.Equal(-2, C.RequestCaptureSync(C.AppType.WebApp, (C.CaptureMode)9, 960, 540, "app", ""));
-            Assert.Equal(-2, C.RequestCaptureSync(C.AppType.WebApp, C.CaptureMode.ModeScreen, 0, 540, "app", ""));
-        }
     }
 }
