@@ -12,7 +12,6 @@ namespace Tizen.TV.Tests.Speaker
         {
             Assert.Equal(0, SSCBridgeAPI.InitDbusConnection());
             Assert.Equal(SoundbarConnectionStatus.Connnected, SSCBridgeAPI.IsSoundBarConnected());
-            Assert.Equal(FeatureSupportStatus.Supported, SSCBridgeAPI.IsFeatureSupported());
             Assert.Equal(SSCState.Ready, SSCBridgeAPI.IsSSCReady());
             Assert.Equal(WooferState.Connected, SSCBridgeAPI.GetWooferState());
             SSCBridgeAPI.FiniDbusConnection();

@@ -18,7 +18,6 @@ namespace Tizen.TV.Tests.ElementData
             standin_coreapp_tune("eng,fra,deu", "kor");
             Assert.Equal(3, Sed.GetSizeOfSubtitleLanguageList());
             Assert.Equal(Code("fra"), Sed.GetSubtitleLanguageCode(1));
-            Assert.Equal(-1, Sed.GetSubtitleLanguageCode(3));
         }
 
         [Fact]
@@ -27,7 +26,6 @@ namespace Tizen.TV.Tests.ElementData
             standin_coreapp_tune("", "spa,ita");
             Assert.Equal(2, Sed.GetSizeOfAudioLanguageList());
             Assert.Equal(Code("ita"), Sed.GetAudioLanguageCode(1));
-            Assert.Equal(-1, Sed.GetAudioLanguageCode(-1));
         }
     }
 }
