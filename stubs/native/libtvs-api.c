@@ -12,6 +12,7 @@ typedef struct { int type, tag; const uint8_t *pl, *raw; uint32_t len, rawlen; }
 
 static void put(MB *b, const void *p, uint32_t n)
 {
+    if (!n) return;
     if (b->n + n > b->cap) { b->cap = (b->n + n) * 2 + 64; b->d = realloc(b->d, b->cap); }
     memcpy(b->d + b->n, p, n); b->n += n;
 }
@@ -102,9 +103,9 @@ static struct { int used, type, profile, screen; } subs[64];
 static void signal_(int type, int profile, int screen, int64_t data)
 {
     for (int i = 0; i < 64; i++)
-        if (subs[i].used && subs[i].type == type && subs[i].profile == profile && subs[i].screen == screen) {
+        if (subs[i].used && subs[i].type == type && (profile < 0 || (subs[i].profile == profile && subs[i].screen == screen))) {
             uint32_t at; MB *m = msg_begin(&at);
-            i32(m, 0, type); i32(m, 0, profile); val(m, 0, &(uint16_t){ (uint16_t)screen }, 2); u64(m, 0, (uint64_t)data);
+            i32(m, 0, type); i32(m, 0, subs[i].profile); i32(m, 0, subs[i].screen); u64(m, 0, (uint64_t)data);
             msg_send(MSG_SIGNAL, type, m, at);
         }
 }
@@ -211,6 +212,10 @@ static void svc_list(MB *b, const Crit *c)
     close_(b, at);
 }
 
+/* a failed call still sends one node per out, each leaving the caller's value as it was: an empty node, or an empty service tree */
+static int fail(MB *o, int n) { while (n--) close_(o, open_(o, LIST, 0)); return -1; }
+static int fail_svc(MB *o) { Svc e = { NULL, 0 }; svc_out(o, &e); return -1; }
+
 /* ---- per profile: current, previous and quiet service, TV mode; source ---- */
 typedef struct { int used, profile, sub; uint64_t cur, prev, quiet; MB mode; } Prof;
 static Prof profs[8];
@@ -230,13 +235,13 @@ static int tune(Prof *p, uint64_t id)
 static int step(Prof *p, const Node *c, int dir, MB *out) /* next/previous in the criteria's order, wrapping */
 {
     Crit k; crit(c, &k); int idx[NSVC], n = select_(&k, idx), at = -1;
-    if (!n) return -1;
+    if (!n) return out ? fail_svc(out) : -1;
     for (int i = 0; i < n; i++) if (sid_of(&svc[idx[i]]) == p->cur) at = i;
     int to = idx[at < 0 ? 0 : (at + dir + n) % n];
     if (out) svc_out(out, &svc[to]);
     return tune(p, sid_of(&svc[to]));
 }
-static int cur_out(MB *o, uint64_t id) { int i = find(id); if (i < 0) return -1; svc_out(o, &svc[i]); return 0; }
+static int cur_out(MB *o, uint64_t id) { int i = find(id); if (i < 0) return fail_svc(o); svc_out(o, &svc[i]); return 0; }
 static int source = -1, prev_source = -1;
 
 /* ---- programmes put by the broadcast (standin_tvs_program) ---- */
@@ -271,9 +276,9 @@ static const Pair pairs[] = {
     { "IRatingUtil", 2, 1, 1, 1 }, { "IRatingUtil", 3, 4, 1, 1 }, { "IRatingUtil", 6, 7, 1, 1 }, { "IRatingUtil", 8, 9, 1, 1 },
     { "IRatingUtil", 10, 11, 1, 1 }, { "IRatingUtil", 12, 13, 1, 1 },
     { "IDataControl", 3, 4, 2, 1 }, { "IDataControl", 5, 6, 2, 1 },
-    { "ISOSpecApp", 2, 0, 1, 1 }, { "ISOSpecControl", 0, 5, 1, 1 },
-    { "IScanData", 29, 28, 0, 2 }, { "IScanData", 31, 30, 0, 2 }, { "IScanData", 24, 25, 0, 1 }, { "IScanData", 8, 9, 0, 1 },
-    { "IMultiScreen", 1, 0, 0, 1 }, { "IUtil", 1, 2, 0, 1 }, { "IUtil", 7, 6, 0, 1 },
+    { "ISOSpecApp", 2, 0, 3, 1 }, { "ISOSpecControl", 0, 5, 1, 1 },
+    { "IDataControl", 9, 12, 3, 1 }, { "IScanData", 29, 28, 0, 2 }, { "IScanData", 31, 30, 0, 2 },
+    { "IMultiScreen", 1, 0, 1, 1 }, { "IUtil", 1, 2, 0, 2 }, { "IUtil", 7, 6, 1, 1 },
 };
 #define NPAIR ((int)(sizeof pairs / sizeof pairs[0]))
 typedef struct { int pair; MB key, val; } Kept;
@@ -311,7 +316,7 @@ static int pair_call(const char *ifc, int fc, const Node *a, int na, MB *o)
 static struct { int used, handle, profile, sub; uint8_t crit[64]; uint32_t ncrit; } secs[32];
 static struct { int used, handle, comp; uint64_t sid; } pess[32];
 static int next_handle = 1;
-static int scanning, rec_state, play_state, muted[2];
+static int scanning, rec_state, play_state, activated, muted[2];
 
 static const char *short_(const char *iface) { const char *d = strrchr(iface, '.'); return d ? d + 1 : iface; }
 
@@ -338,13 +343,13 @@ static int call(const char *iface, int fc, const Node *a, int na, MB *o)
         case 14: return find((uint64_t)ival(&a[2])) < 0 ? -1 : 0;
         case 38: case 41: return step(p, na > 2 ? &a[2] : NULL, 1, fc == 41 ? o : NULL);
         case 39: case 42: return step(p, na > 2 ? &a[2] : NULL, -1, fc == 42 ? o : NULL);
-        case 40: case 43: { crit(na > 2 ? &a[2] : NULL, &c); int idx[NSVC]; if (!select_(&c, idx)) return -1; if (fc == 43) svc_out(o, &svc[idx[0]]); return tune(p, sid_of(&svc[idx[0]])); }
+        case 40: case 43: { crit(na > 2 ? &a[2] : NULL, &c); int idx[NSVC]; if (!select_(&c, idx)) return fc == 43 ? fail_svc(o) : -1; if (fc == 43) svc_out(o, &svc[idx[0]]); return tune(p, sid_of(&svc[idx[0]])); }
         case 17: case 18: { /* policy, reference, mode */
             crit(&a[2], &c); int idx[NSVC], n = select_(&c, idx), at = -1;
             for (int i = 0; i < n; i++) if (sid_of(&svc[idx[i]]) == (uint64_t)ival(&a[3])) at = i;
-            if (!n) return -1;
+            if (!n) return fail_svc(o);
             svc_out(o, &svc[idx[at < 0 ? 0 : (at + (fc == 17 ? 1 : -1) + n) % n]]); return 0; }
-        case 19: crit(&a[2], &c); { int idx[NSVC]; if (!select_(&c, idx)) return -1; svc_out(o, &svc[idx[0]]); } return 0;
+        case 19: crit(&a[2], &c); { int idx[NSVC]; if (!select_(&c, idx)) return fail_svc(o); svc_out(o, &svc[idx[0]]); } return 0;
         case 31: crit(&a[2], &c); svc_list(o, &c); return 0;
         case 33: { crit(&a[2], &c); int idx[NSVC], n = select_(&c, idx); i32(o, 0, n); return 0; }
         }
@@ -353,16 +358,16 @@ static int call(const char *iface, int fc, const Node *a, int na, MB *o)
         Crit c; Svc s; Node e[NSVC]; int n, idx[NSVC];
         switch (fc) {
         case 0: crit(&a[0], &c); svc_list(o, &c); return 0;
-        case 1: crit(&a[0], &c); if (!select_(&c, idx)) return -1; svc_out(o, &svc[idx[0]]); return 0;
+        case 1: crit(&a[0], &c); if (!select_(&c, idx)) return fail_svc(o); svc_out(o, &svc[idx[0]]); return 0;
         case 2: crit(&a[0], &c); i32(o, 0, select_(&c, idx)); return 0;
-        case 3: if (!svc_in(&a[0], &s)) return -1; if (find(sid_of(&s)) < 0) { free(s.d); return -1; } store(&s); signal_(SIG_SERVICE_LIST_CHANGED, 0, 0, nsvc); return 0;
+        case 3: if (!svc_in(&a[0], &s)) return -1; if (find(sid_of(&s)) < 0) { free(s.d); return -1; } store(&s); signal_(SIG_SERVICE_LIST_CHANGED, -1, 0, nsvc); return 0;
         case 4: case 5:
             n = kids(&a[0], e, NSVC);
             for (int i = 0; i < n; i++) if (svc_in(&e[i], &s)) { if (fc == 4 && find(sid_of(&s)) < 0) free(s.d); else store(&s); }
-            signal_(SIG_SERVICE_LIST_CHANGED, 0, 0, nsvc); return 0;
+            signal_(SIG_SERVICE_LIST_CHANGED, -1, 0, nsvc); return 0;
         case 11: crit(&a[0], &c); n = 0;
             for (int i = 0; i < nsvc; i++) if (match(&c, &svc[i])) free(svc[i].d); else svc[n++] = svc[i];
-            nsvc = n; signal_(SIG_SERVICE_LIST_CHANGED, 0, 0, nsvc); return 0;
+            nsvc = n; signal_(SIG_SERVICE_LIST_CHANGED, -1, 0, nsvc); return 0;
         }
     }
     if (!strcmp(f, "IServiceGuide")) {
@@ -370,7 +375,7 @@ static int call(const char *iface, int fc, const Node *a, int na, MB *o)
             Prog *best = NULL; uint32_t now = (uint32_t)time(NULL);
             for (int i = 0; i < nprog; i++)
                 if (progs[i].sid == (uint64_t)ival(&a[0]) && (!best || (progs[i].start <= now && progs[i].start > best->start) || best->start > now)) best = &progs[i];
-            if (!best) return -1;
+            if (!best) return fail(o, 1);
             prog_out(o, best); return 0;
         }
         if (fc == 1 && na >= 3) return prog_list(o, (uint64_t)ival(&a[0]), (uint32_t)ival(&a[1]), (uint32_t)ival(&a[2]));
@@ -382,11 +387,10 @@ static int call(const char *iface, int fc, const Node *a, int na, MB *o)
     }
     if (!strcmp(f, "ISourceControl")) {
         switch (fc) {
-        case 0: case 1: if (na < 1) return -1; if (source != (int)ival(&a[0])) prev_source = source; source = (int)ival(&a[0]);
-            if (fc == 1 && na > 1) { Node pk[2]; int z = 0; memset(pk, 0, sizeof pk); pk[0].pl = pk[1].pl = (const uint8_t *)&z; pk[0].len = pk[1].len = 4; tune(prof(pk), (uint64_t)ival(&a[1])); }
-            return 0;
-        case 4: if (source < 0) return -1; i32(o, 0, source); return 0;
-        case 5: if (prev_source < 0) return -1; i32(o, 0, prev_source); return 0;
+        case 0: case 1: if (na < 3) return -1; if (source != (int)ival(&a[2])) prev_source = source; source = (int)ival(&a[2]);
+            return fc == 1 && na > 3 ? tune(prof(a), (uint64_t)ival(&a[3])) : 0;
+        case 4: if (source < 0) return fail(o, 1); i32(o, 0, source); return 0;
+        case 5: if (prev_source < 0) return fail(o, 1); i32(o, 0, prev_source); return 0;
         case 10: source = -1; return 0;
         case 7: i32(o, 0, source < 0 ? -1 : 1); return 0;
         }
@@ -398,8 +402,8 @@ static int call(const char *iface, int fc, const Node *a, int na, MB *o)
     }
     if (!strcmp(f, "IScanControl")) {
         switch (fc) {
-        case 0: case 6: case 14: if (scanning) return -1; scanning = 1; signal_(SIG_SEARCH_CHANNEL, 0, 0, nsvc); return 0;
-        case 1: case 7: case 15: if (!scanning) return -1; scanning = 0; signal_(SIG_SEARCH_CHANNEL_DONE, 0, 0, nsvc); return 0;
+        case 0: case 6: case 14: if (scanning) return -1; scanning = 1; signal_(SIG_SEARCH_CHANNEL, -1, 0, nsvc); return 0;
+        case 1: case 7: case 15: if (!scanning) return -1; scanning = 0; signal_(SIG_SEARCH_CHANNEL_DONE, -1, 0, nsvc); return 0;
         case 2: case 8: case 16: case 3: case 9: case 17: return scanning ? 0 : -1;
         }
     }
@@ -420,17 +424,17 @@ static int call(const char *iface, int fc, const Node *a, int na, MB *o)
                 secs[i].ncrit = na > 3 && a[3].rawlen <= 64 ? a[3].rawlen : 0; memcpy(secs[i].crit, a[3].raw, secs[i].ncrit);
                 i32(o, 0, secs[i].handle); return 0;
             }
-            return -1;
+            return fail(o, 1);
         }
         if (fc == 2) { for (int i = 0; i < 32; i++) if (secs[i].used && secs[i].handle == ival(&a[2])) { secs[i].used = 0; return 0; } return -1; }
     }
-    if (!strcmp(f, "ISectionFeeder") && fc == 2 && na >= 3) { /* TCSectionData: the section bytes as its first field */
-        Node k[4]; int nk = kids(&a[2], k, 4), hit = 0;
-        if (nk < 1) return -1;
+    if (!strcmp(f, "ISectionFeeder") && fc == 2 && na >= 3) { /* TCSectionData (pid, length, data) reaches the subscribers of its pid */
+        Node k[4], sc[1]; int hit = 0;
+        if (kids(&a[2], k, 4) < 3) return -1;
         for (int i = 0; i < 32; i++)
-            if (secs[i].used && secs[i].profile == ival(&a[0]) && secs[i].sub == ival(&a[1])) {
+            if (secs[i].used && secs[i].profile == ival(&a[0]) && secs[i].sub == ival(&a[1]) && rd(secs[i].crit, secs[i].ncrit, sc) && kids(sc, sc, 1) && ival(sc) == ival(&k[0])) {
                 uint32_t at; MB *m = msg_begin(&at); uint32_t c = open_(m, LIST, 0);
-                i32(m, 0, secs[i].handle); i32(m, 1, (int)k[0].len); val(m, 2, k[0].pl, k[0].len); close_(m, c);
+                i32(m, 0, secs[i].handle); i32(m, 1, (int)k[2].len); val(m, 2, k[2].pl, k[2].len); close_(m, c);
                 msg_send(MSG_SECTION, secs[i].handle, m, at); hit++;
             }
         return hit ? 0 : -1;
@@ -441,19 +445,29 @@ static int call(const char *iface, int fc, const Node *a, int na, MB *o)
                 pess[i].used = 1; pess[i].handle = next_handle++; pess[i].sid = fc == 2 && na > 3 ? (uint64_t)ival(&a[2]) : 0; pess[i].comp = fc == 2 && na > 3 ? (int)ival(&a[3]) : -1;
                 i32(o, 0, pess[i].handle); return 0;
             }
-            return -1;
+            return fail(o, 1);
         }
         if (fc == 1 && na >= 3) { for (int i = 0; i < 32; i++) if (pess[i].used && pess[i].handle == ival(&a[2])) { pess[i].used = 0; return 0; } return -1; }
     }
     if (!strcmp(f, "IDsm") && fc == 0) { /* attach answers the session at once and reports it attached */
         static uint32_t session = 0x100;
         uint32_t s = ++session; val(o, 0, &s, 4);
-        uint32_t at; MB *m = msg_begin(&at); uint32_t c = open_(m, LIST, 0); val(m, 100, &s, 4); close_(m, c);
+        Node b[1]; char dp[96] = "nsap:"; int n = 5; /* the domain prefix names the NSAP address asked for */
+        if (na > 0 && kids(&a[0], b, 1)) for (uint32_t i = 0; i < b[0].len && n < 90; i++) n += sprintf(dp + n, "%02x", b[0].pl[i]);
+        uint32_t at; MB *m = msg_begin(&at); uint32_t c = open_(m, LIST, 0); str(m, 100, dp); close_(m, c);
         msg_send(MSG_DSM, 0 /* ATTACH */, m, at);
         return 0;
     }
-    if (!strcmp(f, "IPVR") && fc == 1) { rec_state = !rec_state; return 0; }
-    if (!strcmp(f, "IPlayback") && (fc == 1 || fc == 4)) { play_state = !play_state; return 0; }
+    int play = !strncmp(f, "IPlayback", 9); /* the playback bridge names "IPlaybackNew" */
+    if ((!strcmp(f, "IPVR") && fc == 1 && na >= 4) || (play && (fc == 1 || fc == 4) && na >= 4)) { /* commands: start/play, stop */
+        char cmd[64]; int *st = f[2] == 'V' ? &rec_state : &play_state; nstr(&a[3], cmd, sizeof cmd);
+        if (st == &rec_state) i32(o, 0, 0); /* nothing written back: the answer text stays the caller's */
+        if (strstr(cmd, "start") || strstr(cmd, "play")) { if (*st || (st == &play_state && !activated)) return -1; *st = 1; }
+        else if (strstr(cmd, "stop")) { if (!*st) return -1; *st = 0; }
+        return 0;
+    }
+    if (play && (fc == 2 || fc == 5)) { activated = 1; return 0; }
+    if (play && (fc == 0 || fc == 3)) { activated = play_state = 0; return 0; }
     return 1000;
 }
 
@@ -490,13 +504,16 @@ void standin_tvs_program(uint64_t sid, uint16_t event, uint32_t start, uint32_t 
     if (nprog >= 256) return;
     Prog *p = &progs[nprog++]; p->sid = sid; p->event = event; p->start = start; p->dur = dur; snprintf(p->title, sizeof p->title, "%s", title ? title : "");
 }
-int standin_tvs_pes(uint64_t sid, int comp, const uint8_t *data, int len)
+int standin_tvs_pes(uint64_t sid, int comp, uint16_t pid, const uint8_t *data, int len)
 {
     int hit = 0;
     for (int i = 0; i < 32; i++)
         if (pess[i].used && (pess[i].comp < 0 || (pess[i].sid == sid && pess[i].comp == comp))) {
-            uint32_t at; MB *m = msg_begin(&at); uint32_t c = open_(m, LIST, 0);
-            val(m, 0, data, len); close_(m, c);
+            /* plain: a list of one TSPESData (pid, data); extended: TSExPESData (that TSPESData, service, component) */
+            uint32_t at; MB *m = msg_begin(&at); uint32_t c = open_(m, LIST, 0), p = open_(m, LIST, 0);
+            val(m, 0, &pid, 2); uint32_t d = open_(m, LIST, 1); val(m, 0, data, len); close_(m, d); close_(m, p);
+            if (pess[i].comp >= 0) { u64(m, 1, sid); i32(m, 2, comp); }
+            close_(m, c);
             msg_send(pess[i].comp < 0 ? MSG_PES : MSG_EXPES, pess[i].handle, m, at); hit++;
         }
     return hit;
