@@ -127,6 +127,8 @@ namespace Tizen.TV.Tests.TVService
             int size = 64;
             Assert.True(program.Title(ref title, ref size));
             Assert.Equal("Evening News", title);
+            int bad = -1;
+            Assert.False(program.Title(ref title, ref bad));
             var map = new SortedDictionary<uint, TCProgramData>();
             Assert.Equal(0, guide.GetProgramList(1001, now + 1500, 600, map));
             Assert.Equal(8, Assert.Single(map).Value.EventId);
