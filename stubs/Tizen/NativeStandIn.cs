@@ -22,8 +22,8 @@ namespace Tizen
                 installed = true;
                 AssemblyLoadContext.Default.ResolvingUnmanagedDll += (assembly, name) =>
                 {
-                    // A library the machine has under another folder (e.g. GLib) loads by its file name.
-                    if (Path.IsPathRooted(name) && NativeLibrary.TryLoad(Path.GetFileName(name), out IntPtr own))
+                    // A library the machine has under another folder (e.g. GLib) loads by its file name, or its runtime name (.so.0).
+                    if (Path.IsPathRooted(name) && (NativeLibrary.TryLoad(Path.GetFileName(name), out IntPtr own) || NativeLibrary.TryLoad(Path.GetFileName(name) + ".0", out own)))
                     {
                         return own;
                     }
