@@ -284,6 +284,8 @@ static struct { int handle, pid, used; } sections[32];
 static struct { int handle, used; } pes[32];
 static struct { int id; uint32_t size; uint8_t node[256]; } satellites[16];
 static int next_handle = 1;
+static struct { uint64_t service; int type, used, recording; } records[16];
+static struct { int key, state; } playback[8];
 
 static int nav_index(int profile, int sub)
 {
@@ -445,6 +447,7 @@ static int dispatch(const char *iface, int fc, tvs_node *a, int na, tvs_buf *r)
                 return 0;
             }
         }
+        if (fc == 0) w_i32(r, 0, 0);
         return -1;
     }
     if (!strcmp(iface, "ISectionFeeder") && fc == 2) {
@@ -467,6 +470,7 @@ static int dispatch(const char *iface, int fc, tvs_node *a, int na, tvs_buf *r)
             if (fc == 1 && pes[i].used && pes[i].handle == num(&a[2])) { pes[i].used = 0; return 0; }
             if (fc == 0 && !pes[i].used) { pes[i].used = 1; pes[i].handle = next_handle++; w_i32(r, 0, pes[i].handle); return 0; }
         }
+        if (fc == 0) w_i32(r, 0, 0);
         return -1;
     }
     if (!strcmp(iface, "IDsm") && fc == 0) {
@@ -482,6 +486,31 @@ static int dispatch(const char *iface, int fc, tvs_node *a, int na, tvs_buf *r)
         deliver(6 /* IPC_MESSAGE_DSM */, 0 /* EDsmMsgType.ATTACH */, &m);
         w_var(r, 0, &session, 4);
         return 0;
+    }
+    if (!strcmp(iface, "IPVR") && fc == 1) { /* ControlRecording: "start"/"stop" move the recording of (service, type) */
+        int i, start = a[3].len == 5 && !memcmp(a[3].p, "start", 5), stop = a[3].len == 4 && !memcmp(a[3].p, "stop", 4);
+        for (i = 0; i < 15 && records[i].used && !(records[i].service == (uint64_t)num(&a[0]) && records[i].type == num(&a[1])); i++);
+        records[i].used = 1;
+        records[i].service = (uint64_t)num(&a[0]);
+        records[i].type = (int)num(&a[1]);
+        int rc = (start && records[i].recording) || (stop && !records[i].recording) ? -1 : 0;
+        if (!rc) records[i].recording = start ? 1 : stop ? 0 : records[i].recording;
+        uint32_t size = records[i].recording ? 9 : 4; /* "recording" / "idle" */
+        w_var(r, 0, &size, 4);
+        return rc;
+    }
+    if (!strcmp(iface, "IPlayback") && fc <= 2) { /* Destroy, ControlPlayback "play"/"pause"/"stop", PipelineActivate */
+        int key = (int)num(&a[0]) << 16 | (int)num(&a[1]), i;
+        for (i = 0; i < 7 && playback[i].key && playback[i].key != key; i++);
+        playback[i].key = key;
+        const tvs_node *cmd = &a[3];
+        int *state = &playback[i].state;
+        if (fc == 0) { *state = 0; return 0; }
+        if (fc == 2) { if (!a[2].len) return -1; *state = 1; return 0; }
+        if (cmd->len == 4 && !memcmp(cmd->p, "play", 4) && *state >= 1) { *state = 2; return 0; }
+        if (cmd->len == 5 && !memcmp(cmd->p, "pause", 5) && *state == 2) { *state = 3; return 0; }
+        if (cmd->len == 4 && !memcmp(cmd->p, "stop", 4) && *state >= 2) { *state = 1; return 0; }
+        return -1;
     }
     return pair_call(iface, fc, a, na, r);
 }

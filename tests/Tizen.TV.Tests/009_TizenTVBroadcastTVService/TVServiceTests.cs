@@ -232,6 +232,24 @@ namespace Tizen.TV.Tests.TVService
         }
 
         [Fact]
+        public void RecordingAndPlaybackState()
+        {
+            IPVR pvr = Api.CreatePVRInstance(6001, ERecordType.RECORD_TYPE_DIRECT);
+            uint size = 0;
+            Assert.Equal(0, pvr.ControlRecording(5, "start", ref size, ""));
+            Assert.Equal(9u, size);
+            Assert.Equal(-1, pvr.ControlRecording(5, "start", ref size, ""));
+            Assert.Equal(0, pvr.ControlRecording(4, "stop", ref size, ""));
+            Assert.Equal(4u, size);
+            IPlayback playback = Api.CreatePlaybackInstance(new TVSHandle(EProfile.PROFILE_TYPE_MEDIA, 0));
+            Assert.Equal(-1, playback.ControlPlayback(4, "play", 0, ""));
+            Assert.Equal(0, playback.PipelineActivate("file:///rec.ts", Svc(6001, 61, 601, "Rec")));
+            Assert.Equal(0, playback.ControlPlayback(4, "play", 0, ""));
+            Assert.Equal(0, playback.ControlPlayback(5, "pause", 0, ""));
+            Assert.Equal(-1, playback.ControlPlayback(5, "pause", 0, ""));
+        }
+
+        [Fact]
         public void SectionSubscribeAndFeed()
         {
             List<string> got = new List<string>();
