@@ -407,6 +407,13 @@ static int call(const char *iface, int fc, const Node *a, int na, MB *o)
         case 2: case 8: case 16: case 3: case 9: case 17: return scanning ? 0 : -1;
         }
     }
+    if (!strcmp(f, "ISatelliteSettings") && (fc == 0 || fc == 1) && na >= 1) { /* settings kept per satellite, its id the first field */
+        static MB sat[32]; Node k[1]; int i, id = fc == 0 ? (int)ival(&a[0]) : kids(&a[0], k, 1) ? (int)ival(k) : -1;
+        for (i = 0; i < 31 && sat[i].n && !(kids(&(Node){ .pl = sat[i].d + 6, .len = sat[i].n - 6 }, k, 1) && ival(k) == id); i++);
+        if (fc == 1) { sat[i].n = 0; raw(&sat[i], &a[0]); return 0; }
+        if (!sat[i].n) return fail(o, 1);
+        put(o, sat[i].d, sat[i].n); return 0;
+    }
     if (!strcmp(f, "IScanData") && fc == 20) { uint8_t s = scanning; val(o, 0, &s, 1); return 0; }
     if (!strcmp(f, "ISignalSubscriber") && na >= 3) {
         int t = (int)ival(&a[0]), pr = (int)ival(&a[na - 2]), sc = (int)ival(&a[na - 1]), free_ = -1;

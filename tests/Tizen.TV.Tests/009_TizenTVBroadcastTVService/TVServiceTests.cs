@@ -195,6 +195,11 @@ namespace Tizen.TV.Tests.TVService
         public void SatelliteAndTunerSettings()
         {
             var settings = Api.CreateSatelliteSettings();
+            Assert.Equal(0, settings.SetSettings(new TSSatelliteSettings { satelliteId = ESatelliteId.SATID_ASTRA_19_2E, lnbLowFrequency = 9750, tone22k = true }));
+            var read = new TSSatelliteSettings();
+            Assert.Equal(0, settings.GetSettings(ESatelliteId.SATID_ASTRA_19_2E, read));
+            Assert.Equal((9750u, true), (read.lnbLowFrequency, read.tone22k));
+            Assert.Equal(-1, settings.GetSettings(ESatelliteId.SATID_ASTRA_28_2E, read));
             Assert.Equal(0, settings.SetTvCoordinates(52.5, 13.4));
             double latitude = 0, longitude = 0;
             Assert.Equal(0, settings.GetTvCoordinates(ref latitude, ref longitude));
