@@ -240,6 +240,8 @@ static void raise_signal(int type, int profile, int screen, uint64_t data)
 /* ---- set/get pairs: a get answers the latest set whose leading inputs equal the get's inputs ---- */
 static const struct { const char *iface; int set, get, nval, pad; } pairs[] = {
     { "IServiceNavigation", 6, 4, 1, 0 }, { "IServiceNavigation", 5, 4, 1, 0 },
+    { "IAVControl", 14, 15, 2, 0 }, { "IAVControl", 16, 17, 2, 0 }, { "IAVControl", 24, 25, 1, 0 }, { "IAVControl", 2, 3, 1, 0 },
+    { "IAVControl", 35, 34, 1, 0 }, { "IAVControl", 8, 7, 2, 0 },
     { "ISourceControl", 0, 4, 1, 0 }, { "IVideoControl", 24, 26, 1, 0 }, { "IDataControl", 3, 4, 1, 1 },
     { "ISatelliteSettings", 8, 9, 2, 0 }, { "IRating", 1, 2, 1, 0 }, { "IRatingUtil", 8, 9, 1, 0 },
     { "ISOSpecControl", 0, 5, 1, 0 },

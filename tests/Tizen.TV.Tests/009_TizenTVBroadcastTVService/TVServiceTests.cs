@@ -165,9 +165,14 @@ namespace Tizen.TV.Tests.TVService
         }
 
         [Fact]
-        public void MuteAndPictureSize()
+        public void AudioAndPictureSettings()
         {
-            Assert.Equal(0, Api.CreateAVControl(Main, 0).MuteAudio(1, EMuteMode.MUTE_MODE_NORMAL));
+            IAVControl av = Api.CreateAVControl(Main, 0);
+            Assert.Equal(0, av.MuteAudio(1, EMuteMode.MUTE_MODE_NORMAL));
+            Assert.Equal(0, av.SetAnalogMTS(EMultiSoundMode.MULTI_SOUND_STEREO));
+            EMultiSoundMode mts = EMultiSoundMode.MULTI_SOUND_UNKNOWN;
+            Assert.Equal(0, av.GetAnalogMTS(ref mts));
+            Assert.Equal(EMultiSoundMode.MULTI_SOUND_STEREO, mts);
             IVideoControl video = Api.CreateVideoControl(Main, 0);
             Assert.Equal(0, video.SetPictureSize(EPictureSizeType.PICTURESIZETYPE_4_3));
             EPictureSizeType size = EPictureSizeType.PICTURESIZETYPE_16_9;
