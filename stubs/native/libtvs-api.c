@@ -71,27 +71,16 @@ static void raw(MB *b, const Node *n) { put(b, n->raw, n->rawlen); }
 static void pad(MB *b) { hdr(b, FIXED, 0x3FF); } /* ends a class whose trailing fields are not sent: the reader takes one header past the last */
 static void nstr(const Node *n, char *o, int max) { int l = n->len < (uint32_t)max - 1 ? (int)n->len : max - 1; memcpy(o, n->pl, l); o[l] = 0; }
 
-/* ---- callbacks kept per message type; a message is a buffer the caller destroys ---- */
+/* ---- one callback per message type, the latest set; a message is a buffer the caller destroys ---- */
 typedef void (*ipc_cb)(int, void *);
-#define NCB 8
-static ipc_cb cbs[16][NCB];
-void TCPIConnection_SetCallbackFunction(void *c, int type, ipc_cb f)
-{
-    for (int i = 0; type >= 0 && type < 16 && i < NCB; i++) if (!cbs[type][i] || cbs[type][i] == f) { cbs[type][i] = f; return; }
-}
-void TCPIConnection_UnsetCallbackFunction(void *c, int type, ipc_cb f)
-{
-    for (int i = 0; type >= 0 && type < 16 && i < NCB; i++) if (cbs[type][i] == f) cbs[type][i] = NULL;
-}
+static ipc_cb cbs[16];
+void TCPIConnection_SetCallbackFunction(void *c, int type, ipc_cb f) { if (type >= 0 && type < 16) cbs[type] = f; }
+void TCPIConnection_UnsetCallbackFunction(void *c, int type, ipc_cb f) { if (type >= 0 && type < 16 && cbs[type] == f) cbs[type] = NULL; }
 static MB *msg_begin(uint32_t *at) { MB *m = TCMessageBuffer_Create(); *at = open_(m, LIST, 0); return m; }
 static void msg_send(int type, int id, MB *m, uint32_t at)
 {
     close_(m, at);
-    for (int i = 0; i < NCB; i++)
-        if (cbs[type][i]) {
-            MB *c = TCMessageBuffer_Create(); put(c, m->d, m->n);
-            cbs[type][i](id, c);
-        }
+    if (cbs[type]) { MB *c = TCMessageBuffer_Create(); put(c, m->d, m->n); cbs[type](id, c); }
     TCMessageBuffer_Destroy(m);
 }
 
@@ -436,15 +425,15 @@ static int call(const char *iface, int fc, const Node *a, int na, MB *o)
         if (fc == 2) { for (int i = 0; i < 32; i++) if (secs[i].used && secs[i].handle == ival(&a[2])) { secs[i].used = 0; return 0; } return -1; }
     }
     if (!strcmp(f, "ISectionFeeder") && fc == 2 && na >= 3) { /* TCSectionData (pid, length, data) reaches the subscribers of its pid */
-        Node k[4], sc[1]; int hit = 0;
+        Node k[4], sc[1];
         if (kids(&a[2], k, 4) < 3) return -1;
         for (int i = 0; i < 32; i++)
             if (secs[i].used && secs[i].profile == ival(&a[0]) && secs[i].sub == ival(&a[1]) && rd(secs[i].crit, secs[i].ncrit, sc) && kids(sc, sc, 1) && ival(sc) == ival(&k[0])) {
                 uint32_t at; MB *m = msg_begin(&at); uint32_t c = open_(m, LIST, 0);
                 i32(m, 0, secs[i].handle); i32(m, 1, (int)k[2].len); val(m, 2, k[2].pl, k[2].len); close_(m, c);
-                msg_send(MSG_SECTION, secs[i].handle, m, at); hit++;
+                msg_send(MSG_SECTION, secs[i].handle, m, at);
             }
-        return hit ? 0 : -1;
+        return 0;
     }
     if (!strcmp(f, "IPESDataSubscriber") && na >= 2) {
         if (fc == 0 || fc == 2) {
@@ -486,7 +475,7 @@ int TCIPCConnection_RemoveMatchRule(void *h, int type, int id, int profile, uint
 int TCIPCConnection_WaitForCreateInterface(void *h, const char *iface) { return 1; }
 int TCIPCConnection_Call(void *h, const char *iface, int16_t fc, void *in, void *out)
 {
-    MB *i = in; Node top, a[32]; int na = 0;
+    MB *i = in; Node top, a[32] = {{0}}; int na = 0;
     if (i && rd(i->d, i->n, &top)) na = kids(&top, a, 32);
     MB o = {0}; uint32_t at = open_(&o, LIST, 0);
     int rc = call(iface, fc, a, na, &o);

@@ -253,7 +253,7 @@ namespace Tizen.TV.Tests.TVService
             Assert.Equal(0, subscriber.Subscribe(1, new TCSectionCriteriaHelper { pid = 0x12 }, ref handle));
             var feeder = Api.CreateSectionFeeder(Main, 0);
             Assert.Equal(0, feeder.FeedSection(new TCSectionData { pid = 0x12, length = 3, data = "EIT" }));
-            Assert.Equal(-1, feeder.FeedSection(new TCSectionData { pid = 0x13, length = 3, data = "SDT" }));
+            Assert.Equal(0, feeder.FeedSection(new TCSectionData { pid = 0x13, length = 3, data = "SDT" }));
             Assert.Equal(0, subscriber.Unsubscribe(handle));
             Assert.Equal("EIT", Assert.Single(got));
         }
