@@ -84,7 +84,7 @@ static void msg_send(int type, int id, MB *m, uint32_t at)
     TCMessageBuffer_Destroy(m);
 }
 
-enum { MSG_SIGNAL = 0, MSG_PROGRAM = 3, MSG_SECTION = 4, MSG_DSM = 6, MSG_PES = 8, MSG_EXPES = 9 };
+enum { MSG_SIGNAL = 0, MSG_SECTION = 4, MSG_DSM = 6, MSG_PES = 8, MSG_EXPES = 9 };
 enum { SIG_SEARCH_CHANNEL = 16, SIG_SEARCH_CHANNEL_DONE = 18, SIG_SERVICE_LIST_CHANGED = 21, SIG_TUNE_SUCCESS = 60, SIG_CHANGE_TV_MODE = 65, SIG_UNMUTE_VIDEO = 91 };
 
 /* signal subscribers: (type, profile, screen) */
@@ -100,7 +100,7 @@ static void signal_(int type, int profile, int screen, int64_t data)
 }
 
 /* ---- services: the items of a TCServiceData map, kept as written ---- */
-enum { T_CHANNEL_TYPE = 1, T_CHANNEL_NUMBER = 2, T_SERVICE_ID = 12, T_SERVICE_NAME = 16, T_AUTH_ID = 89, T_AUTHORITY = 90 };
+enum { T_CHANNEL_NUMBER = 2, T_SERVICE_ID = 12, T_AUTH_ID = 89, T_AUTHORITY = 90 };
 typedef struct { uint8_t *d; uint32_t n; } Svc;
 #define NSVC 512
 static Svc svc[NSVC];
