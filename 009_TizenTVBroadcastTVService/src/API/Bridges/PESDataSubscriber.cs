@@ -236,12 +236,12 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 			_AddInterfaceProfiling(helper);
 			helper.PushIn(handle);
 			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
-				lock (PESDataSubscriber.looker)
+			lock (PESDataSubscriber.looker)
 			{
 				_pesData.Remove(handle);
 				_exPesData.Remove(handle);
 			}
-		return helper.Run(_pTVSConnection, _interfaceName, "Unsubscribe", (short)EFunctionCode_IPESDataSubscriber.FC_UNSUBSCRIBE, false) ? ret : -1;
+			return helper.Run(_pTVSConnection, _interfaceName, "Unsubscribe", (short)EFunctionCode_IPESDataSubscriber.FC_UNSUBSCRIBE, false) ? ret : -1;
 		}
 	}
 }

@@ -94,9 +94,9 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 			int ret = 0;
 			helper.PushIn(handle);
 			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
-				lock (ProgramSubscriber.looker)
+			lock (ProgramSubscriber.looker)
 				ProgramSubscriber._handles.Remove(handle);
-		return helper.Run(_pTVSConnection, _interfaceName, "UnSubscribeProgram", (short)EFunctionCode_IProgramSubscriber.FC_UNSUBSCRIBEPROGRAM, false) ? ret : -1;
+			return helper.Run(_pTVSConnection, _interfaceName, "UnSubscribeProgram", (short)EFunctionCode_IProgramSubscriber.FC_UNSUBSCRIBEPROGRAM, false) ? ret : -1;
 		}
 
 		public unsafe int SubscribeProgramListPF(int userParam, ulong serviceId, ESubscribeType type, ref int handle)
@@ -143,9 +143,9 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 			int ret = 0;
 			helper.PushIn(handle);
 			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
-				lock (ProgramSubscriber.looker)
+			lock (ProgramSubscriber.looker)
 				ProgramSubscriber._handles.Remove(handle);
-		return helper.Run(_pTVSConnection, _interfaceName, "UnSubscribeProgramList", (short)EFunctionCode_IProgramSubscriber.FC_UNSUBSCRIBEPROGRAMLIST, false) ? ret : -1;
+			return helper.Run(_pTVSConnection, _interfaceName, "UnSubscribeProgramList", (short)EFunctionCode_IProgramSubscriber.FC_UNSUBSCRIBEPROGRAMLIST, false) ? ret : -1;
 		}
 
 		public unsafe int MonitoringType(EProgramMonitoringType out_monitoring_type)

@@ -122,9 +122,9 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
             _AddInterfaceProfiling(helper);
             helper.PushIn(handle);
             helper.PushOut(new ValueWrapper(&ret, typeof(int)));
-             lock (looker)
+            lock (looker)
                 _receivers.Remove(handle);
-           return helper.Run(_pTVSConnection, _interfaceName, "Unsubscribe", (short)EFunctionCode_ISectionSubscriber.FC_UNSUBSCRIBE, false) ? ret : -1;
+            return helper.Run(_pTVSConnection, _interfaceName, "Unsubscribe", (short)EFunctionCode_ISectionSubscriber.FC_UNSUBSCRIBE, false) ? ret : -1;
         }
     }
 }
