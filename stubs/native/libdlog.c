@@ -1,14 +1,7 @@
-/* Stand-in for the platform's libdlog: prints each log line to standard error as given. */
-#include <stdarg.h>
+/* Stand-in for the platform's libdlog: prints each log line to standard error as given (the callers pass the message as the format, with no arguments). */
 #include <stdio.h>
 
 int dlog_print(int prio, const char *tag, const char *fmt, ...)
 {
-    va_list args;
-    va_start(args, fmt);
-    fprintf(stderr, "%s: ", tag ? tag : "");
-    int n = vfprintf(stderr, fmt ? fmt : "", args);
-    fputc('\n', stderr);
-    va_end(args);
-    return n;
+    return fprintf(stderr, "%s: %s\n", tag ? tag : "", fmt ? fmt : "");
 }
