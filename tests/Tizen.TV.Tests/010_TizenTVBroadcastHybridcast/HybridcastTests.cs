@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
 using Tizen.TV.Broadcast.Hybridcast;
 using Tizen.TV.Broadcast.Hybridcast.Live;
+using Tizen.TV.Broadcast.Hybridcast.TVPlus;
 using Tizen.TV.Broadcast.Hybridcast.Types;
 using Xunit;
 
@@ -58,6 +59,39 @@ namespace Tizen.TV.Tests.Hybridcast
             Assert.True(finder.GetTCServiceIdByFCLiveChannel(LiveContentActivity.Slot0, channel, out ulong id));
             Assert.Equal(701ul, id);
             Assert.False(finder.GetFCLiveChannelByTCServiceId(LiveContentActivity.Slot0, 501, out channel));
+        }
+
+        [Fact]
+        public void ChannelLogoBySize()
+        {
+            Assert.True(((ITVPlus)service).GetChannelLogo(501, ChannelLogoSize.Size166x60, out string path));
+            Assert.Equal("/logo/news.png?size=166x60", path);
+            Assert.False(((ITVPlus)service).GetChannelLogo(999, ChannelLogoSize.Size166x60, out path));
+        }
+
+        [Fact]
+        public void TvplusPreviewFollowsMyTvplus()
+        {
+            ITVPlus tvplus = service;
+            service.UpdateTvplus("{\"preview\":1}");
+            Assert.False(tvplus.GetTvplusPreviewData(out string data));
+            Assert.True(tvplus.SetMyTvplus(true));
+            Assert.True(tvplus.GetTvplusPreviewData(out data));
+            Assert.Equal("{\"preview\":1}", data);
+        }
+
+        [Fact]
+        public void OnlySubscribedEventsReachTheHandler()
+        {
+            IEventSubscriber events = service;
+            var received = new List<(HybridcastEvent, int)>();
+            events.SetEventHandler((e, p1, p2, p3) => received.Add((e, p1)));
+            events.SubscribeEvent(HybridcastEvent.TvPlusUpdateComplete);
+            ((ITVPlus)service).SetMyTvplus(true);
+            service.UpdateTvplus("{}");
+            events.UnsubscribeEvent(HybridcastEvent.TvPlusUpdateComplete);
+            ((ITVPlus)service).SetMyTvplus(false);
+            Assert.Equal(new[] { (HybridcastEvent.TvPlusUpdateComplete, 1) }, received);
         }
 
         [Fact]
