@@ -13,6 +13,7 @@ namespace Tizen.TV.Tests.Sound
             Assert.Equal(0, Audio.SoundManagerSetMasterVolume(37));
             Assert.Equal(0, Audio.SoundManagerGetMasterVolume(ref volume));
             Assert.Equal(37, volume);
+            Assert.True(Audio.SoundManagerSetMasterVolume(101) < 0);
         }
 
         [Fact]

@@ -18,6 +18,7 @@ namespace Tizen.TV.Tests.ElementData
             standin_coreapp_tune("eng,fra,deu", "kor");
             Assert.Equal(3, Sed.GetSizeOfSubtitleLanguageList());
             Assert.Equal(Code("fra"), Sed.GetSubtitleLanguageCode(1));
+            Assert.Equal(-1, Sed.GetSubtitleLanguageCode(3));
         }
 
         [Fact]
