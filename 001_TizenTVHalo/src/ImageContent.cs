@@ -62,7 +62,6 @@ public class ImageContent : Content
 
 	public ImageContent(Attributes attrs) :  base(attrs)
 	{
-		image = null;
 		textureCoord =  new TextureCoords(0.0f, 0.0f, 1.0f, 1.0f);
 		imageBitmap = null;
 		if (image != null) {

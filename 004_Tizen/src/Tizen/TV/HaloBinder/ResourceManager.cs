@@ -127,7 +127,7 @@ namespace Tizen.TV.HaloBinder
             resource.RefCount = 1;
             resource.completionEvent += loadedHandler;
 
-            imageResources.Add(path, resource);
+            imageResources[path] = resource;
 
             decodingTask.Run();
         }
