@@ -229,7 +229,7 @@ namespace Tizen.TV.Halo
 
 			subList = new Sublist(attrs.SublistAttr);
 			Add(subList);
-			subList.Position2D = new Position2D(0, dropDownAttrs.DropDownButtonAttr.Size.H);
+			subList.Position2D = new Position2D(0, dropDownButton.H);
 			subList.StateFocusEnable = true;
 			subList.Hide();
 

@@ -311,8 +311,12 @@ namespace Tizen.TV.Halo
 
 			if (pinFields.Count == 1) 
 			{
+				GetVconfPin();
 				if (vconfPin != null && vconfPin.Length == pinFields[0].PinBoxCount) 
 				{
+					pinPopupEventArgs.isPinValid = System.Linq.Enumerable.SequenceEqual(vconfPin, pinFields[0].CurrentPin);
+					if (compareCompleteHandler != null)
+						compareCompleteHandler(this, pinPopupEventArgs);
 				}
 			}
 			else if (pinFields.Count == 2) 
