@@ -732,7 +732,9 @@ namespace Tizen.TV.Halo
         /// <param name="attr"></param>
         private void updateTextAttrs(TextContent textContent, TextContent.Attributes attr)
         {
+            string shown = textContent.Text;
             textContent.UpdateAttrs(attr);
+            if (shown != null) textContent.Text = shown;
             if (attr.textColor != null)
             {
                 textContent.TextColor = attr.textColor;
