@@ -29,12 +29,12 @@ namespace Tizen.TV.Halo
 
         public void AddEventHandler(EventType evType, Action handler)
         {
-            _handlers.Add(evType, handler);
+            _handlers[evType] = handler;
         }
 
         public void AddEventHandler<TEventArgs>(EventType evType, Action<TEventArgs> handler) where TEventArgs : EventArgs
         {
-            _handlers.Add(evType, handler);
+            _handlers[evType] = handler;
         }
 
         public void Run(string[] args)
@@ -55,6 +55,7 @@ namespace Tizen.TV.Halo
 
         private void OnApplicationInit(AppManagerEventArgs arg)
         {
+            Halo.Initialize();
             if (_handlers.ContainsKey(EventType.Created))
             {
                 (_handlers[EventType.Created] as Action)?.Invoke();

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Tizen.TV.HaloBinder;
 
 namespace Tizen.TV.Halo
@@ -314,7 +315,9 @@ namespace Tizen.TV.Halo
 				GetVconfPin();
 				if (vconfPin != null && vconfPin.Length == pinFields[0].PinBoxCount) 
 				{
-					pinPopupEventArgs.isPinValid = System.Linq.Enumerable.SequenceEqual(vconfPin, pinFields[0].CurrentPin);
+					pinPopupEventArgs.isPinValid = vconfPin.SequenceEqual(pinFields[0].CurrentPin);
+					if (!pinPopupEventArgs.isPinValid)
+						pinFields[0].Clear();
 					if (compareCompleteHandler != null)
 						compareCompleteHandler(this, pinPopupEventArgs);
 				}

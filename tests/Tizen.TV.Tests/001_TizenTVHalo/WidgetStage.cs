@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 using Tizen.TV.Halo;
 using AppManager = Tizen.TV.HaloBinder.AppManager;
 using KeyCode = Tizen.TV.HaloBinder.KeyCode;
@@ -9,30 +8,23 @@ namespace Tizen.TV.Tests.HaloPart
     // Widget tests run on the binder thread with Halo initialised (006 style) and the stage created.
     static class WidgetStage
     {
-        [DllImport("libtvstandin.so")] static extern int standin_clutter_key(uint keysym, bool press);
-
-        public static void Run(Action<Layer> body) => BinderThread.Run(() =>
-        {
-            if (Style.Instance == null)
-                global::Tizen.TV.Halo.Halo.Initialize();
-            Stage.Instance.Create(new Size(1920, 1080));
-            body(Stage.Instance.GetDefaultLayer());
-        });
+        public static void Run(Action<Layer> body) => BinderThread.Run(() => body(HaloTests.Screen()));
 
         // The platform's key stroke on the focused actor: press and release.
         public static void Key(params KeyCode[] keys)
         {
             foreach (KeyCode k in keys)
-            {
-                standin_clutter_key((uint)k, true);
-                standin_clutter_key((uint)k, false);
-            }
+                HaloTests.Press((uint)k);
         }
 
-        // Runs the main loop (animations to their end); a lifecycle Terminate there may have disabled focus.
+        // Runs the main loop (animations to their end) without replaying the lifecycle an app left on AppManager.
         public static void Loop()
         {
+            AppManager app = AppManager.Instance;
+            var (init, reset, terminate) = (app.Init, app.Reset, app.Terminate);
+            app.Init = null; app.Reset = null; app.Terminate = null;
             BinderThread.Loop();
+            (app.Init, app.Reset, app.Terminate) = (init, reset, terminate);
         }
 
         public static T Focused<T>(Layer layer, T view) where T : View

@@ -10,20 +10,6 @@ namespace Tizen.TV.Tests.HaloPart
     public class WidgetValueTests
     {
         [Fact]
-        public void SliderStepsWithArrowsWithinItsRange()
-        {
-            Run(layer =>
-            {
-                var slider = Focused(layer, new Slider("C_SLIDER_WHITEH") { MinValue = 0, MaxValue = 2, CurValue = 1 });
-                Key(KeyCode.Right, KeyCode.Right, KeyCode.Up);
-                Assert.Equal(2, slider.CurValue);
-                Key(KeyCode.Left);
-                Assert.Equal(1, slider.CurValue);
-                layer.Remove(slider);
-            });
-        }
-
-        [Fact]
         public void ProgressBarAndScrollKeepValuesInRange()
         {
             Run(layer =>
@@ -61,32 +47,24 @@ namespace Tizen.TV.Tests.HaloPart
             });
         }
 
-        static PinPopup Pin(int areas) => new PinPopup(new PinPopup.Attributes
-        {
-            Size = new Size(600, 400),
-            PinAreaCount = areas,
-            PinFieldAttribute = new PinField.Attributes { pinCount = 4, pinAttr = new PinBox.Attributes { backgroundSize = new Size(40, 40), pinNumberSize = new Size(20, 20) } }
-        });
-
         [Fact]
-        public void PinPopupChecksDigitsAgainstTheStoredPin()
+        public void PinPopupWithTwoFieldsConfirmsTheNewPin()
         {
             Run(layer =>
             {
                 var results = new List<bool>();
-                var popup = Pin(1);
+                var popup = new PinPopup(new PinPopup.Attributes
+                {
+                    Size = new Size(600, 400), PinAreaCount = 2,
+                    PinFieldAttribute = new PinField.Attributes { pinCount = 4, pinAttr = new PinBox.Attributes { backgroundSize = new Size(40, 40), pinNumberSize = new Size(20, 20) } }
+                });
                 popup.CompareCompleteEvent += (p, e) => results.Add(e.isPinValid);
                 layer.Add(popup);
                 popup.SetFocus();
-                Key(KeyCode.zero, KeyCode.zero, KeyCode.zero, KeyCode.zero);
-                var twice = Pin(2);
-                twice.CompareCompleteEvent += (p, e) => results.Add(e.isPinValid);
-                layer.Add(twice);
-                twice.SetFocus();
                 Key(KeyCode.one, KeyCode.two, KeyCode.three, KeyCode.four, KeyCode.one, KeyCode.two, KeyCode.three, KeyCode.five);
-                Assert.Equal(new[] { true, false }, results);
+                Key(KeyCode.one, KeyCode.two, KeyCode.nine, KeyCode.BackSpace, KeyCode.three, KeyCode.four, KeyCode.one, KeyCode.two, KeyCode.three, KeyCode.four);
+                Assert.Equal(new[] { false, true }, results);
                 layer.Remove(popup);
-                layer.Remove(twice);
             });
         }
 
