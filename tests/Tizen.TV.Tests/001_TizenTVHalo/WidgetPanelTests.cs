@@ -10,7 +10,7 @@ namespace Tizen.TV.Tests.HaloPart
     public class WidgetPanelTests
     {
         [Fact]
-        public void PopupFocusesItsFirstButtonAndReportsTheClickedOne()
+        public void PopupFocusesItsFirstButtonReportsTheClickedOneAndTimesOut()
         {
             Run(layer =>
             {
@@ -21,6 +21,11 @@ namespace Tizen.TV.Tests.HaloPart
                 Focused(layer, popup);
                 Key(KeyCode.Right, KeyCode.Return);
                 Assert.Equal(new[] { "1 No" }, clicked);
+                int timeouts = 0;
+                popup.TimeOutEvent += (s, e) => timeouts++;
+                popup.Duration = 30;
+                Loop();
+                Assert.Equal(1, timeouts);
                 popup.Hide();
                 layer.Remove(popup);
             });
