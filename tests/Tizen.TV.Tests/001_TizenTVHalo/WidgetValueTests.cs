@@ -32,13 +32,14 @@ namespace Tizen.TV.Tests.HaloPart
         }
 
         [Fact]
-        public void InputFieldIsSelectedOnReturnAndShowsItsText()
+        public void InputFieldShowsItsHintUntilSelectedOnReturn()
         {
             Run(layer =>
             {
                 var field = new InputField("C_INPUTFIELD_WHITE") { HintText = "Name" };
                 Focused(layer, field);
                 Assert.Equal(InputField.State.Focused, field.InputState);
+                Assert.Equal("Name", field.Text);
                 Key(KeyCode.Return);
                 Assert.Equal(InputField.State.Selected, field.InputState);
                 field.Text = "Kim";
