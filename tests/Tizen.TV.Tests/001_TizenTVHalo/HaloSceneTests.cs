@@ -54,6 +54,44 @@ namespace Tizen.TV.Tests.HaloPart
         }
 
         [Fact]
+        public void MultiObjectAndLinkedAnimationsReachTheirEndValues()
+        {
+            BinderThread.Run(() =>
+            {
+                View a = Box(0, 0), b = Box(0, 0);
+                Screen().Add(a);
+                Screen().Add(b);
+                var both = new MultiObjectAnimation { Duration = 60 };
+                both.SetObjectDestination(a, "X", 200);
+                both.SetObjectDestination(b, "Y", 100);
+                both.Play();
+                Animation first = new Animation(60), then = new Animation(60);
+                first.AnimateTo(a, "Y", 50);
+                then.AnimateTo(b, "X", 300);
+                var linker = new AnimationLinker();
+                linker.Add(first);
+                linker.Add(then, first, AnimationLinker.DelayType.AfterPreviousStopped);
+                linker.Play();
+                BinderThread.Loop();
+                Assert.Equal(new[] { 200, 50, 300, 100 }, new[] { a.X, a.Y, b.X, b.Y });
+            });
+        }
+
+        [Fact]
+        public void FixedLayoutAlignsAChildInsideItsMargin()
+        {
+            BinderThread.Run(() =>
+            {
+                var fixedLayout = new FixedLayout { Size = new Size(400, 200), Margin = new Margin(10, 20, 30, 40) };
+                Screen().Add(fixedLayout);
+                View child = Box(0, 0);
+                fixedLayout.Add(child);
+                fixedLayout.SetParams(child, new FixedLayout.LayoutParams { HorizontalAlignment = LayoutAlignment.Center, VerticalAlignment = LayoutAlignment.End });
+                Assert.Equal(new[] { 30 + (400 - 70 - 100) / 2, 200 - 20 - 50 }, new[] { child.X, child.Y });
+            });
+        }
+
+        [Fact]
         public void FlowLayoutPlacesChildrenInARowWithSpacing()
         {
             BinderThread.Run(() =>
