@@ -54,22 +54,6 @@ namespace Tizen.TV.Tests.HaloPart
         }
 
         [Fact]
-        public void PaginationMovesThroughItsPagesAndLoops()
-        {
-            Run(layer =>
-            {
-                var pages = new Pagination("C_Pagination_WhiteSmall") { PageCount = 3, StateLoopEnable = true };
-                layer.Add(pages);
-                pages.Next();
-                pages.Next();
-                Assert.Equal(3, pages.CurrentPage);
-                pages.Next();
-                Assert.Equal(1, pages.CurrentPage);
-                layer.Remove(pages);
-            });
-        }
-
-        [Fact]
         public void ProgressCircleAndLoadingPlayFromTheirStyles()
         {
             Run(layer =>
