@@ -15,7 +15,6 @@ namespace Tizen.TV.Broadcast.TVService
         private string interfaceName;
         private string objectName;
         private bool setupWithMainLoop;
-        private System.Collections.Generic.Dictionary<EIPCMessageType, IPCCallbackFunction> callbacks = new System.Collections.Generic.Dictionary<EIPCMessageType, IPCCallbackFunction>();
 
         [DllImport("/usr/lib/libtvs-api.so", EntryPoint = "TCIPCConnection_Create")]
         static extern private IntPtr TCIPCConnection_Create(string signalInterfaceName, string signalObjectName, bool setupWithMainLoop);
@@ -107,7 +106,6 @@ namespace Tizen.TV.Broadcast.TVService
         /// <param name="functionCB">callback object</param>
         public void SetCallbackFunction(EIPCMessageType type, IPCCallbackFunction functionCB)
         {
-            callbacks[type] = functionCB;
             TCPIConnection_SetCallbackFunction(this.handle, type, functionCB);
         }
 
@@ -119,7 +117,6 @@ namespace Tizen.TV.Broadcast.TVService
         public void UnsetCallbackFunction(EIPCMessageType type, IPCCallbackFunction functionCB)
         {
             TCPIConnection_UnsetCallbackFunction(this.handle, type, functionCB);
-            callbacks.Remove(type);
         }
     }
 }

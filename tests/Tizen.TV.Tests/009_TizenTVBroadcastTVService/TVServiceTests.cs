@@ -69,6 +69,8 @@ namespace Tizen.TV.Tests.TVService
             var nav = Api.CreateServiceNavigation(Main, 0);
             Assert.Equal(0, subscriber.Subscribe(ESignalType.SIGNAL_TUNE_SUCCESS));
             signals.Clear();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             Assert.Equal(0, nav.SetService(803));
             Assert.Equal((ESignalType.SIGNAL_TUNE_SUCCESS, 803L), Assert.Single(signals));
             Assert.Equal(0, nav.SetNextService(OfType(EChannelType.CHANNEL_TYPE_SDTV)));

@@ -41,6 +41,7 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
         private static TVServiceAPIConnection _pTVSConnection = null;
         private static SortedDictionary<TVSHandle, DataSubscriber> _instances = new SortedDictionary<TVSHandle, DataSubscriber>();
         private static object looker = new object();
+        private static readonly IPCCallbackFunction _ipcCallback = OnCallback;
         private string _interfaceName = "com.quavilor.IDataSubscriber";
         /// <summary>
         /// Shared by all proxies and keyed by message id. OnCallback dispatches only ids found
@@ -74,7 +75,7 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
                     // the table is empty, that is, by the first proxy added.
                     if (_instances.Count == 0)
                     {
-                        _pTVSConnection.SetCallbackFunction(EIPCMessageType.IPC_MESSAGE_DATA, OnCallback);
+                        _pTVSConnection.SetCallbackFunction(EIPCMessageType.IPC_MESSAGE_DATA, _ipcCallback);
                     }
                     _instances.Add(tvsHandle, _instance);
                 }
@@ -93,7 +94,7 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
                     return;
                 }
 
-                _pTVSConnection.UnsetCallbackFunction(EIPCMessageType.IPC_MESSAGE_DATA, OnCallback);
+                _pTVSConnection.UnsetCallbackFunction(EIPCMessageType.IPC_MESSAGE_DATA, _ipcCallback);
                 
                 // Entries whose handle has no proxy left are skipped, because Unsubscribe is
                 // called on the proxy that owns the handle.

@@ -26,6 +26,7 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
         /// </summary>
         private DsmCallback _dsmCallback = null;
         private static object looker = new object();
+        private static readonly IPCCallbackFunction _ipcCallback = _OnCallback;
 
         /// <summary>
         /// Blocks until the service has created the DSM interface, so InitTVSConnection must
@@ -57,7 +58,7 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
                         // one proxy means one registration.
                         _instance = new Dsm();
                         // SET IPC callback message
-                        _pTVSConnection.SetCallbackFunction(EIPCMessageType.IPC_MESSAGE_DSM, _OnCallback);
+                        _pTVSConnection.SetCallbackFunction(EIPCMessageType.IPC_MESSAGE_DSM, _ipcCallback);
                     }
                 }
             }
@@ -73,7 +74,7 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
             lock (looker)
             {
                 // UNSET IPC callback message
-                _pTVSConnection.UnsetCallbackFunction(EIPCMessageType.IPC_MESSAGE_DSM, _OnCallback);
+                _pTVSConnection.UnsetCallbackFunction(EIPCMessageType.IPC_MESSAGE_DSM, _ipcCallback);
 
                 _instance = null;
                 _pTVSConnection = null;

@@ -18,6 +18,8 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 
 		private static object looker = new object();
 
+		private static readonly IPCCallbackFunction _ipcCallback = OnCallback, _ipcExCallback = OnExCallback;
+
 		private static SortedDictionary<int, TSPESDataCallback<PESDataCallback>> _pesData = new SortedDictionary<int, TSPESDataCallback<PESDataCallback>>();
 
 		private static SortedDictionary<int, TSPESDataCallback<ExPESDataCallback>> _exPesData = new SortedDictionary<int, TSPESDataCallback<ExPESDataCallback>>();
@@ -100,8 +102,8 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 			{
 				if (PESDataSubscriber._instances.Count != 0)
 				{
-					_pTVSConnection.UnsetCallbackFunction(EIPCMessageType.IPC_MESSAGE_PESDATA, OnCallback);
-					_pTVSConnection.UnsetCallbackFunction(EIPCMessageType.IPC_MESSAGE_EXPESDATA, OnExCallback);
+					_pTVSConnection.UnsetCallbackFunction(EIPCMessageType.IPC_MESSAGE_PESDATA, _ipcCallback);
+					_pTVSConnection.UnsetCallbackFunction(EIPCMessageType.IPC_MESSAGE_EXPESDATA, _ipcExCallback);
 					foreach (KeyValuePair<int, TSPESDataCallback<PESDataCallback>> current in PESDataSubscriber._pesData)
 					{
 						if (PESDataSubscriber._instances.ContainsKey(current.Value.tvsHandle))
@@ -141,8 +143,8 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 					PESDataSubscriber._instance = new PESDataSubscriber(tvsHandle);
 					if (PESDataSubscriber._instances.Count == 0)
 					{
-						PESDataSubscriber._pTVSConnection.SetCallbackFunction(EIPCMessageType.IPC_MESSAGE_PESDATA, OnCallback);
-						PESDataSubscriber._pTVSConnection.SetCallbackFunction(EIPCMessageType.IPC_MESSAGE_EXPESDATA, OnExCallback);
+						PESDataSubscriber._pTVSConnection.SetCallbackFunction(EIPCMessageType.IPC_MESSAGE_PESDATA, _ipcCallback);
+						PESDataSubscriber._pTVSConnection.SetCallbackFunction(EIPCMessageType.IPC_MESSAGE_EXPESDATA, _ipcExCallback);
 					}
 					PESDataSubscriber._instances.Add(tvsHandle, PESDataSubscriber._instance);
 				}

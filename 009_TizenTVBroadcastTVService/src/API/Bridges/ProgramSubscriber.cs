@@ -18,6 +18,8 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 
 		private static ProgramCallback _callback;
 
+		private static IPCCallbackFunction _ipcCallback;
+
 		private static List<int> _handles = new List<int>();
 
 		protected ProgramSubscriber()
@@ -49,7 +51,7 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 		public static void SetCallback(ProgramCallback callback)
 		{
 			ProgramSubscriber._callback = callback;
-			IPCCallbackFunction callbackcall = new IPCCallbackFunction(ProgramSubscriber.OnProgramCallback);
+			IPCCallbackFunction callbackcall = _ipcCallback = (_ipcCallback ?? new IPCCallbackFunction(ProgramSubscriber.OnProgramCallback));
 			string debug = string.Format("CallbackFunction :{0}", callbackcall);
 			Logger.Debug(debug);
 			ProgramSubscriber._pTVSConnection.SetCallbackFunction(EIPCMessageType.IPC_MESSAGE_PROGRAM, callbackcall);

@@ -81,6 +81,7 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
         private static TVServiceAPIConnection _pTVSConnection = null;
         private string _interfaceName = "com.quavilor.ISignalSubscriber";
         private static TTSignalCallbackobj m_callbackobj;
+        private static IPCCallbackFunction _ipcCallback;
         private static object looker = new object();
 
         public static void InitTVSConnection(TVServiceAPIConnection pTVSConnection)
@@ -112,7 +113,7 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
         public static void SetCallback(TTSignalCallbackobj callbackobj)
         {
             m_callbackobj = callbackobj;
-            IPCCallbackFunction cb = new IPCCallbackFunction(OnSignalCallback);
+            IPCCallbackFunction cb = _ipcCallback = (_ipcCallback ?? new IPCCallbackFunction(OnSignalCallback));
             string debugString = string.Format("CallbackFunction :{0}", cb);
             Logger.Debug(debugString);
             _pTVSConnection.SetCallbackFunction(EIPCMessageType.IPC_MESSAGE_SIGNAL, cb);
