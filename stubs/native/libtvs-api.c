@@ -251,6 +251,46 @@ static int prog_list(MB *o, uint64_t sid, uint32_t from, uint32_t dur)
     close_(o, at); return 0;
 }
 
+/* ---- components of a service put by the broadcast (standin_tvs_component): kind 1 video, 2 audio, 3 teletext/subtitles ---- */
+typedef struct { uint64_t sid; int kind, type, detail, tag; uint16_t pid; uint32_t lang; } Comp;
+static Comp comps[128];
+static int ncomp;
+/* the getters' lists: 0 audio, 1 audio description (visually impaired), 2 teletext, 3 subtitles (DVB: type 0, or teletext subtitle pages), 4 all */
+static int in_list(const Comp *c, int l)
+{
+    return l == 0 ? c->kind == 2 : l == 1 ? c->kind == 2 && c->type == 3 : l == 2 ? c->kind == 3 && c->type
+         : l == 3 ? c->kind == 3 && (!c->type || c->type == 2 || c->type == 5) : 1;
+}
+static Comp *nth(uint64_t sid, int l, int64_t i)
+{
+    for (int k = 0; k < ncomp; k++) if (comps[k].sid == sid && in_list(&comps[k], l) && !i--) return &comps[k];
+    return NULL;
+}
+/* TSAudio, TSTTX, TSHybridSBT or TSComponent; a teletext page number gives magazine and BCD page, a DVB subtitle's its composition page */
+static void comp_out(MB *b, const Comp *c, int l)
+{
+    uint32_t at = open_(b, LIST, 0); uint16_t pid = c->pid, cp = l == 3 && !c->type ? c->detail : 0;
+    uint8_t mag = cp ? 0 : c->detail / 100, page = cp ? 0 : (c->detail / 10 % 10) << 4 | c->detail % 10, tag = c->tag;
+    if (l < 2) { i32(b, 0, c->lang); i32(b, 1, c->detail); val(b, 2, &pid, 2); i32(b, 3, 0); i32(b, 4, c->tag); i32(b, 5, c->type); str(b, 6, ""); }
+    else if (l == 2) { i32(b, 0, c->type); val(b, 1, &pid, 2); val(b, 2, &mag, 1); val(b, 3, &page, 1); i32(b, 4, c->lang); }
+    else if (l == 3) { i32(b, 0, c->type != 0); val(b, 1, &pid, 2); val(b, 2, &cp, 2); val(b, 3, &cp, 2); val(b, 4, &mag, 1); val(b, 5, &page, 1); val(b, 6, &tag, 1); }
+    else { i32(b, 0, c->tag); i32(b, 1, c->kind); val(b, 2, &pid, 2); i32(b, 3, c->lang); }
+    close_(b, at);
+}
+static int aux(int fc, const Node *a, int na, MB *o) /* ins: profile, sub, service, [index | pid | tag] */
+{
+    uint64_t sid = (uint64_t)ival(&a[2]); int n = 0; uint8_t any = 0;
+    if (fc < 8 && !(fc & 1)) { while (nth(sid, fc / 2, n)) n++; i32(o, 0, n); return 0; }
+    if (fc < 8) { Comp *c = na > 3 ? nth(sid, fc / 2, ival(&a[3])) : NULL; if (!c) return fail(o, fc == 7 ? 2 : 1); if (fc == 7) i32(o, 0, c->lang); comp_out(o, c, fc / 2); return 0; }
+    if (fc == 10) { uint32_t at = open_(o, LIST, 0); for (Comp *c; (c = nth(sid, 4, n)); n++) comp_out(o, c, 4); close_(o, at); return 0; }
+    for (Comp *c; na > 3 && (fc == 8 || fc == 9) && (c = nth(sid, 4, n)); n++)
+        if (fc == 8 ? c->pid == (uint16_t)ival(&a[3]) : c->tag == (uint8_t)ival(&a[3])) { comp_out(o, c, 4); return 0; }
+    if (fc == 8 || fc == 9) return fail(o, 1);
+    if (fc != 11 && fc != 18) return 1000;
+    for (Comp *c; (c = nth(sid, fc == 18 ? 1 : 3, n)); n++) any |= fc == 18 || c->type == 5;
+    val(o, 0, &any, 1); return 0;
+}
+
 /* ---- set/get pairs: the set's values after nkey keys are read back by the get with the same keys ---- */
 typedef struct { const char *iface; int set, get, nkey, nval; } Pair;
 static const Pair pairs[] = {
@@ -403,6 +443,7 @@ static int call(const char *iface, int fc, const Node *a, int na, MB *o)
         if (!sat[i].n) return fail(o, 1);
         put(o, sat[i].d, sat[i].n); return 0;
     }
+    if (!strcmp(f, "IServiceDataAux") && na >= 3) return aux(fc, a, na, o);
     if (!strcmp(f, "IScanData") && fc == 20) { uint8_t s = scanning; val(o, 0, &s, 1); return 0; }
     if (!strcmp(f, "ISignalSubscriber") && na >= 3) {
         int t = (int)ival(&a[0]), pr = (int)ival(&a[na - 2]), sc = (int)ival(&a[na - 1]), free_ = -1;
@@ -499,6 +540,12 @@ void standin_tvs_program(uint64_t sid, uint16_t event, uint32_t start, uint32_t 
 {
     if (nprog >= 256) return;
     Prog *p = &progs[nprog++]; p->sid = sid; p->event = event; p->start = start; p->dur = dur; snprintf(p->title, sizeof p->title, "%s", title ? title : "");
+}
+void standin_tvs_component(uint64_t sid, int kind, uint16_t pid, int tag, const char *lang, int type, int detail)
+{
+    if (ncomp >= 128) return;
+    Comp *c = &comps[ncomp++]; c->sid = sid; c->kind = kind; c->pid = pid; c->tag = tag; c->type = type; c->detail = detail;
+    c->lang = lang && strlen(lang) == 3 ? (uint32_t)lang[0] << 16 | lang[1] << 8 | lang[2] : (uint32_t)-1;
 }
 int standin_tvs_pes(uint64_t sid, int comp, uint16_t pid, const uint8_t *data, int len)
 {

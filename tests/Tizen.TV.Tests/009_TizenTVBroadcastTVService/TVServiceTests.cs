@@ -20,6 +20,8 @@ namespace Tizen.TV.Tests.TVService
         [DllImport("libtvstandin.so")]
         private static extern void standin_tvs_program(ulong sid, ushort evt, uint start, uint duration, string title);
         [DllImport("libtvstandin.so")]
+        private static extern void standin_tvs_component(ulong sid, int kind, ushort pid, int tag, string lang, int type, int detail);
+        [DllImport("libtvstandin.so")]
         private static extern int standin_tvs_pes(ulong sid, int comp, ushort pid, byte[] data, int len);
 
         private static TCServiceData Channel(ulong id, int number, string name, EChannelType type, bool digital = true)
@@ -175,6 +177,32 @@ namespace Tizen.TV.Tests.TVService
             uint index = 0;
             Assert.Equal(0, data.GetCurrentTTX(ref language, ref index));
             Assert.Equal(3u, index);
+        }
+
+        [Fact]
+        public void AuxDataComponents()
+        {
+            standin_tvs_component(1101, 2, 0x101, 1, "eng", (int)EAudioType.AUDIO_TYPE_UNDEFINED, (int)EAudioEncodeType.AUDIO_ENCODE_TYPE_AAC);
+            standin_tvs_component(1101, 2, 0x102, 2, "deu", (int)EAudioType.AUDIO_TYPE_VISUAL_IMPAIRED, 0);
+            standin_tvs_component(1101, 3, 0x103, 3, "fra", (int)ETTXType.TTX_SUBTITLE_PAGE, 888);
+            var aux = Api.CreateServiceDataAux(Main, 0);
+            uint count = 0;
+            Assert.Equal(0, aux.SizeOfAudio(1101, ref count));
+            Assert.Equal(2u, count);
+            var audio = new TSAudio();
+            Assert.Equal(0, aux.GetAudioDescription(1101, 0, audio));
+            Assert.Equal((ELanguageCode.LANGUAGE_CODE_DEU, (ushort)0x102), (audio.multiSound, audio.pid));
+            Assert.Equal(-1, aux.GetAudio(1101, 2, audio));
+            var ttx = new TSTTX();
+            Assert.Equal(0, aux.GetTTX(1101, 0, ttx));
+            Assert.Equal((8, 0x88), (ttx.magazine, ttx.page));
+            var language = ELanguageCode.LANGUAGE_CODE_UNKNOWN;
+            var sbt = new TSHybridSBT();
+            Assert.Equal(0, aux.GetHybridSBT(1101, 0, ref language, sbt));
+            Assert.Equal((ELanguageCode.LANGUAGE_CODE_FRA, EHybridSBTType.HYBRID_SBT_TYPE_TTX, (ushort)0x103), (language, sbt.sbtType, sbt.pid));
+            var components = new List<TSComponent>();
+            Assert.Equal(0, aux.GetAllComponents(1101, components));
+            Assert.Equal(new[] { 1, 2, 3 }, components.ConvertAll(c => c.componentTag));
         }
 
         [Fact]
