@@ -84,7 +84,7 @@ static void msg_send(int type, int id, MB *m, uint32_t at)
     TCMessageBuffer_Destroy(m);
 }
 
-enum { MSG_SIGNAL = 0, MSG_SECTION = 4, MSG_DSM = 6, MSG_PES = 8, MSG_EXPES = 9 };
+enum { MSG_SIGNAL = 0, MSG_PROGRAM = 3, MSG_SECTION = 4, MSG_DSM = 6, MSG_PES = 8, MSG_EXPES = 9 };
 enum { SIG_SEARCH_CHANNEL = 16, SIG_SEARCH_CHANNEL_DONE = 18, SIG_SERVICE_LIST_CHANGED = 21, SIG_TUNE_SUCCESS = 60, SIG_CHANGE_TV_MODE = 65, SIG_UNMUTE_VIDEO = 91 };
 
 /* signal subscribers: (type, profile, screen) */
@@ -237,17 +237,32 @@ static int source = -1, prev_source = -1;
 typedef struct { uint64_t sid; uint16_t event; uint32_t start, dur; char title[128]; } Prog;
 static Prog progs[256];
 static int nprog;
-static void prog_out(MB *b, const Prog *p)
+static void prog_out(MB *b, const Prog *p, int tag)
 {
-    uint32_t at = open_(b, LIST, 0);
+    uint32_t at = open_(b, LIST, tag);
     u64(b, 0, p->sid); val(b, 1, &p->event, 2); val(b, 2, &p->start, 4); val(b, 3, &p->dur, 4);
     uint32_t t = open_(b, LIST, 6); str(b, 0, p->title); close_(b, t); pad(b); close_(b, at);
+}
+/* programme subscriptions: a programme put on the service (within the list's window) reaches the subscriber */
+static struct { int used, handle, user, change; uint64_t sid, from, dur; } psubs[32];
+static int next_handle = 1;
+static int prog_sub(int fc, const Node *a, int na, MB *o) /* ins: filtering item (type, service, user) | user, service, [start, duration], type */
+{
+    Node k[3]; int i;
+    if (fc == 1 || fc == 4) { for (i = 0; i < 32; i++) if (psubs[i].used && psubs[i].handle == ival(&a[0])) { psubs[i].used = 0; return 0; } return -1; }
+    if (fc > 3) return 1000;
+    for (i = 0; i < 32 && psubs[i].used; i++);
+    if (i == 32 || (fc ? na < (fc == 2 ? 3 : 5) : kids(&a[0], k, 3) < 3)) return fail(o, 1);
+    psubs[i].used = 1; psubs[i].handle = next_handle++; psubs[i].user = (int)ival(fc ? &a[0] : &k[2]); psubs[i].sid = (uint64_t)ival(fc ? &a[1] : &k[1]);
+    psubs[i].change = fc ? 5 /* SUBSCRIBE_LIST */ : 4 - (int)ival(&k[0]); /* series: NEW_SERIES_FOUND, programme: NEW_FOUND */
+    psubs[i].from = fc == 3 ? (uint32_t)ival(&a[2]) : 0; psubs[i].dur = fc == 3 ? (uint32_t)ival(&a[3]) : UINT32_MAX;
+    i32(o, 0, psubs[i].handle); return 0;
 }
 static int prog_list(MB *o, uint64_t sid, uint32_t from, uint32_t dur)
 {
     uint32_t at = open_(o, LIST, 0);
     for (int i = 0; i < nprog; i++)
-        if (progs[i].sid == sid && progs[i].start < from + dur && progs[i].start + progs[i].dur > from) { val(o, 0, &progs[i].start, 4); prog_out(o, &progs[i]); }
+        if (progs[i].sid == sid && progs[i].start < from + dur && progs[i].start + progs[i].dur > from) { val(o, 0, &progs[i].start, 4); prog_out(o, &progs[i], 0); }
     close_(o, at); return 0;
 }
 
@@ -344,7 +359,6 @@ static int pair_call(const char *ifc, int fc, const Node *a, int na, MB *o)
 /* ---- subscribers reached by feeders: sections, PES, DSM ---- */
 static struct { int used, handle, profile, sub; uint8_t crit[64]; uint32_t ncrit; } secs[32];
 static struct { int used, handle, comp; uint64_t sid; } pess[32];
-static int next_handle = 1;
 static int scanning, rec_state, play_state, activated, muted[2];
 
 static const char *short_(const char *iface) { const char *d = strrchr(iface, '.'); return d ? d + 1 : iface; }
@@ -405,7 +419,7 @@ static int call(const char *iface, int fc, const Node *a, int na, MB *o)
             for (int i = 0; i < nprog; i++)
                 if (progs[i].sid == (uint64_t)ival(&a[0]) && (!best || (progs[i].start <= now && progs[i].start > best->start) || best->start > now)) best = &progs[i];
             if (!best) return fail(o, 1);
-            prog_out(o, best); return 0;
+            prog_out(o, best, 0); return 0;
         }
         if (fc == 1 && na >= 3) return prog_list(o, (uint64_t)ival(&a[0]), (uint32_t)ival(&a[1]), (uint32_t)ival(&a[2]));
         if (fc == 9 && na >= 3) {
@@ -414,6 +428,7 @@ static int call(const char *iface, int fc, const Node *a, int na, MB *o)
             val(o, 0, &ex, 1); return 0;
         }
     }
+    if (!strcmp(f, "IProgramSubscriber") && na >= 1) return prog_sub(fc, a, na, o);
     if (!strcmp(f, "ISourceControl")) {
         switch (fc) {
         case 0: case 1: if (na < 3) return -1; if (source != (int)ival(&a[2])) prev_source = source; source = (int)ival(&a[2]);
@@ -540,6 +555,12 @@ void standin_tvs_program(uint64_t sid, uint16_t event, uint32_t start, uint32_t 
 {
     if (nprog >= 256) return;
     Prog *p = &progs[nprog++]; p->sid = sid; p->event = event; p->start = start; p->dur = dur; snprintf(p->title, sizeof p->title, "%s", title ? title : "");
+    for (int i = 0; i < 32; i++)
+        if (psubs[i].used && psubs[i].sid == sid && start < psubs[i].from + psubs[i].dur && (uint64_t)start + dur > psubs[i].from) {
+            uint32_t at; MB *m = msg_begin(&at); uint32_t c = open_(m, LIST, 0);
+            i32(m, 0, psubs[i].handle); i32(m, 1, psubs[i].user); prog_out(m, p, 2); close_(m, c);
+            msg_send(MSG_PROGRAM, psubs[i].change, m, at);
+        }
 }
 void standin_tvs_component(uint64_t sid, int kind, uint16_t pid, int tag, const char *lang, int type, int detail)
 {

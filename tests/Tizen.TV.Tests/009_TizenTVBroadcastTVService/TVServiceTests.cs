@@ -140,6 +140,23 @@ namespace Tizen.TV.Tests.TVService
         }
 
         [Fact]
+        public void ProgramSubscription()
+        {
+            var got = new List<(EProgramChangeType, int, int)>();
+            var programs = Api.CreateProgramSubscriber((change, data, user, handle) => got.Add((change, data.EventId, user)));
+            int handle = 0;
+            Assert.Equal(0, programs.SubscribeProgramList(42, 1201, 1000, 500, ESubscribeType.SUBSCRIBE_STREAM, ref handle));
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            standin_tvs_program(1201, 9, 1200, 60, "Quiz");
+            standin_tvs_program(1201, 10, 1600, 60, "Later");
+            standin_tvs_program(1202, 11, 1200, 60, "Other");
+            Assert.Equal(0, programs.UnSubscribeProgramList(handle));
+            standin_tvs_program(1201, 12, 1300, 60, "Gone");
+            Assert.Equal((EProgramChangeType.PROGRAM_CHANGE_SUBSCRIBE_LIST, 9, 42), Assert.Single(got));
+        }
+
+        [Fact]
         public void SourceControl()
         {
             var source = Api.CreateSourceControl(Main, 0);
