@@ -84,7 +84,7 @@ static void msg_send(int type, int id, MB *m, uint32_t at)
     TCMessageBuffer_Destroy(m);
 }
 
-enum { MSG_SIGNAL = 0, MSG_SECTION = 4, MSG_DSM = 6, MSG_PES = 8, MSG_EXPES = 9 };
+enum { MSG_SIGNAL = 0, MSG_PROGRAM = 3, MSG_SECTION = 4, MSG_DSM = 6, MSG_PES = 8, MSG_EXPES = 9 };
 enum { SIG_SEARCH_CHANNEL = 16, SIG_SEARCH_CHANNEL_DONE = 18, SIG_SERVICE_LIST_CHANGED = 21, SIG_TUNE_SUCCESS = 60, SIG_CHANGE_TV_MODE = 65, SIG_UNMUTE_VIDEO = 91 };
 
 /* signal subscribers: (type, profile, screen) */
@@ -237,18 +237,73 @@ static int source = -1, prev_source = -1;
 typedef struct { uint64_t sid; uint16_t event; uint32_t start, dur; char title[128]; } Prog;
 static Prog progs[256];
 static int nprog;
-static void prog_out(MB *b, const Prog *p)
+static void prog_out(MB *b, const Prog *p, int tag)
 {
-    uint32_t at = open_(b, LIST, 0);
+    uint32_t at = open_(b, LIST, tag);
     u64(b, 0, p->sid); val(b, 1, &p->event, 2); val(b, 2, &p->start, 4); val(b, 3, &p->dur, 4);
     uint32_t t = open_(b, LIST, 6); str(b, 0, p->title); close_(b, t); pad(b); close_(b, at);
+}
+/* programme subscriptions: a programme put on the service (within the list's window) reaches the subscriber */
+static struct { int used, handle, user, change; uint64_t sid, from, dur; } psubs[32];
+static int next_handle = 1;
+static int prog_sub(int fc, const Node *a, int na, MB *o) /* ins: filtering item (type, service, user) | user, service, [start, duration], type */
+{
+    Node k[3]; int i;
+    if (fc == 1 || fc == 4) { for (i = 0; i < 32; i++) if (psubs[i].used && psubs[i].handle == ival(&a[0])) { psubs[i].used = 0; return 0; } return -1; }
+    if (fc > 3) return 1000;
+    for (i = 0; i < 32 && psubs[i].used; i++);
+    if (i == 32 || (fc ? na < (fc == 2 ? 3 : 5) : kids(&a[0], k, 3) < 3)) return fail(o, 1);
+    psubs[i].used = 1; psubs[i].handle = next_handle++; psubs[i].user = (int)ival(fc ? &a[0] : &k[2]); psubs[i].sid = (uint64_t)ival(fc ? &a[1] : &k[1]);
+    psubs[i].change = fc ? 5 /* SUBSCRIBE_LIST */ : 4 - (int)ival(&k[0]); /* series: NEW_SERIES_FOUND, programme: NEW_FOUND */
+    psubs[i].from = fc == 3 ? (uint32_t)ival(&a[2]) : 0; psubs[i].dur = fc == 3 ? (uint32_t)ival(&a[3]) : UINT32_MAX;
+    i32(o, 0, psubs[i].handle); return 0;
 }
 static int prog_list(MB *o, uint64_t sid, uint32_t from, uint32_t dur)
 {
     uint32_t at = open_(o, LIST, 0);
     for (int i = 0; i < nprog; i++)
-        if (progs[i].sid == sid && progs[i].start < from + dur && progs[i].start + progs[i].dur > from) { val(o, 0, &progs[i].start, 4); prog_out(o, &progs[i]); }
+        if (progs[i].sid == sid && progs[i].start < from + dur && progs[i].start + progs[i].dur > from) { val(o, 0, &progs[i].start, 4); prog_out(o, &progs[i], 0); }
     close_(o, at); return 0;
+}
+
+/* ---- components of a service put by the broadcast (standin_tvs_component): kind 1 video, 2 audio, 3 teletext/subtitles ---- */
+typedef struct { uint64_t sid; int kind, type, detail, tag; uint16_t pid; uint32_t lang; } Comp;
+static Comp comps[128];
+static int ncomp;
+/* the getters' lists: 0 audio, 1 audio description (visually impaired), 2 teletext, 3 subtitles (DVB: type 0, or teletext subtitle pages), 4 all */
+static int in_list(const Comp *c, int l)
+{
+    return l == 0 ? c->kind == 2 : l == 1 ? c->kind == 2 && c->type == 3 : l == 2 ? c->kind == 3 && c->type
+         : l == 3 ? c->kind == 3 && (!c->type || c->type == 2 || c->type == 5) : 1;
+}
+static Comp *nth(uint64_t sid, int l, int64_t i)
+{
+    for (int k = 0; k < ncomp; k++) if (comps[k].sid == sid && in_list(&comps[k], l) && !i--) return &comps[k];
+    return NULL;
+}
+/* TSAudio, TSTTX, TSHybridSBT or TSComponent; a teletext page number gives magazine and BCD page, a DVB subtitle's its composition page */
+static void comp_out(MB *b, const Comp *c, int l)
+{
+    uint32_t at = open_(b, LIST, 0); uint16_t pid = c->pid, cp = l == 3 && !c->type ? c->detail : 0;
+    uint8_t mag = cp ? 0 : c->detail / 100, page = cp ? 0 : (c->detail / 10 % 10) << 4 | c->detail % 10, tag = c->tag;
+    if (l < 2) { i32(b, 0, c->lang); i32(b, 1, c->detail); val(b, 2, &pid, 2); i32(b, 3, 0); i32(b, 4, c->tag); i32(b, 5, c->type); str(b, 6, ""); }
+    else if (l == 2) { i32(b, 0, c->type); val(b, 1, &pid, 2); val(b, 2, &mag, 1); val(b, 3, &page, 1); i32(b, 4, c->lang); }
+    else if (l == 3) { i32(b, 0, c->type != 0); val(b, 1, &pid, 2); val(b, 2, &cp, 2); val(b, 3, &cp, 2); val(b, 4, &mag, 1); val(b, 5, &page, 1); val(b, 6, &tag, 1); }
+    else { i32(b, 0, c->tag); i32(b, 1, c->kind); val(b, 2, &pid, 2); i32(b, 3, c->lang); }
+    close_(b, at);
+}
+static int aux(int fc, const Node *a, int na, MB *o) /* ins: profile, sub, service, [index | pid | tag] */
+{
+    uint64_t sid = (uint64_t)ival(&a[2]); int n = 0; uint8_t any = 0;
+    if (fc < 8 && !(fc & 1)) { while (nth(sid, fc / 2, n)) n++; i32(o, 0, n); return 0; }
+    if (fc < 8) { Comp *c = na > 3 ? nth(sid, fc / 2, ival(&a[3])) : NULL; if (!c) return fail(o, fc == 7 ? 2 : 1); if (fc == 7) i32(o, 0, c->lang); comp_out(o, c, fc / 2); return 0; }
+    if (fc == 10) { uint32_t at = open_(o, LIST, 0); for (Comp *c; (c = nth(sid, 4, n)); n++) comp_out(o, c, 4); close_(o, at); return 0; }
+    for (Comp *c; na > 3 && (fc == 8 || fc == 9) && (c = nth(sid, 4, n)); n++)
+        if (fc == 8 ? c->pid == (uint16_t)ival(&a[3]) : c->tag == (uint8_t)ival(&a[3])) { comp_out(o, c, 4); return 0; }
+    if (fc == 8 || fc == 9) return fail(o, 1);
+    if (fc != 11 && fc != 18) return 1000;
+    for (Comp *c; (c = nth(sid, fc == 18 ? 1 : 3, n)); n++) any |= fc == 18 || c->type == 5;
+    val(o, 0, &any, 1); return 0;
 }
 
 /* ---- set/get pairs: the set's values after nkey keys are read back by the get with the same keys ---- */
@@ -304,7 +359,6 @@ static int pair_call(const char *ifc, int fc, const Node *a, int na, MB *o)
 /* ---- subscribers reached by feeders: sections, PES, DSM ---- */
 static struct { int used, handle, profile, sub; uint8_t crit[64]; uint32_t ncrit; } secs[32];
 static struct { int used, handle, comp; uint64_t sid; } pess[32];
-static int next_handle = 1;
 static int scanning, rec_state, play_state, activated, muted[2];
 
 static const char *short_(const char *iface) { const char *d = strrchr(iface, '.'); return d ? d + 1 : iface; }
@@ -365,7 +419,7 @@ static int call(const char *iface, int fc, const Node *a, int na, MB *o)
             for (int i = 0; i < nprog; i++)
                 if (progs[i].sid == (uint64_t)ival(&a[0]) && (!best || (progs[i].start <= now && progs[i].start > best->start) || best->start > now)) best = &progs[i];
             if (!best) return fail(o, 1);
-            prog_out(o, best); return 0;
+            prog_out(o, best, 0); return 0;
         }
         if (fc == 1 && na >= 3) return prog_list(o, (uint64_t)ival(&a[0]), (uint32_t)ival(&a[1]), (uint32_t)ival(&a[2]));
         if (fc == 9 && na >= 3) {
@@ -374,6 +428,7 @@ static int call(const char *iface, int fc, const Node *a, int na, MB *o)
             val(o, 0, &ex, 1); return 0;
         }
     }
+    if (!strcmp(f, "IProgramSubscriber") && na >= 1) return prog_sub(fc, a, na, o);
     if (!strcmp(f, "ISourceControl")) {
         switch (fc) {
         case 0: case 1: if (na < 3) return -1; if (source != (int)ival(&a[2])) prev_source = source; source = (int)ival(&a[2]);
@@ -403,6 +458,7 @@ static int call(const char *iface, int fc, const Node *a, int na, MB *o)
         if (!sat[i].n) return fail(o, 1);
         put(o, sat[i].d, sat[i].n); return 0;
     }
+    if (!strcmp(f, "IServiceDataAux") && na >= 3) return aux(fc, a, na, o);
     if (!strcmp(f, "IScanData") && fc == 20) { uint8_t s = scanning; val(o, 0, &s, 1); return 0; }
     if (!strcmp(f, "ISignalSubscriber") && na >= 3) {
         int t = (int)ival(&a[0]), pr = (int)ival(&a[na - 2]), sc = (int)ival(&a[na - 1]), free_ = -1;
@@ -499,6 +555,18 @@ void standin_tvs_program(uint64_t sid, uint16_t event, uint32_t start, uint32_t 
 {
     if (nprog >= 256) return;
     Prog *p = &progs[nprog++]; p->sid = sid; p->event = event; p->start = start; p->dur = dur; snprintf(p->title, sizeof p->title, "%s", title ? title : "");
+    for (int i = 0; i < 32; i++)
+        if (psubs[i].used && psubs[i].sid == sid && start < psubs[i].from + psubs[i].dur && (uint64_t)start + dur > psubs[i].from) {
+            uint32_t at; MB *m = msg_begin(&at); uint32_t c = open_(m, LIST, 0);
+            i32(m, 0, psubs[i].handle); i32(m, 1, psubs[i].user); prog_out(m, p, 2); close_(m, c);
+            msg_send(MSG_PROGRAM, psubs[i].change, m, at);
+        }
+}
+void standin_tvs_component(uint64_t sid, int kind, uint16_t pid, int tag, const char *lang, int type, int detail)
+{
+    if (ncomp >= 128) return;
+    Comp *c = &comps[ncomp++]; c->sid = sid; c->kind = kind; c->pid = pid; c->tag = tag; c->type = type; c->detail = detail;
+    c->lang = lang && strlen(lang) == 3 ? (uint32_t)lang[0] << 16 | lang[1] << 8 | lang[2] : (uint32_t)-1;
 }
 int standin_tvs_pes(uint64_t sid, int comp, uint16_t pid, const uint8_t *data, int len)
 {

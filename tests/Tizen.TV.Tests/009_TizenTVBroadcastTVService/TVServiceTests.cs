@@ -20,6 +20,8 @@ namespace Tizen.TV.Tests.TVService
         [DllImport("libtvstandin.so")]
         private static extern void standin_tvs_program(ulong sid, ushort evt, uint start, uint duration, string title);
         [DllImport("libtvstandin.so")]
+        private static extern void standin_tvs_component(ulong sid, int kind, ushort pid, int tag, string lang, int type, int detail);
+        [DllImport("libtvstandin.so")]
         private static extern int standin_tvs_pes(ulong sid, int comp, ushort pid, byte[] data, int len);
 
         private static TCServiceData Channel(ulong id, int number, string name, EChannelType type, bool digital = true)
@@ -69,6 +71,8 @@ namespace Tizen.TV.Tests.TVService
             var nav = Api.CreateServiceNavigation(Main, 0);
             Assert.Equal(0, subscriber.Subscribe(ESignalType.SIGNAL_TUNE_SUCCESS));
             signals.Clear();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             Assert.Equal(0, nav.SetService(803));
             Assert.Equal((ESignalType.SIGNAL_TUNE_SUCCESS, 803L), Assert.Single(signals));
             Assert.Equal(0, nav.SetNextService(OfType(EChannelType.CHANNEL_TYPE_SDTV)));
@@ -136,6 +140,23 @@ namespace Tizen.TV.Tests.TVService
         }
 
         [Fact]
+        public void ProgramSubscription()
+        {
+            var got = new List<(EProgramChangeType, int, int)>();
+            var programs = Api.CreateProgramSubscriber((change, data, user, handle) => got.Add((change, data.EventId, user)));
+            int handle = 0;
+            Assert.Equal(0, programs.SubscribeProgramList(42, 1201, 1000, 500, ESubscribeType.SUBSCRIBE_STREAM, ref handle));
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            standin_tvs_program(1201, 9, 1200, 60, "Quiz");
+            standin_tvs_program(1201, 10, 1600, 60, "Later");
+            standin_tvs_program(1202, 11, 1200, 60, "Other");
+            Assert.Equal(0, programs.UnSubscribeProgramList(handle));
+            standin_tvs_program(1201, 12, 1300, 60, "Gone");
+            Assert.Equal((EProgramChangeType.PROGRAM_CHANGE_SUBSCRIBE_LIST, 9, 42), Assert.Single(got));
+        }
+
+        [Fact]
         public void SourceControl()
         {
             var source = Api.CreateSourceControl(Main, 0);
@@ -173,6 +194,32 @@ namespace Tizen.TV.Tests.TVService
             uint index = 0;
             Assert.Equal(0, data.GetCurrentTTX(ref language, ref index));
             Assert.Equal(3u, index);
+        }
+
+        [Fact]
+        public void AuxDataComponents()
+        {
+            standin_tvs_component(1101, 2, 0x101, 1, "eng", (int)EAudioType.AUDIO_TYPE_UNDEFINED, (int)EAudioEncodeType.AUDIO_ENCODE_TYPE_AAC);
+            standin_tvs_component(1101, 2, 0x102, 2, "deu", (int)EAudioType.AUDIO_TYPE_VISUAL_IMPAIRED, 0);
+            standin_tvs_component(1101, 3, 0x103, 3, "fra", (int)ETTXType.TTX_SUBTITLE_PAGE, 888);
+            var aux = Api.CreateServiceDataAux(Main, 0);
+            uint count = 0;
+            Assert.Equal(0, aux.SizeOfAudio(1101, ref count));
+            Assert.Equal(2u, count);
+            var audio = new TSAudio();
+            Assert.Equal(0, aux.GetAudioDescription(1101, 0, audio));
+            Assert.Equal((ELanguageCode.LANGUAGE_CODE_DEU, (ushort)0x102), (audio.multiSound, audio.pid));
+            Assert.Equal(-1, aux.GetAudio(1101, 2, audio));
+            var ttx = new TSTTX();
+            Assert.Equal(0, aux.GetTTX(1101, 0, ttx));
+            Assert.Equal((8, 0x88), (ttx.magazine, ttx.page));
+            var language = ELanguageCode.LANGUAGE_CODE_UNKNOWN;
+            var sbt = new TSHybridSBT();
+            Assert.Equal(0, aux.GetHybridSBT(1101, 0, ref language, sbt));
+            Assert.Equal((ELanguageCode.LANGUAGE_CODE_FRA, EHybridSBTType.HYBRID_SBT_TYPE_TTX, (ushort)0x103), (language, sbt.sbtType, sbt.pid));
+            var components = new List<TSComponent>();
+            Assert.Equal(0, aux.GetAllComponents(1101, components));
+            Assert.Equal(new[] { 1, 2, 3 }, components.ConvertAll(c => c.componentTag));
         }
 
         [Fact]
