@@ -18,6 +18,8 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 
 		private static ProgramCallback _callback;
 
+		private static IPCCallbackFunction _ipcCallback;
+
 		private static List<int> _handles = new List<int>();
 
 		protected ProgramSubscriber()
@@ -49,7 +51,7 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 		public static void SetCallback(ProgramCallback callback)
 		{
 			ProgramSubscriber._callback = callback;
-			IPCCallbackFunction callbackcall = new IPCCallbackFunction(ProgramSubscriber.OnProgramCallback);
+			IPCCallbackFunction callbackcall = _ipcCallback = (_ipcCallback ?? new IPCCallbackFunction(ProgramSubscriber.OnProgramCallback));
 			string debug = string.Format("CallbackFunction :{0}", callbackcall);
 			Logger.Debug(debug);
 			ProgramSubscriber._pTVSConnection.SetCallbackFunction(EIPCMessageType.IPC_MESSAGE_PROGRAM, callbackcall);
@@ -94,9 +96,9 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 			int ret = 0;
 			helper.PushIn(handle);
 			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
-				lock (ProgramSubscriber.looker)
+			lock (ProgramSubscriber.looker)
 				ProgramSubscriber._handles.Remove(handle);
-		return helper.Run(_pTVSConnection, _interfaceName, "UnSubscribeProgram", (short)EFunctionCode_IProgramSubscriber.FC_UNSUBSCRIBEPROGRAM, false) ? ret : -1;
+			return helper.Run(_pTVSConnection, _interfaceName, "UnSubscribeProgram", (short)EFunctionCode_IProgramSubscriber.FC_UNSUBSCRIBEPROGRAM, false) ? ret : -1;
 		}
 
 		public unsafe int SubscribeProgramListPF(int userParam, ulong serviceId, ESubscribeType type, ref int handle)
@@ -143,9 +145,9 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 			int ret = 0;
 			helper.PushIn(handle);
 			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
-				lock (ProgramSubscriber.looker)
+			lock (ProgramSubscriber.looker)
 				ProgramSubscriber._handles.Remove(handle);
-		return helper.Run(_pTVSConnection, _interfaceName, "UnSubscribeProgramList", (short)EFunctionCode_IProgramSubscriber.FC_UNSUBSCRIBEPROGRAMLIST, false) ? ret : -1;
+			return helper.Run(_pTVSConnection, _interfaceName, "UnSubscribeProgramList", (short)EFunctionCode_IProgramSubscriber.FC_UNSUBSCRIBEPROGRAMLIST, false) ? ret : -1;
 		}
 
 		public unsafe int MonitoringType(EProgramMonitoringType out_monitoring_type)
