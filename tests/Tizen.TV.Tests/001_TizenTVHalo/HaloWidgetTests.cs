@@ -167,5 +167,22 @@ namespace Tizen.TV.Tests.HaloPart
                 Assert.Equal("31", spinner.ContentArray[0]);
             });
         }
+
+        [Fact]
+        public void PopupReportsTheButtonChosenWithArrowsAndReturn()
+        {
+            var clicked = new List<int>();
+            BinderThread.Run(() =>
+            {
+                Screen();
+                var popup = new Popup("C_PopupBasic_WhiteBottom") { Size = new Size(800, 400), PopupTitle = "Title", PopupMessage = "Message" };
+                popup.CreateButton(new[] { "OK", "Cancel" });
+                popup.ClickEvent += (s, e) => clicked.Add(e.ButtonIndex);
+                Shown(popup);
+                Press(Right);
+                Press(Return);
+            });
+            Assert.Equal(new[] { 1 }, clicked);
+        }
     }
 }
