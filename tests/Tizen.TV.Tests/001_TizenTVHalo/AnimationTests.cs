@@ -8,6 +8,28 @@ namespace Tizen.TV.Tests.HaloPart
     public class AnimationTests
     {
         [Fact]
+        public void PausedAnimationHoldsAndStopWithEndJumpsToTheDestination()
+        {
+            BinderThread.Run(() =>
+            {
+                var view = new View { X = 0 };
+                var move = new Animation(10000);
+                move.AnimateTo(view, "X", 100);
+                var seen = new List<string>();
+                move.PausedEvent += (s, e) => seen.Add("paused");
+                move.StoppedEvent += (s, e) => seen.Add("stopped " + e.IsFinished);
+                move.Play();
+                move.Pause();
+                BinderThread.Loop();
+                Assert.Equal(0, view.X);
+                move.Stop(Animation.EndAction.End);
+                Assert.Equal(100, view.X);
+                Assert.Equal(new[] { "paused" }, seen);
+                Assert.Equal(Animation.State.Stopped, move.CurrentState);
+            });
+        }
+
+        [Fact]
         public void FrameAnimationShowsEachImageAndEndsOnTheLast()
         {
             BinderThread.Run(() =>
