@@ -53,7 +53,11 @@ namespace Tizen.TV.Tests.HaloPart
                 var popup = Style.Instance.GetAttribute("C_PopupBasic_WhiteBottom", true) as Popup.Attributes;
                 Assert.Equal(new[] { 28, 28, 28, 28 }, popup.BGPadding.v);
                 var text = (TextContent.Attributes)Style.Instance.GetContentAttribute("R_BLACKTEXT_TITLE2", "focused", true, false);
+                var plain = (TextContent.Attributes)Style.Instance.GetContentAttribute("R_BLACKTEXT_TITLE2", "focused");
+                var contrast = (TextContent.Attributes)Style.Instance.GetContentAttribute("R_BLACKTEXT_TITLE2", "normal", false, true);
                 Assert.Equal(new Color(0, 0, 0, 255), text.textColor);
+                Assert.True(text.layout.FontSize > plain.layout.FontSize);
+                Assert.Equal(new Color(255, 255, 255, 255), contrast.textColor);
                 Assert.Null(Style.Instance.GetAttribute("C_NO_SUCH_STYLE"));
             });
         }
