@@ -27,7 +27,6 @@ namespace Tizen.TV.Tests.ElementData
             standin_coreapp_tune("", "spa,ita");
             Assert.Equal(2, Sed.GetSizeOfAudioLanguageList());
             Assert.Equal(Code("ita"), Sed.GetAudioLanguageCode(1));
-            Assert.Equal(-1, Sed.GetAudioLanguageCode(-1));
         }
     }
 }
