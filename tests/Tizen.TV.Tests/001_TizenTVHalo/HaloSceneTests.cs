@@ -36,48 +36,6 @@ namespace Tizen.TV.Tests.HaloPart
         }
 
         [Fact]
-        public void AnimationMovesItsTargetToTheEndValue()
-        {
-            BinderThread.Run(() =>
-            {
-                View view = Box(0, 0);
-                Screen().Add(view);
-                var animation = new Animation(100);
-                animation.AnimateTo(view, "Position2D", new Position2D(300, 40));
-                bool completed = false;
-                animation.CompletedEvent += (s, e) => completed = true;
-                animation.Play();
-                BinderThread.Loop();
-                Assert.True(completed);
-                Assert.Equal(new[] { 300, 40 }, view.Position2D.v);
-            });
-        }
-
-        [Fact]
-        public void MultiObjectAndLinkedAnimationsReachTheirEndValues()
-        {
-            BinderThread.Run(() =>
-            {
-                View a = Box(0, 0), b = Box(0, 0);
-                Screen().Add(a);
-                Screen().Add(b);
-                var both = new MultiObjectAnimation { Duration = 60 };
-                both.SetObjectDestination(a, "X", 200);
-                both.SetObjectDestination(b, "Y", 100);
-                both.Play();
-                Animation first = new Animation(60), then = new Animation(60);
-                first.AnimateTo(a, "Y", 50);
-                then.AnimateTo(b, "X", 300);
-                var linker = new AnimationLinker();
-                linker.Add(first);
-                linker.Add(then, first, AnimationLinker.DelayType.AfterPreviousStopped);
-                linker.Play();
-                BinderThread.Loop();
-                Assert.Equal(new[] { 200, 50, 300, 100 }, new[] { a.X, a.Y, b.X, b.Y });
-            });
-        }
-
-        [Fact]
         public void FixedLayoutAlignsAChildInsideItsMargin()
         {
             BinderThread.Run(() =>

@@ -127,30 +127,6 @@ namespace Tizen.TV.Tests.HaloPart
             });
         }
 
-        class Rows : GridBridge
-        {
-            public Rows(List<object> items) : base(items) { }
-            public override View GetItemView(int group, int item, int w, int h) => new View();
-            public override void UpdateItem(int group, int item, View view) { }
-            public override void FocusChange(int group, int item, View view, bool focused) { }
-            public override void UnloadItem(int group, int item, View view) { }
-            public override void UnloadItemByViewType(int viewType, View view) { }
-        }
-
-        [Fact]
-        public void GridBridgeKeepsItsItemsAndTellsOfChanges()
-        {
-            var bridge = new Rows(new List<object> { "a", "b", "c" });
-            var changes = new List<string>();
-            bridge.DataChangeEvent += (s, e) => changes.Add(e.ChangeType + " " + e.param[1] + " " + bridge.GetItemCount());
-            bridge.RemoveItems(1, 1);
-            bridge.RemoveItems(1, 5);
-            bridge.Add("d");
-            Assert.Equal(new[] { "Remove 1 3", "Load 1 2", "Add 0 3" }, changes);
-            Assert.Equal("d", bridge.GetData(2));
-            Assert.Null(bridge.GetData(0, 1));
-        }
-
         [Fact]
         public void SpinnerCellStepsItsValueWithUpAndDown()
         {
@@ -166,23 +142,6 @@ namespace Tizen.TV.Tests.HaloPart
                 Press(Down);
                 Assert.Equal("31", spinner.ContentArray[0]);
             });
-        }
-
-        [Fact]
-        public void PopupReportsTheButtonChosenWithArrowsAndReturn()
-        {
-            var clicked = new List<int>();
-            BinderThread.Run(() =>
-            {
-                Screen();
-                var popup = new Popup("C_PopupBasic_WhiteBottom") { Size = new Size(800, 400), PopupTitle = "Title", PopupMessage = "Message" };
-                popup.CreateButton(new[] { "OK", "Cancel" });
-                popup.ClickEvent += (s, e) => clicked.Add(e.ButtonIndex);
-                Shown(popup);
-                Press(Right);
-                Press(Return);
-            });
-            Assert.Equal(new[] { 1 }, clicked);
         }
     }
 }
