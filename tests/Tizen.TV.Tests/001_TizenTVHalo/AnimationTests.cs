@@ -8,6 +8,68 @@ namespace Tizen.TV.Tests.HaloPart
     public class AnimationTests
     {
         [Fact]
+        public void AnimationMovesItsTargetToTheEndValue()
+        {
+            BinderThread.Run(() =>
+            {
+                var view = new View { X = 10 };
+                var seen = new List<string>();
+                var move = new Animation(100);
+                move.AnimateTo(view, "X", 110);
+                move.StartedEvent += (s, e) => seen.Add("start");
+                move.CompletedEvent += (s, e) => seen.Add("complete");
+                move.Play();
+                BinderThread.Loop();
+                Assert.Equal(110, view.X);
+                Assert.Equal(new[] { "start", "complete" }, seen);
+                Assert.Equal(Animation.State.Stopped, move.CurrentState);
+            });
+        }
+
+        [Fact]
+        public void MultiObjectAnimationPassesEachNodeToItsDestination()
+        {
+            BinderThread.Run(() =>
+            {
+                var a = new View { X = 0 };
+                var b = new View { Opacity = 255 };
+                var vias = new List<int>();
+                var multi = new MultiObjectAnimation { Duration = 80 };
+                multi.ViaEvent += (s, e) => vias.Add(((MultiObjectAnimation.AnimationEventArgs)e).ViaNode);
+                multi.SetObjectDestination(a, "X", 200);
+                Assert.Equal(1, multi.Play());
+                multi.SetObjectDestination(b, "Opacity", 0);
+                Assert.Equal(2, multi.Play());
+                BinderThread.Loop();
+                Assert.Equal(200, a.X);
+                Assert.Equal(0, b.Opacity);
+                Assert.Equal(new[] { 1, 2 }, vias);
+            });
+        }
+
+        [Fact]
+        public void LinkerPlaysTheSecondAnimationAfterTheFirst()
+        {
+            BinderThread.Run(() =>
+            {
+                var view = new View { X = 0, Y = 0 };
+                var right = new Animation(60);
+                right.AnimateTo(view, "X", 100);
+                var down = new Animation(60);
+                down.AnimateTo(view, "Y", 50);
+                var started = new List<string>();
+                var linker = new AnimationLinker();
+                linker.AnimationLinkerEvent += (s, e) => { if (e.Type == Animation.EventType.Play) started.Add(e.Animation == right ? "right" : "down"); };
+                linker.Add(right);
+                linker.Add(down, right, AnimationLinker.DelayType.AfterPreviousStopped, 20);
+                linker.Play();
+                BinderThread.Loop();
+                Assert.Equal(new[] { 100, 50 }, new[] { view.X, view.Y });
+                Assert.Equal(new[] { "right", "down" }, started);
+            });
+        }
+
+        [Fact]
         public void PausedAnimationHoldsAndStopWithEndJumpsToTheDestination()
         {
             BinderThread.Run(() =>

@@ -22,20 +22,22 @@ namespace Tizen.TV.Tests.HaloPart
         }
 
         [Fact]
-        public void EdenBridgeInsertsAddsAllAndClearsItsGroups()
+        public void BridgeKeepsGroupsAndAnnouncesEachChange()
         {
             BinderThread.Run(() =>
             {
                 var bridge = new Posters(new List<List<object>> { new List<object> { "a", "b" }, new List<object> { "c" } });
                 var seen = new List<string>();
                 bridge.DataChangeEvent += (s, e) => seen.Add(e.ChangeType + " " + string.Join(",", e.param) + " " + bridge.GetTotalCount());
+                bridge.Add("d", 1);
                 bridge.Insert(0, "z");
-                bridge.AddAll(new List<object> { "d", "e" }, 1);
-                Assert.Equal(new object[] { "z", "b", "e" }, new[] { bridge.GetData(0), bridge.GetData(2), bridge.GetData(2, 1) });
-                Assert.Equal("a", bridge.GetItemView(0, 1, 200, 300).Name);
+                bridge.AddAll(new List<object> { "e", "f" }, 1);
+                bridge.Remove(1);
+                Assert.Equal(new object[] { "z", "b", "d" }, new[] { bridge.GetData(0), bridge.GetData(1), bridge.GetData(1, 1) });
+                Assert.Equal("b", bridge.GetItemView(0, 1, 200, 300).Name);
                 bridge.Clear();
                 Assert.Equal(0, bridge.GetGroupCount());
-                Assert.Equal(new[] { "Insert 0,0,0,0 4", "AddAll 1,0,0,0 6", "Clear 0,0,0,0 6", "Load 0,0,0,0 0" }, seen);
+                Assert.Equal(new[] { "Add 1,0,0,0 4", "Insert 0,0,0,0 5", "AddAll 1,0,0,0 7", "Remove 0,1,1,0 7", "Load 0,1,1,0 6", "Clear 0,0,0,0 6", "Load 0,0,0,0 0" }, seen);
             });
         }
     }
