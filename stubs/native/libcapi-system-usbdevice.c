@@ -17,6 +17,7 @@ struct device {
     const char *ports, *manufacturer, *product_name, *devname, *devpath, *serial, *partlabel, *model, *id;
     int fs, disk, state, attached, mounted;
     char mountpath[64];
+    int blocked;
 };
 static struct device devices[] = {
     { 8, 6, 80, 0x1234, 0x5678, 1, 2, 1, 1, "1-1", "Generic", "Flash Disk", "sda1", "/dev/sda1", "0001", "TVDISK", "Flash Disk", "1-1:1.0", 0, 1, NORMAL, 1, 1, "/opt/media/USBDriveA1" },
@@ -63,7 +64,7 @@ static int storage_check(struct device *d)
 {
     if (!d || !d->attached)
         return PARAMETER;
-    return d->cls == MASS_STORAGE ? 0 : NOT_SUPPORTED_OP;
+    return d->cls == MASS_STORAGE && !d->blocked ? 0 : NOT_SUPPORTED_OP;
 }
 
 static int mount(struct device *d)
@@ -248,4 +249,17 @@ void standin_usbdevice_attach(int idx, int attached)
         if (attached)
             mount(d);
     }
+}
+
+/* The platform's part: a plugged-in storage of the table is blocked (blocked != 0), so it is unmounted and refused, or allowed again. */
+void standin_usbdevice_block(int idx, int blocked)
+{
+    struct device *d = idx >= 0 && idx < COUNT ? &devices[idx] : NULL;
+    if (!d || !d->attached || d->cls != MASS_STORAGE || d->blocked == (blocked != 0))
+        return;
+    if (blocked && d->mounted)
+        unmount(d);
+    d->blocked = blocked != 0;
+    if (blocked)
+        fire_device(ST_BLOCKED, idx);
 }

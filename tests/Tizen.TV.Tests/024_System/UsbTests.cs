@@ -13,6 +13,8 @@ namespace Tizen.TV.Tests.TvSystem
     {
         [DllImport("libtvstandin.so")]
         static extern void standin_usbdevice_attach(int index, int attached);
+        [DllImport("libtvstandin.so")]
+        static extern void standin_usbdevice_block(int index, int blocked);
 
         static UsbDeviceData Find(UsbClassE type, string name, List<UsbDeviceData> all)
         {
@@ -73,6 +75,8 @@ namespace Tizen.TV.Tests.TvSystem
             EventHandler<UsbDeviceMountPathEventArgs> mounted = (s, e) => seen.Add(e.DevicePath + " at " + e.MountPath);
             EventHandler<UsbDeviceActionEventArgs> connected = (s, e) => seen.Add(e.Action);
             UsbDevice.DeviceAdded += added;
+            UsbDevice.DeviceAdded -= added;
+            UsbDevice.DeviceAdded += added;
             UsbDevice.StorageMountPathChanged += mounted;
             UsbDevice.UsbConnected += connected;
 
@@ -89,6 +93,24 @@ namespace Tizen.TV.Tests.TvSystem
             UsbDevice.StorageMountPathChanged -= mounted;
             UsbDevice.UsbConnected -= connected;
             standin_usbdevice_attach(2, 0);
+            all.ForEach(d => d.Dispose());
+        }
+
+        [Fact]
+        public void BlockedStorageIsAnnouncedAndRefused()
+        {
+            var all = new List<UsbDeviceData>();
+            UsbDeviceData disk = Find(UsbClassE.USB_MASS_STORAGE, "sda1", all);
+            var blocked = new List<string>();
+            EventHandler<UsbDeviceSignalIDEventArgs> onBlocked = (s, e) => blocked.Add(new UsbDeviceData(e.UsbDevice).GetDeviceName());
+            UsbDevice.StorageBlocked += onBlocked;
+
+            standin_usbdevice_block(0, 1);
+            Assert.Equal(new[] { "sda1" }, blocked);
+            Assert.Equal((int)UsbErrorE.USB_ERROR_OPERATION_NOT_SUPPORTED, disk.UsbMassStorageMount());
+            standin_usbdevice_block(0, 0);
+            Assert.Equal(0, disk.UsbMassStorageMount());
+            UsbDevice.StorageBlocked -= onBlocked;
             all.ForEach(d => d.Dispose());
         }
     }

@@ -155,7 +155,7 @@ namespace Tizen.TV.System.Manager
         {
             add
             {
-                if (deviceAddedHandlers == null)
+                if (deviceAddedEventListener == null)
                 {
                     StartDeviceAddedEventListener();
                 }
@@ -192,7 +192,7 @@ namespace Tizen.TV.System.Manager
         {
             add
             {
-                if (deviceRemovedHandlers == null)
+                if (deviceRemovedEventListener == null)
                 {
                     StartDeviceRemovedEventListener();
                 }
@@ -229,7 +229,7 @@ namespace Tizen.TV.System.Manager
         {
             add
             {
-                if (storageAddedHandlers == null)
+                if (storageAddedEventListener == null)
                 {
                     StartStorageAddedEventListener();
                 }
@@ -266,7 +266,7 @@ namespace Tizen.TV.System.Manager
         {
             add
             {
-                if (storageRemovedHandlers == null)
+                if (storageRemovedEventListener == null)
                 {
                     StartStorageRemovedEventListener();
                 }
@@ -304,7 +304,7 @@ namespace Tizen.TV.System.Manager
         {
             add
             {
-                if (storageBlockedHandlers == null)
+                if (storageBlockedEventListener == null)
                 {
                     StartStorageBlockedEventListener();
                 }
@@ -341,7 +341,7 @@ namespace Tizen.TV.System.Manager
         {
             add
             {
-                if (storageMountPathChangedHandlers == null)
+                if (storageMountPathChangedEventListener == null)
                 {
                     StartStorageMountPathChangedEventListener();
                 }
@@ -378,7 +378,7 @@ namespace Tizen.TV.System.Manager
         {
             add
             {
-                if (storageFsTypeChangedHandlers == null)
+                if (storageFsTypeChangedEventListener == null)
                 {
                     StartStorageFsTypeChangedEventListener();
                 }
