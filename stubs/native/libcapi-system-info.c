@@ -15,6 +15,10 @@ static struct info table[] = {
     { 203, "http://tizen.org/feature/screen.height", T_INT, 1080 },
     { 205, "panel.aspect_ratio", T_DOUBLE },
     { 13, "panel.ud_supported", T_BOOL },
+    { 21, "http://tizen.org/feature/screen.size.1920_1080", T_BOOL },
+    { 204, "http://tizen.org/feature/screen.vfreq", T_DOUBLE, 0, 60 },
+    { 326, "panel.default_vfreq", T_INT },
+    { 74, "panel.type_string", T_STRING },
 };
 #define COUNT (int)(sizeof(table) / sizeof(table[0]))
 
@@ -25,6 +29,9 @@ static struct info *lookup(const char *name, int platform, unsigned num, int typ
         uname(&machine);
         table[5].d = (double)table[3].i / table[4].i;
         table[6].i = table[3].i >= 3840;
+        table[7].i = table[3].i == 1920 && table[4].i == 1080;
+        table[9].i = (int)table[8].d;
+        table[10].s = table[6].i ? "UD" : "FHD";
     }
     for (int i = 0; i < COUNT; i++) {
         struct info *e = &table[i];
