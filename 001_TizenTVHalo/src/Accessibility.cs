@@ -38,21 +38,27 @@ namespace Tizen.TV.Halo
 
     public class WeakEventManager
     {
-        private readonly System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<WeakReference<EventHandler>>> handlers =
-            new System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<WeakReference<EventHandler>>>();
+        private readonly System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<(WeakReference<object> Target, System.Reflection.MethodInfo Method)>> handlers =
+            new System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<(WeakReference<object> Target, System.Reflection.MethodInfo Method)>>();
         public void AddEventHandler(string name, EventHandler handler)
         {
-            if (!handlers.TryGetValue(name, out var list)) handlers[name] = list = new System.Collections.Generic.List<WeakReference<EventHandler>>();
-            list.Add(new WeakReference<EventHandler>(handler));
+            if (!handlers.TryGetValue(name, out var list)) handlers[name] = list = new System.Collections.Generic.List<(WeakReference<object> Target, System.Reflection.MethodInfo Method)>();
+            list.Add((handler.Target == null ? null : new WeakReference<object>(handler.Target), handler.Method));
         }
         public void RemoveEventHandler(string name, EventHandler handler)
         {
-            if (handlers.TryGetValue(name, out var list)) list.RemoveAll(w => !w.TryGetTarget(out var h) || h == handler);
+            if (handlers.TryGetValue(name, out var list)) list.RemoveAll(w => !Live(w, out var t) || t == handler.Target && w.Method == handler.Method);
         }
         public void HandleEvent(object sender, EventArgs args, string name)
         {
             if (!handlers.TryGetValue(name, out var list)) return;
-            foreach (var w in list.ToArray()) if (w.TryGetTarget(out var h)) h(sender, args);
+            foreach (var w in list.ToArray()) if (Live(w, out var t)) ((EventHandler)w.Method.CreateDelegate(typeof(EventHandler), t))(sender, args);
+        }
+        // A handler lives as long as its target; a static one (no target) always.
+        private static bool Live((WeakReference<object> Target, System.Reflection.MethodInfo Method) w, out object target)
+        {
+            target = null;
+            return w.Target == null || w.Target.TryGetTarget(out target);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -27,6 +28,7 @@ namespace Tizen.TV.Tests.HaloPart
                 {
                     int saved = dup(2);
                     dup2((int)file.SafeFileHandle.DangerousGetHandle(), 2);
+                    GC.Collect();
                     standin_clutter_vconf("memory/uifw/volt_objectdump");
                     dup2(saved, 2);
                 }
