@@ -56,6 +56,7 @@ namespace Tizen.TV.Tests.HaloBinderPart
                 AppManager.AddIdle(idle, IntPtr.Zero);
                 var queued = new Disposable();
                 DisposeQueue.Instance.Add(queued);
+                DisposeQueue.Instance.Add((SafeHandle)null);
                 Assert.False(queued.Done);
                 BinderThread.Loop();
                 Assert.Equal(3, ran);
@@ -131,10 +132,11 @@ namespace Tizen.TV.Tests.HaloBinderPart
             BinderThread.Run(() =>
             {
                 var stage = new Stage();
-                var text = new Text { Value = "ab", Editable = true };
+                var text = new Text { Value = "ab" };
                 stage.AddChild(text);
                 var changes = new List<string>();
                 text.TextChanged += (s, e) => changes.Add(e.PreviousText + ">" + e.CurrentText);
+                text.Editable = true;
                 new KeyBoardMonitor(text).GrabKeyFocus();
                 standin_clutter_key('c', true);
                 standin_clutter_key((uint)KeyCode.BackSpace, true);
@@ -218,6 +220,9 @@ namespace Tizen.TV.Tests.HaloBinderPart
                 monitor.UnGrabKeyFocus();
                 standin_clutter_key((uint)KeyCode.Up, true);
                 Assert.Equal(new[] { "in", "press Return", "release Return" }, seen);
+                Assert.Throws<InvalidOperationException>(() => new KeyBoardMonitor(null));
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
             });
         }
 
@@ -234,6 +239,8 @@ namespace Tizen.TV.Tests.HaloBinderPart
                 mouse.Pressed += (s, e) => { presses.Add(e); return true; };
                 standin_clutter_button(10, 10, 1, true);
                 Assert.Equal(1, standin_clutter_button(120, 60, 1, true));
+                mouse.Dispose();
+                standin_clutter_button(120, 60, 1, true);
                 Assert.Single(presses);
                 Assert.Equal(EventType.ButtonPress, presses[0].EventType);
                 Assert.Equal(120f, presses[0].Position.X);
@@ -251,6 +258,9 @@ namespace Tizen.TV.Tests.HaloBinderPart
                 video.PlayStarted += (s, e) => seen.Add("started");
                 video.BufferUpdate += (s, e) => seen.Add("buffer " + e.Percentage);
                 video.PlayCompleted += (s, e) => seen.Add("completed " + video.PlayerState);
+                EventHandler<VideoEventArgs> other = (s, e) => seen.Add("other");
+                video.PlayCompleted += other;
+                video.PlayCompleted -= other;
                 video.Play();
                 Assert.Equal(VideoPlayerState.None, video.PlayerState);
                 video.Url = "file:///media/clip.mp4";

@@ -54,8 +54,9 @@ namespace Tizen.TV.HaloBinder
         {
             if (_handler == null)
             {
-                // A null handle is logged, and only in DEBUG builds.
+                // A null handle is logged (only in DEBUG builds) and not added.
                 DebugLogger.Log("_handler Is NULL");
+                return;
             }
             lock (listLock)
             {

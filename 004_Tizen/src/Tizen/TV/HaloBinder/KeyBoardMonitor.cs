@@ -22,6 +22,7 @@ namespace Tizen.TV.HaloBinder
             }
             else
             {
+                GC.SuppressFinalize(this);
                 throw new InvalidOperationException("Actor is NULL");
             }
 

@@ -48,6 +48,13 @@ namespace Tizen.TV.HaloBinder
                 return;
             }
 
+            for (int i = 0; i < (int)MouseEventType.Last; i++)
+            {
+                if (mouseEvent[i] != null)
+                {
+                    GlibInterop.native_g_signal_handler_disconnect(eventHandle.actorHandle, nativeEventId[i]);
+                }
+            }
             base.Dispose(paramDisposing);
         }
 

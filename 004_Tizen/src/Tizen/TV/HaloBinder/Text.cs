@@ -86,6 +86,7 @@ namespace Tizen.TV.HaloBinder
             {
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
+                TextInterop.native_set_editable(baseHandle, value);
                 if (value == true)
                 {
                     AddTextChangeCallbackToNative();
@@ -94,7 +95,6 @@ namespace Tizen.TV.HaloBinder
                 {
                     RemoveTextChangeCallbackFromNative();
                 }
-                TextInterop.native_set_editable(baseHandle, value);
             }
         }
 

@@ -51,11 +51,11 @@ namespace Tizen.TV.HaloBinder
             {
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
-                if (onPlayCompleted != null) {
+                onPlayCompleted -= value;
+                if (onPlayCompleted == null) {
                     VideoHandle videoHandle = baseHandle as VideoHandle;
                     videoHandle.RemoveFromNative("video_play_completed");
                 }
-                onPlayCompleted -= value;
             }
         }
 
@@ -82,11 +82,11 @@ namespace Tizen.TV.HaloBinder
             {
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
-                if (onPlayPrepareCompleted != null) {
+                onPlayPrepareCompleted -= value;
+                if (onPlayPrepareCompleted == null) {
                     VideoHandle videoHandle = baseHandle as VideoHandle;
                     videoHandle.RemoveFromNative("video_prepare_completed");
                 }
-                onPlayPrepareCompleted -= value;
             }
         }
 
@@ -114,11 +114,11 @@ namespace Tizen.TV.HaloBinder
             {
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
-                if (onPlayStarted != null) {
+                onPlayStarted -= value;
+                if (onPlayStarted == null) {
                     VideoHandle videoHandle = baseHandle as VideoHandle;
                     videoHandle.RemoveFromNative("video_play_started");
                 }
-                onPlayStarted -= value;
             }
         }
 
@@ -144,12 +144,12 @@ namespace Tizen.TV.HaloBinder
             {
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
-                if (onVideoBufferUpdate != null)
+                onVideoBufferUpdate -= value;
+                if (onVideoBufferUpdate == null)
                 {
                     VideoHandle videoHandle = baseHandle as VideoHandle;
                     videoHandle.RemoveFromNative("video_buffer_update");
                 }
-                onVideoBufferUpdate -= value;
             }
         }
 
