@@ -26,7 +26,7 @@ struct obj {
     obj *parent, **kids, *focus, *content, *target;
     int nkids;
     char *text, *font, *name;
-    double elapsed, last;
+    double elapsed, last, wait;
     int loops, prop, nprop;
     double from[4], to[4];
     progress_fn progress;
@@ -366,8 +366,9 @@ static void set_text(obj *t, const char *s)
 {
     free(t->text);
     t->text = strdup(s ? s : "");
-    if (t->v[MAX_LEN] > 0 && strlen(t->text) > t->v[MAX_LEN])
-        t->text[(int)t->v[MAX_LEN]] = 0;
+    for (int i = 0, n = 0; t->v[MAX_LEN] > 0 && t->text[i] && n <= t->v[MAX_LEN]; i++) /* the limit counts UTF-8 characters */
+        if ((t->text[i] & 0xc0) != 0x80 && n++ == t->v[MAX_LEN])
+            t->text[i] = 0;
 }
 
 void clutter_text_set_text(obj *t, const char *s) { if (t) set_text(t, s); }
@@ -568,7 +569,7 @@ static void start(obj *t)
 {
     if (!t || t->dead)
         return;
-    t->v[PLAYING] = 1, t->last = -1; /* the first frame comes at the start time, as on the device */
+    t->v[PLAYING] = 1, t->last = -1, t->wait = t->v[DELAY]; /* the first frame comes at the start time, as on the device */
     for (int i = 0; i < t->nkids; i++)
         start(t->kids[i]);
 }
@@ -601,8 +602,8 @@ static void step(obj *t)
 {
     double now = now_ms(), dt = t->last < 0 ? 0 : now - t->last;
     t->last = now;
-    if (t->v[DELAY] > 0) {
-        t->v[DELAY] -= dt;
+    if (t->wait > 0) {
+        t->wait -= dt;
         return;
     }
     t->elapsed += dt;
@@ -734,7 +735,8 @@ void clutter_appfw_start(obj *app, int argc, char **argv)
         app_cb[APP_TERMINATE](NULL);
 }
 
-/* The platform's part: a key stroke on the focused actor of the newest stage, a button on the actor under the pointer, a vconf change. */
+/* The platform's part: a key stroke on the focused actor of the newest stage, a button on the actor under the pointer, a vconf change,
+   low memory and a language change. */
 static obj *pick(obj *a, float x, float y)
 {
     if (!a || !a->v[VISIBLE])
@@ -756,8 +758,10 @@ int standin_clutter_key(unsigned keysym, int press)
         return 1;
     int len = t->text ? strlen(t->text) : 0;
     if (keysym == 0xff08 && len > 0) {
-        t->text[len - 1] = 0;
-        emit(t, "delete-text", 2, len - 1, len, 0);
+        while (--len > 0 && (t->text[len] & 0xc0) == 0x80) /* back to the first byte of the last character */
+            ;
+        t->text[len] = 0;
+        emit(t, "delete-text", 2, len, len + 1, 0);
     } else if (e.unicode) {
         char add[2] = { (char)e.unicode, 0 }, *s = malloc(len + 2);
         snprintf(s, len + 2, "%s%s", t->text ? t->text : "", add);
@@ -780,3 +784,6 @@ void standin_clutter_vconf(const char *key)
         if (vconf[i].key && !strcmp(vconf[i].key, key))
             vconf[i].fn(vconf[i].data);
 }
+
+void standin_clutter_low_memory(void) { if (app_cb[APP_LOW_MEMORY]) app_cb[APP_LOW_MEMORY](NULL); }
+void standin_clutter_lang_changed(void) { if (app_cb[APP_LANG]) app_cb[APP_LANG](NULL); }

@@ -11,6 +11,8 @@ namespace Tizen.TV.Tests.HaloPart
     public class HaloTests
     {
         [DllImport("libtvstandin.so")] internal static extern int standin_clutter_key(uint keysym, bool press);
+        [DllImport("libtvstandin.so")] static extern void standin_clutter_low_memory();
+        [DllImport("libtvstandin.so")] static extern void standin_clutter_lang_changed();
         internal const uint Return = 0xff0d, Left = 0xff51, Up = 0xff52, Right = 0xff53, Down = 0xff54;
 
         internal static void Press(uint key) { standin_clutter_key(key, true); standin_clutter_key(key, false); }
@@ -33,15 +35,18 @@ namespace Tizen.TV.Tests.HaloPart
             protected override void OnResume() => Seen.Add("resumed");
             protected override void OnPause() => Seen.Add("paused");
             protected override void OnTerminate() => Seen.Add("terminated");
+            protected override void OnLowMemory(LowMemoryEventArgs e) => Seen.Add("low memory");
+            protected override void OnLocaleChanged(LocaleChangedEventArgs e) => Seen.Add("locale changed");
         }
 
         [Fact]
         public void AppRunsItsLifecycleFromTheMainLoopWithHaloInitialised()
         {
             var app = new App();
-            BinderThread.Run(() => { app.Run(new[] { "mode", "demo" }); app.Run(new[] { "mode", "again" }); });
+            BinderThread.Run(() => { app.Run(new[] { "mode", "demo" }); app.Run(new[] { "mode", "again" }); standin_clutter_low_memory(); standin_clutter_lang_changed(); });
             Assert.Equal(new[] { "created True", "control demo", "resumed", "paused", "terminated" }, app.Seen.GetRange(0, 5));
             Assert.Equal("control again", app.Seen[6]);
+            Assert.Equal(new[] { "low memory", "locale changed" }, app.Seen.GetRange(app.Seen.Count - 2, 2));
         }
 
         [Fact]
