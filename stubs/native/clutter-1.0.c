@@ -756,12 +756,12 @@ int standin_clutter_key(unsigned keysym, int press)
     e.prop = press ? 1 : 2, e.keysym = keysym, e.keycode = keysym & 0xff, e.unicode = keysym >= 0x20 && keysym < 0x7f ? keysym : 0;
     if (emit_event(t, press ? "key-press-event" : "key-release-event", &e) || !t || t->kind != K_TEXT || !t->v[EDITABLE] || !press)
         return 1;
-    int len = t->text ? strlen(t->text) : 0;
+    int len = t->text ? strlen(t->text) : 0, end = len;
     if (keysym == 0xff08 && len > 0) {
         while (--len > 0 && (t->text[len] & 0xc0) == 0x80) /* back to the first byte of the last character */
             ;
         t->text[len] = 0;
-        emit(t, "delete-text", 2, len, len + 1, 0);
+        emit(t, "delete-text", 2, len, end, 0);
     } else if (e.unicode) {
         char add[2] = { (char)e.unicode, 0 }, *s = malloc(len + 2);
         snprintf(s, len + 2, "%s%s", t->text ? t->text : "", add);
