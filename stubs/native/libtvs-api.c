@@ -84,7 +84,7 @@ static void msg_send(int type, int id, MB *m, uint32_t at)
     TCMessageBuffer_Destroy(m);
 }
 
-enum { MSG_SIGNAL = 0, MSG_PROGRAM = 3, MSG_SECTION = 4, MSG_DSM = 6, MSG_PES = 8, MSG_EXPES = 9 };
+enum { MSG_SIGNAL = 0, MSG_DATA = 2, MSG_PROGRAM = 3, MSG_SECTION = 4, MSG_DSM = 6, MSG_PES = 8, MSG_EXPES = 9 };
 enum { SIG_SEARCH_CHANNEL = 16, SIG_SEARCH_CHANNEL_DONE = 18, SIG_SERVICE_LIST_CHANGED = 21, SIG_TUNE_SUCCESS = 60, SIG_CHANGE_TV_MODE = 65, SIG_UNMUTE_VIDEO = 91 };
 
 /* signal subscribers: (type, profile, screen) */
@@ -205,8 +205,8 @@ static void svc_list(MB *b, const Crit *c)
 static int fail(MB *o, int n) { while (n--) close_(o, open_(o, LIST, 0)); return -1; }
 static int fail_svc(MB *o) { Svc e = { NULL, 0 }; svc_out(o, &e); return -1; }
 
-/* ---- per profile: current, previous and quiet service, TV mode; source ---- */
-typedef struct { int used, profile, sub; uint64_t cur, prev, quiet; MB mode; } Prof;
+/* ---- per profile: current, previous and quiet service, TV mode, reference and ready counts; source ---- */
+typedef struct { int used, profile, sub, refs[2]; uint64_t cur, prev, quiet; MB mode; } Prof;
 static Prof profs[8];
 static Prof *prof(const Node *a)
 {
@@ -356,9 +356,10 @@ static int pair_call(const char *ifc, int fc, const Node *a, int na, MB *o)
     free(k.d); return 0;
 }
 
-/* ---- subscribers reached by feeders: sections, PES, DSM ---- */
+/* ---- subscribers reached by feeders: sections, PES, captions, DSM ---- */
 static struct { int used, handle, profile, sub; uint8_t crit[64]; uint32_t ncrit; } secs[32];
 static struct { int used, handle, comp; uint64_t sid; } pess[32];
+static struct { int used, handle; Prof *p; } caps[32]; /* caption subscribers: the captions of the service their profile is on */
 static int scanning, rec_state, play_state, activated, muted[2];
 
 static const char *short_(const char *iface) { const char *d = strrchr(iface, '.'); return d ? d + 1 : iface; }
@@ -372,13 +373,16 @@ static int call(const char *iface, int fc, const Node *a, int na, MB *o)
     if (!strcmp(f, "IServiceNavigation") && na >= 2) {
         Prof *p = prof(a); Crit c;
         switch (fc) {
-        case 0: case 15: case 16: case 21: return na > 2 ? tune(p, (uint64_t)ival(&a[2])) : -1;
+        case 0: case 21: return na > 2 ? tune(p, (uint64_t)ival(&a[2])) : -1;
+        case 15: case 16: { uint64_t was = p->cur, v = p->prev; int r = na > 2 ? tune(p, (uint64_t)ival(&a[2])) : -1; /* tunes, keeping the current (15) or previous (16) info */
+            if (fc == 15) p->cur = was; p->prev = v; return r; }
         case 1: case 29: if (na < 3 || find((uint64_t)ival(&a[2])) < 0) return -1; p->quiet = (uint64_t)ival(&a[2]); return 0;
         case 32: return cur_out(o, p->quiet);
         case 4: if (!p->mode.n) return 1000; put(o, p->mode.d, p->mode.n); return 0;
         case 5: case 6: if (na < 3) return -1; p->mode.n = 0; raw(&p->mode, &a[2]); signal_(SIG_CHANGE_TV_MODE, p->profile, p->sub, 0); return 0;
         case 11: case 36: return cur_out(o, p->cur);
         case 13: u64(o, 0, p->prev); return 0;
+        case 7: p->mode.n = 0; return 0;
         case 8: p->cur = 0; return 0;
         case 9: p->prev = 0; return 0;
         case 34: p->cur = (uint64_t)ival(&a[3]); return 0;
@@ -501,6 +505,22 @@ static int call(const char *iface, int fc, const Node *a, int na, MB *o)
         }
         if (fc == 1 && na >= 3) { for (int i = 0; i < 32; i++) if (pess[i].used && pess[i].handle == ival(&a[2])) { pess[i].used = 0; return 0; } return -1; }
     }
+    if (!strcmp(f, "IDataSubscriber") && na >= 3) {
+        if (fc == 0) {
+            for (int i = 0; i < 32; i++) if (!caps[i].used) { caps[i].used = 1; caps[i].handle = next_handle++; caps[i].p = prof(a); i32(o, 0, caps[i].handle); return 0; }
+            return fail(o, 1);
+        }
+        if (fc == 1) { for (int i = 0; i < 32; i++) if (caps[i].used && caps[i].handle == ival(&a[2])) { caps[i].used = 0; return 0; } return -1; }
+    }
+    if (!strcmp(f, "IReferenceCount") && na >= 2) { /* increase/add, decrease/release and clear the reference count, read also by the help getter; the ...Ready pair the ready count */
+        int *r = prof(a)->refs, k = fc == 5 || fc == 6 || fc == 8;
+        switch (fc) {
+        case 0: case 3: case 5: r[k]++; return 0;
+        case 1: case 4: case 6: if (!r[k]) return -1; r[k]--; return 0;
+        case 2: r[0] = 0; return 0;
+        case 7: case 8: case 9: i32(o, 0, r[k]); return 0;
+        }
+    }
     if (!strcmp(f, "IDsm") && fc == 0) { /* attach answers the session at once and reports it attached */
         static uint32_t session = 0x100;
         uint32_t s = ++session; val(o, 0, &s, 4);
@@ -567,6 +587,17 @@ void standin_tvs_component(uint64_t sid, int kind, uint16_t pid, int tag, const 
     if (ncomp >= 128) return;
     Comp *c = &comps[ncomp++]; c->sid = sid; c->kind = kind; c->pid = pid; c->tag = tag; c->type = type; c->detail = detail;
     c->lang = lang && strlen(lang) == 3 ? (uint32_t)lang[0] << 16 | lang[1] << 8 | lang[2] : (uint32_t)-1;
+}
+int standin_tvs_caption(uint64_t sid, int type, const char *text) /* a TSCaption (type, text as data) reaches the caption subscribers on the service */
+{
+    int hit = 0;
+    for (int i = 0; i < 32; i++)
+        if (caps[i].used && caps[i].p->cur == sid) {
+            uint32_t at; MB *m = msg_begin(&at); uint32_t c = open_(m, LIST, 0), p = open_(m, LIST, 0);
+            i32(m, 0, type); uint32_t d = open_(m, LIST, 1); val(m, 0, text, strlen(text)); close_(m, d); close_(m, p); close_(m, c);
+            msg_send(MSG_DATA, caps[i].handle, m, at); hit++;
+        }
+    return hit;
 }
 int standin_tvs_pes(uint64_t sid, int comp, uint16_t pid, const uint8_t *data, int len)
 {

@@ -23,6 +23,8 @@ namespace Tizen.TV.Tests.TVService
         private static extern void standin_tvs_component(ulong sid, int kind, ushort pid, int tag, string lang, int type, int detail);
         [DllImport("libtvstandin.so")]
         private static extern int standin_tvs_pes(ulong sid, int comp, ushort pid, byte[] data, int len);
+        [DllImport("libtvstandin.so")]
+        private static extern int standin_tvs_caption(ulong sid, int type, string text);
 
         private static TCServiceData Channel(ulong id, int number, string name, EChannelType type, bool digital = true)
         {
@@ -93,6 +95,28 @@ namespace Tizen.TV.Tests.TVService
         }
 
         [Fact]
+        public void TuneKeepingServiceInfo()
+        {
+            Insert(Channel(811, 11, "One", EChannelType.CHANNEL_TYPE_SDTV), Channel(812, 12, "Two", EChannelType.CHANNEL_TYPE_SDTV), Channel(813, 13, "Three", EChannelType.CHANNEL_TYPE_SDTV));
+            var nav = Api.CreateServiceNavigation(Main, 0);
+            Assert.Equal(0, nav.SetService(811));
+            Assert.Equal(0, nav.SetService(812));
+            Assert.Equal(0, subscriber.Subscribe(ESignalType.SIGNAL_TUNE_SUCCESS));
+            signals.Clear();
+            Assert.Equal(0, nav.SetServiceWithoutChangingServiceInfo(813));
+            Assert.Equal((ESignalType.SIGNAL_TUNE_SUCCESS, 813L), Assert.Single(signals));
+            Assert.Equal(0, subscriber.Unsubscribe(ESignalType.SIGNAL_TUNE_SUCCESS));
+            var current = new TCServiceData();
+            Assert.Equal(0, nav.GetCurrentServiceInfo(new TCCriteriaHelper(), current));
+            Assert.Equal(812UL, current.GetServiceId());
+            Assert.Equal(0, nav.SetServiceWithoutChangingPreviousServiceInfo(813));
+            Assert.Equal(0, nav.GetCurrentServiceInfo(new TCCriteriaHelper(), current));
+            ulong previous = 0;
+            Assert.Equal(0, nav.GetPreviousServiceInfo(new TSTvMode(), ref previous));
+            Assert.Equal((813UL, 811UL), (current.GetServiceId(), previous));
+        }
+
+        [Fact]
         public void ChannelListAndCountFollowNavigationCriteria()
         {
             Insert(Channel(901, 5, "Analog", EChannelType.CHANNEL_TYPE_ATV, false), Channel(902, 6, "Digital", EChannelType.CHANNEL_TYPE_ATV));
@@ -116,6 +140,10 @@ namespace Tizen.TV.Tests.TVService
             Assert.Equal(0, nav.GetTvMode(mode));
             Assert.Equal(EAntennaMode.ANTENNA_MODE_SATELLITE, mode.antennaMode);
             Assert.Equal(EServiceMode.SERVICE_MODE_DVB, mode.serviceMode);
+            Assert.Equal(0, nav.ResetCurrentTvModeInfo());
+            mode = new TSTvMode();
+            Assert.Equal(0, nav.GetTvMode(mode));
+            Assert.Equal(EAntennaMode.ANTENNA_MODE_UNDEFINED, mode.antennaMode);
         }
 
         [Fact]
@@ -320,6 +348,21 @@ namespace Tizen.TV.Tests.TVService
         }
 
         [Fact]
+        public void Captions()
+        {
+            Insert(Channel(821, 21, "Talk", EChannelType.CHANNEL_TYPE_SDTV));
+            Assert.Equal(0, Api.CreateServiceNavigation(EProfile.PROFILE_TYPE_PIP, 0).SetService(821));
+            var got = new List<string>();
+            var captions = Api.CreateDataSubscriber(EProfile.PROFILE_TYPE_PIP, 0);
+            int handle = 0;
+            Assert.Equal(0, captions.SubscribeForCaption((caption, user) => got.Add(global::System.Text.Encoding.UTF8.GetString(caption.data.ToArray())), IntPtr.Zero, ref handle));
+            Assert.Equal(1, standin_tvs_caption(821, 1, "Hello"));
+            Assert.Equal(0, captions.Unsubscribe(handle));
+            Assert.Equal(0, standin_tvs_caption(821, 1, "Gone"));
+            Assert.Equal("Hello", Assert.Single(got));
+        }
+
+        [Fact]
         public void DsmAttach()
         {
             var got = new List<TSDsmMessage>();
@@ -344,6 +387,18 @@ namespace Tizen.TV.Tests.TVService
             EBroadCaster broadcaster = EBroadCaster.BROADCASTER_NONE;
             Assert.Equal(0, control.GetBroadcaster(mode, ref broadcaster));
             Assert.Equal(EBroadCaster.BROADCASTER_COM_HEM, broadcaster);
+        }
+
+        [Fact]
+        public void ReferenceCount()
+        {
+            var references = Api.CreateReferenceCount(Main, 0);
+            Assert.Equal(0, references.IncreaseCount());
+            Assert.Equal(0, references.IncreaseCount());
+            Assert.Equal(0, references.DecreaseCount());
+            int count = 0;
+            Assert.Equal(0, references.GetReferenceCount(ref count));
+            Assert.Equal(1, count);
         }
     }
 }
