@@ -374,8 +374,8 @@ static int call(const char *iface, int fc, const Node *a, int na, MB *o)
         Prof *p = prof(a); Crit c;
         switch (fc) {
         case 0: case 21: return na > 2 ? tune(p, (uint64_t)ival(&a[2])) : -1;
-        case 15: case 16: { uint64_t was = p->cur, v = p->prev; int r = na > 2 ? tune(p, (uint64_t)ival(&a[2])) : -1; /* tunes, keeping the current (15) or previous (16) info */
-            if (fc == 15) p->cur = was; p->prev = v; return r; }
+        case 15: case 16: { uint64_t cur = p->cur, prev = p->prev; int r = na > 2 ? tune(p, (uint64_t)ival(&a[2])) : -1; /* tunes, keeping the previous info, and (15) the current */
+            p->prev = prev; if (fc == 15) p->cur = cur; return r; }
         case 1: case 29: if (na < 3 || find((uint64_t)ival(&a[2])) < 0) return -1; p->quiet = (uint64_t)ival(&a[2]); return 0;
         case 32: return cur_out(o, p->quiet);
         case 4: if (!p->mode.n) return 1000; put(o, p->mode.d, p->mode.n); return 0;
