@@ -38,6 +38,7 @@ namespace Tizen.TV.Halo
                 Opacity = Opacity,
                 Rotation = this.Rotation == null ? null : this.Rotation.Clone(),
                 Scale = this.Scale == null ? null : this.Scale.Clone(),
+                AnchorPoint = this.AnchorPoint,
                 Name = Name
             };
             return newAttrs;
@@ -471,6 +472,10 @@ namespace Tizen.TV.Halo
             }
             set
             {
+                if (IsDisposed)
+                {
+                    return;
+                }
                 if (Name == value)
                 {
                     return;
@@ -678,7 +683,7 @@ namespace Tizen.TV.Halo
             head.Append(IsVisible ? "\"show\"," : "\"hide\",");
             head.Append("-");
             head.Append("("+ Position.X + "," + Position.Y + "," + Size.W + "," + Size.H + ")" + "]");
-            head.Append("[" + "bg_color:" + "\"#" + Color.R.ToString("x") + Color.G.ToString("x") + Color.B.ToString("x") + Color.A.ToString("x") + "\"" + "]");
+            head.Append("[" + "bg_color:" + "\"#" + Color.R.ToString("x2") + Color.G.ToString("x2") + Color.B.ToString("x2") + Color.A.ToString("x2") + "\"" + "]");
             HaloLogger.LogObjectDump(head.ToString());
         }
         protected internal virtual void OnObjectDumpTriggered(int layer)
