@@ -89,6 +89,10 @@ namespace Tizen.TV.Halo
 
 			if (disposing)
 			{
+				if (playingTimeLine != null) {
+					playingTimeLine.Value.ani.FrameUpdateEvent -= OnNewFrame;
+					playingTimeLine.Value.ani.StoppedEvent -= OnStopped;
+				}
 				animations = null;
 				playingAnimations = null;
 				timeLineList = null;
@@ -348,8 +352,12 @@ namespace Tizen.TV.Halo
 
 				if (playingTimeLine.Next == null) {
 
-					if (RepeatCount == 0 || currentRepeat == RepeatCount)
+					if (RepeatCount == 0 || currentRepeat == RepeatCount) {
+						playingTimeLine = null;
+						currentRepeat = 0;
+						currentDirection = Direction.Forward;
 						return;
+					}
 
 					currentRepeat++;
 
@@ -377,6 +385,9 @@ namespace Tizen.TV.Halo
 				if (playingTimeLine.Previous == null) {
 
 					if (currentRepeat == RepeatCount) {
+						playingTimeLine = null;
+						currentRepeat = 0;
+						currentDirection = Direction.Forward;
 						return;
 					}
 
@@ -837,7 +848,7 @@ namespace Tizen.TV.Halo
 		{
 			string func = mode.ToString();
 			Type type = instance.GetType();
-			MethodInfo method = type.GetRuntimeMethods().Where(mi => mi.Name == func).First();
+			MethodInfo method = type.GetRuntimeMethods().Where(mi => mi.Name == func).FirstOrDefault();
 
 			if(method != null) {
 				ParameterInfo[] infos = method.GetParameters();
