@@ -366,7 +366,7 @@ namespace Tizen.TV.Halo
         /// <Since_tizen>4<Since_tizen>
         public virtual void Pause()
         {
-            if (IsDisposed || currentState == State.Paused)
+            if (IsDisposed || currentState == State.Paused || currentState == State.Stopped)
             {
                 return;
             }
@@ -681,6 +681,7 @@ namespace Tizen.TV.Halo
                     // Dispose of managed resources
                 }
                 disposedValue = true;
+                IsDisposed = true;
             }
         }
 
