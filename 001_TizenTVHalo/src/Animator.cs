@@ -255,7 +255,7 @@ namespace Tizen.TV.Halo
         {
             try
             {
-                sPhysicsAnimation.Update(helperID, 0.01666666f);
+                sPhysicsAnimation.Update(helperID, frameRate);
             }
             catch (Exception ex)
             {
