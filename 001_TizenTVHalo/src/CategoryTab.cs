@@ -72,7 +72,7 @@ namespace Tizen.TV.Halo
 
         public CategoryTab() : base()
         {
-
+            InitCategoryTab(new Attributes());
         }
 
         public CategoryTab(string style) : base()
@@ -80,6 +80,8 @@ namespace Tizen.TV.Halo
             Attributes attrs = Style.Instance.GetAttribute(style) as Attributes;
             if(attrs != null)
                 InitCategoryTab(attrs);
+            else
+                InitCategoryTab(new Attributes());
         }
 
         public CategoryTab(Attributes attrs) : base(attrs)
@@ -343,15 +345,16 @@ namespace Tizen.TV.Halo
             {
                 if (currentIndex != index)
                 {
-                    if (this.IsFocused == true)
-                    {
-                        itemList[currentIndex].ChangeState(itemTabAttr, CategoryTabState.StateUnselected);
-                    }
+                    itemList[currentIndex].ChangeState(itemTabAttr, CategoryTabState.StateUnselected);
 
                     currentIndex = index;
                     if (this.IsFocused == true)
                     {
                         itemList[currentIndex].ChangeState(itemTabAttr, CategoryTabState.StateHighlighted);
+                    }
+                    else
+                    {
+                        itemList[currentIndex].ChangeState(itemTabAttr, CategoryTabState.StateSelected);
                     }
 
                 }
