@@ -349,7 +349,7 @@ namespace Tizen.TV.Halo
                     return;
                 }
                 Position originalValue = this.Position;
-                this.binderActor.Position = new Vector3<float>(value, this.Y, 0);
+                this.binderActor.Position = new Vector3<float>(value, this.Y, this.Z);
                 if (this.stateChangeHandlers != null)
                 {
                     this.NotifyStateChanged("X", originalValue.X, this.X);
@@ -390,7 +390,7 @@ namespace Tizen.TV.Halo
                     return;
                 }
                 Position originalValue = this.Position;
-                this.binderActor.Position = new Vector3<float>(this.X, value, 0);
+                this.binderActor.Position = new Vector3<float>(this.X, value, this.Z);
                 if (this.stateChangeHandlers != null)
                 {
                     this.NotifyStateChanged("Y", originalValue.Y, this.Y);
@@ -725,8 +725,8 @@ namespace Tizen.TV.Halo
                     return;
                 }
                 Size originalValue = this.Size;
-                this.W = value.W;
-                this.H = value.H;
+                this.binderActor.Width = value.W;
+                this.binderActor.Height = value.H;
                 if (this.stateChangeHandlers != null)
                 {
                     if (originalValue.W != this.W)
@@ -876,7 +876,7 @@ namespace Tizen.TV.Halo
                 }
                 string originalValue = this.Name;
                 this.binderActor.Name = value;
-                this.NotifyStateChanged("ID", originalValue, this.Name);
+                this.NotifyStateChanged("Name", originalValue, this.Name);
             }
         }
 
@@ -1350,13 +1350,13 @@ namespace Tizen.TV.Halo
                     this.Scale = value as Scale;
                     break;
                 case "Scale.X":
-                    this.Scale = new Scale((double)value, this.Scale.Y, this.Scale.Z);
+                    this.Scale = new Scale(System.Convert.ToDouble(value), this.Scale.Y, this.Scale.Z);
                     break;
                 case "Scale.Y":
-                    this.Scale = new Scale(this.Scale.X, (double)value, this.Scale.Z);
+                    this.Scale = new Scale(this.Scale.X, System.Convert.ToDouble(value), this.Scale.Z);
                     break;
                 case "Scale.Z":
-                    this.Scale = new Scale(this.Scale.X, this.Scale.Y, (double)value);
+                    this.Scale = new Scale(this.Scale.X, this.Scale.Y, System.Convert.ToDouble(value));
                     break;
                 case "Color":
                     this.Color = value as Color;
