@@ -42,10 +42,12 @@ namespace Tizen.TV.Halo
         /// <param name="attr"></param>
         public ContentRelativeLayout(Attributes attr) : base(attr)
         {
-            // attr goes only to the base constructor; the impl is built the same way as in the
-            // default constructor.
+            // attr goes to the base constructor and supplies the spacing; the impl is built the
+            // same way as in the default constructor.
             impl = new RelativeLayoutImpl<Content, LayoutParams>(this);
             SetImp(impl);
+            impl.ColumnSpacing = attr.columnSpacing;
+            impl.RowSpacing = attr.rowSpacing;
         }
 
         /// <summary>
