@@ -166,7 +166,7 @@ namespace Tizen.TV.Halo
 		private void MonthValueHandler (object sender, object currentValue)
 		{
 			int day = Convert.ToInt32 (Spinners [dayIndex].ContentText);
-			day = day == 0 ? date.Day : day;
+			day = day == 0 ? (datePickerAttr.InitialDay > 0 ? datePickerAttr.InitialDay : date.Day) : day;
 
 			switch (Convert.ToInt32 (currentValue)) {
 			case 1:
