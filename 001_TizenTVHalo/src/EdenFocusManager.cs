@@ -115,6 +115,9 @@ namespace Tizen.TV.Halo
 					if (edenFocus != null)
 					{
 						edenFocus.Detach(parent);
+						LinkedListNode<KeyValuePair<EdenFocus, View>> node = instance.queuedBindList.Find(new KeyValuePair<EdenFocus, View>(edenFocus, parent));
+						node.Value = new KeyValuePair<EdenFocus, View>(edenFocus, null);
+						instance.viewInfoMap.Remove(parent);
 					}
 				}
 			}
