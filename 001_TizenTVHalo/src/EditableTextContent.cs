@@ -40,6 +40,8 @@ namespace Tizen.TV.Halo
             {
                 SelectionColor = new Color(0, 0, 0, 0);
             }
+            EnableIME = attribute.enableIME;
+            IMEData = attribute.imeData;
         }
 
         public bool EnableEditable
@@ -255,12 +257,12 @@ namespace Tizen.TV.Halo
                 objectInfo.Append("- ");
             }
             objectInfo.Append(string.Format("[{0},", GetType().Name));
-            objectInfo.Append(Name == null? "" : Name);
+            objectInfo.Append(string.Format("\"{0}\",", Name == null? "" : Name));
             objectInfo.Append(string.Format("\"{0}\",", Text));
             objectInfo.Append(binderActor.Visible ? "\"show\"," : "\"hide\",");
             objectInfo.Append("Non-FA,");
             objectInfo.Append(string.Format("({0},{1},{2},{3})]", Position.X, Position.Y, Size.W, Size.H));
-            objectInfo.Append(string.Format("[bg_color:\"#{0}{1}{2}{3}\"]", Color.R.ToString("x"), Color.G.ToString("x"), Color.B.ToString("x"), Color.A.ToString("x")));
+            objectInfo.Append(string.Format("[bg_color:\"#{0}{1}{2}{3}\"]", Color.R.ToString("x2"), Color.G.ToString("x2"), Color.B.ToString("x2"), Color.A.ToString("x2")));
             objectInfo.Append(string.Format("[text_abbr:{0}]", (Ellipsis == true ? "true" : "false")));
             objectInfo.Append(string.Format("[font_color:#{0}{1}{2}{3}\"]", TextColor.R.ToString("x"), TextColor.G.ToString("x"), TextColor.B.ToString("x"), TextColor.A.ToString("x")));
             objectInfo.Append(string.Format("[font_name:\"{0}\"]", Layout.Font));
