@@ -61,9 +61,14 @@ namespace Tizen.TV.Halo
             }
 
             this.StateBorderEnable = true;
+            if (fakeIconContainer != null)
+            {
+                Remove(fakeIconContainer);
+            }
             CreateFakeIcon(attr);
             ContentContainer.Opacity = 0;
 
+            this.FocusEvent -= this.FocusEventHandler;
             this.FocusEvent += this.FocusEventHandler;
         }
 
