@@ -538,7 +538,8 @@ namespace Tizen.TV.Halo
                     item.v[1] = height;
                 }
 
-                cellSizeList.AddLast(item);
+                itemTruthSizeList.ElementAt(i).v[0] = item.v[0];
+                itemTruthSizeList.ElementAt(i).v[1] = item.v[1];
             }
         }
 
@@ -588,7 +589,7 @@ namespace Tizen.TV.Halo
                                 item.v[0] = x + this.Margin.v[2];
                                 item.v[1] = y + this.Margin.v[0];
 
-                                maxHeight = (maxHeight > cellSizeList.ElementAt(i).v[1]) ? maxHeight : cellSizeList.ElementAt(i).v[1];
+                                maxHeight = cellSizeList.ElementAt(i).v[1];
                                 x = cellSizeList.ElementAt(i).v[0] + item.v[0] + spacing - this.Margin.v[2];
                             }
                         }
@@ -631,7 +632,7 @@ namespace Tizen.TV.Halo
                                 item.v[0] = x + this.Margin.v[2];
                                 item.v[1] = y + this.Margin.v[0];
 
-                                maxWidth = (maxWidth > cellSizeList.ElementAt(i).v[0]) ? maxWidth : cellSizeList.ElementAt(i).v[0];
+                                maxWidth = cellSizeList.ElementAt(i).v[0];
                                 y = cellSizeList.ElementAt(i).v[1] + item.v[1] + spacing - this.Margin.v[0];
                             }
                         }
