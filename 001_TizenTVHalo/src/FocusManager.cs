@@ -84,7 +84,7 @@ internal static class FocusManager
 					while(preFocusedViewList.Count > 0) {
 						View tempView   = preFocusedViewList.Last.Value;
 						preFocusedViewList.RemoveLast();
-						if (tempView != null && tempView != view && tempView.EnableFocus) {
+						if (tempView != null && tempView != view && !view.IsAncestor(tempView) && tempView.EnableFocus) {
 							FocusedView = tempView;
 							break;
 						}
@@ -113,7 +113,7 @@ internal static class FocusManager
 				}
 			}
 
-			preFocusedViewList.Remove(view);
+			while (preFocusedViewList.Remove(view)) { }
 		}
 	}
 
