@@ -235,13 +235,15 @@ namespace Tizen.TV.Halo
         }
 
         public void AddAdditionalPoint(WayPoint additionalPoint) {
-            if (pendingWayPointList.Count == 0) {
+            if (wayPointList.Count == 0) {
                 throw new Exception("Need add key point first.");
             }
 
-            LinkedList<WayPoint> additionalPoints = pendingWayPointList.Last.Value.Value;
+            LinkedList<WayPoint> additionalPoints = wayPointList.Last.Value.Value;
             if (additionalPoints == null) {
                 additionalPoints = new LinkedList<WayPoint>();
+                wayPointList.Last.Value = new KeyValuePair<WayPoint, LinkedList<WayPoint>>(
+                    wayPointList.Last.Value.Key, additionalPoints);
             }
 
             additionalPoints.AddLast(additionalPoint);
@@ -273,7 +275,8 @@ namespace Tizen.TV.Halo
                     }
                 } else {    // new start
                     nextWayPoint = wayPointList.First;
-                    if (nextWayPoint != null && nextWayPoint.Value.Key != null) {
+                    if (nextWayPoint != null && nextWayPoint.Value.Key != null
+                        && nextWayPoint.Next != null && nextWayPoint.Next.Value.Key != null) {
                         CurrentDirection = ((int)nextWayPoint.Next.Value.Key.Value > (int)nextWayPoint.Value.Key.Value)
                             ? Direction.Increasing : Direction.Decreasing;
                     }
@@ -595,7 +598,7 @@ namespace Tizen.TV.Halo
             }
 
             double minDiff = Double.MaxValue, relatedDist = 0;
-            if (animateValue == (int)passedWayPoint.Value.Key.Value) {
+            if (passedWayPoint != null && animateValue == (int)passedWayPoint.Value.Key.Value) {
                 // Passed only one point currently
                 currentSpeed = 0;
                 actualAccel = 0;
