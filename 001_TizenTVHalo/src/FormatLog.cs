@@ -37,10 +37,11 @@ namespace Tizen.TV.Halo
         /// <since_tizen> 3 </since_tizen>
         public static void Dlog(int logLevel, string reason, params object[] args)
         {
-            if (logLevel < LogLevel)
+            if (LogLevel == LOG_NONE || logLevel < LogLevel)
             {
                 return;
             }
+            Console.WriteLine(args != null && args.Length > 0 ? string.Format(reason, args) : reason);
             Console.WriteLine(Environment.StackTrace);
         }
     }
