@@ -252,7 +252,7 @@ namespace Tizen.TV.Halo
             objectInfo.Append(IsVisible ? "\"show\"," : "\"hide\",");
             objectInfo.Append(StateFocusEnable ? "FA," : "Non-FA,");
             objectInfo.Append(string.Format("({0},{1},{2},{3})]", Position.X, Position.Y, Size.W, Size.H));
-            objectInfo.Append(string.Format("[bg_color:\"#{0}{1}{2}{3}\"]", Color.R.ToString("x"), Color.G.ToString("x"), Color.B.ToString("x"), Color.A.ToString("x")));
+            objectInfo.Append(string.Format("[bg_color:\"#{0}{1}{2}{3}\"]", Color.R.ToString("x2"), Color.G.ToString("x2"), Color.B.ToString("x2"), Color.A.ToString("x2")));
             HaloLogger.LogObjectDump(objectInfo.ToString(), "HALO#_OBJECTDUMP", HaloLogger.LogLevel.LOG_DEBUG);
         }
 
