@@ -556,7 +556,7 @@ namespace Tizen.TV.Halo
 
                 if (columnCount > 0)
                 {
-                    if (col < columnCount)
+                    if (col < columnCount && row < unitCellMatrixRowCount)
                     {
                         int tmpColSpan = colSpan;
 
@@ -575,7 +575,7 @@ namespace Tizen.TV.Halo
                         tmp_tmp_width += colSpacing * (tmpColSpan - 1);
                     }
                 }
-                else if (columnCount == 0)
+                else if (columnCount == 0 && row < unitCellMatrixRowCount)
                 {
                     for (int i = col; i < col + colSpan; i++)
                     {
@@ -590,7 +590,7 @@ namespace Tizen.TV.Halo
 
                 if (rowCount > 0)
                 {
-                    if (row < rowCount)
+                    if (row < rowCount && col < unitCellMatrixColumnCount)
                     {
                         int tmpRowSpan = rowSpan;
 
@@ -609,7 +609,7 @@ namespace Tizen.TV.Halo
                         tmp_tmp_height += rowSpacing * (tmpRowSpan - 1);
                     }
                 }
-                else if (rowCount == 0)
+                else if (rowCount == 0 && col < unitCellMatrixColumnCount)
                 {
                     for (int i = row; i < row + rowSpan; i++)
                     {
@@ -640,14 +640,14 @@ namespace Tizen.TV.Halo
                 int row = Enumerable.ElementAt(attachInfoList, index).v[1];
 
                 int tmp_x = base.Margin.v[2];
-                for (int i = 0; i < col; i++)
+                for (int i = 0; i < col && i < unitCellMatrixColumnCount && row < unitCellMatrixRowCount; i++)
                 {
                     int tmp_width = Enumerable.ElementAt(Enumerable.ElementAt(unitCellSizeList, row), i).v[0];
                     tmp_x += tmp_width + colSpacing;
                 }
 
                 int tmp_y = base.Margin.v[0];
-                for (int i = 0; i < row; i++)
+                for (int i = 0; i < row && i < unitCellMatrixRowCount && col < unitCellMatrixColumnCount; i++)
                 {
                     int tmp_height = Enumerable.ElementAt(Enumerable.ElementAt(unitCellSizeList, i), col).v[1];
                     tmp_y += tmp_height + rowSpacing;
@@ -701,11 +701,11 @@ namespace Tizen.TV.Halo
                 }
                 else if (tmpHAlignment == LayoutAlignment.Center)
                 {
-                    tmp_offset = (cellWidth - itemWidth) / 2;
+                    tmp_offset = (cellWidth - Math.Min(itemWidth, cellWidth)) / 2;
                 }
                 else if (tmpHAlignment == LayoutAlignment.End)
                 {
-                    tmp_offset = (cellWidth - itemWidth);
+                    tmp_offset = (cellWidth - Math.Min(itemWidth, cellWidth));
                 }
 
                 SetItemX(index, cellPositionX + tmp_offset);
