@@ -181,7 +181,7 @@ namespace Tizen.TV.Halo
             switch (e.Property)
             {
                 case "Size":
-                    updateBgSize(this.stateDataList[(int)currentState].BgImageAttribute);
+                    updateBgSize(this.stateDataList[(int)currentState]?.BgImageAttribute);
                     this.updateItemsPosition();
                     break;
                 case "Parent":
