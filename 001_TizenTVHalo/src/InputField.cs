@@ -67,6 +67,7 @@ namespace Tizen.TV.Halo
             int enumSize = Enum.GetNames(typeof(State)).Length;
             textAttr = new TextContent.Attributes[enumSize];
             bgImagePath = new string[enumSize];
+            bgNinePatchAttr = new NinePatchContent.Attributes[enumSize];
             state = State.Normal;
             initial();
         }
@@ -77,6 +78,10 @@ namespace Tizen.TV.Halo
             if (attr != null)
             {
                 initialAttributes(attr);
+            }
+            else
+            {
+                initialAttributes(new Attributes());
             }
         }
 
@@ -192,6 +197,7 @@ namespace Tizen.TV.Halo
             {
                 if (state != value)
                 {
+                    saveEditedText();
                     state = value;
                     updateState();
                 }
@@ -306,6 +312,14 @@ namespace Tizen.TV.Halo
                 updateHint();
             }
 
+            for (int i = 0; i < textAttr.Length; i++)
+            {
+                if (textAttr[i] == null)
+                {
+                    textAttr[i] = new TextContent.Attributes();
+                }
+            }
+
             if (textAttr[(int)state].layout.Font != null)
             {
                 textContent.Layout.Font = textAttr[(int)state].layout.Font;
@@ -352,6 +366,7 @@ namespace Tizen.TV.Halo
 
         private void onFocus(object o, FocusEventArgs e)
         {
+            saveEditedText();
             switch (e.FocusType)
             {
                 case FocusType.In:
@@ -373,6 +388,7 @@ namespace Tizen.TV.Halo
                     {
                         if (e.Value == KeyCode.Return)
                         {
+                            saveEditedText();
                             state = State.Selected;
                             updateState();
                         }
@@ -389,6 +405,14 @@ namespace Tizen.TV.Halo
                 case "Size":
                     updateBGImage();
                     break;
+            }
+        }
+
+        private void saveEditedText()
+        {
+            if (state == State.Selected)
+            {
+                latestText = string.IsNullOrEmpty(textContent.Text) ? null : textContent.Text;
             }
         }
 
