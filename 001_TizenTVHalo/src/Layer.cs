@@ -195,7 +195,7 @@ namespace Tizen.TV.Halo
             sb.Append(IsVisible ? "\"show\"," : "\"hide\",");
             sb.Append("Non-FA,");
             sb.Append($"({this.Position.X},{this.Position.Y},{this.Size.W},{this.Size.H})]");
-            sb.Append($"[bg_color:\"#{this.Color.R.ToString("x")}{this.Color.G.ToString("x")}{this.Color.B.ToString("x")}{this.Color.A.ToString("x")}\"]");
+            sb.Append($"[bg_color:\"#{this.Color.R.ToString("x2")}{this.Color.G.ToString("x2")}{this.Color.B.ToString("x2")}{this.Color.A.ToString("x2")}\"]");
             HaloLogger.LogObjectDump(sb.ToString(), "HALO#_OBJECTDUMP", HaloLogger.LogLevel.LOG_DEBUG);
         }
     }
