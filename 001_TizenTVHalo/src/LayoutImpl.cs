@@ -109,6 +109,11 @@ namespace Tizen.TV.Halo
 					layoutParamsList.AddLast(paraList[i]);
 				}
 			}
+			LinkedListNode<Vector2<int>> cellNode = cellSizeList.First;
+			for (int i = GetItemIndex(item); i > 0 && cellNode != null; i--)
+				cellNode = cellNode.Next;
+			if (cellNode != null)
+				cellSizeList.Remove(cellNode);
 			itemList.Remove(item);
 			RemoveHandler(item);
 		}
