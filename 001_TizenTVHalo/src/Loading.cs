@@ -73,6 +73,11 @@ namespace Tizen.TV.Halo
             {
                 initialAttributes(attrKey);
             }
+            else
+            {
+                imagePathList = new LinkedList<string>();
+                initial();
+            }
         }
 
         /// <summary>
@@ -105,6 +110,7 @@ namespace Tizen.TV.Halo
                     if (this.imagePathList.Count() > 0)
                     {
                         this.frameAni.ImagePathArray = this.imagePathList.ToArray();
+                        this.frameAni.Attach(this.loadingImage);
                     }
                 }
             }
