@@ -119,7 +119,7 @@ namespace Tizen.TV.Halo
                     HaloLogger.Log("The number of pages should not be negative", "HALO#", HaloLogger.LogLevel.LOG_DEBUG);
                     return;
                 }
-                else
+                else if (paginationAttr != null)
                 {
                     pageCount = value;
                     CreateDots(pageCount, 1);
@@ -186,7 +186,10 @@ namespace Tizen.TV.Halo
             UpdateAttrs(attr);
             this.paginationAttr = attr;
             SetDotContainerLayout();
-            CreateDots(pageCount, this.CurrentPage);
+            if (pageCount > 0)
+            {
+                CreateDots(pageCount, this.CurrentPage);
+            }
         }
 
         /// <summary>Do operations when moved to the next page</summary>
