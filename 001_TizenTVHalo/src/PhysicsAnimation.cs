@@ -134,6 +134,7 @@ namespace Tizen.TV.Halo
             {
                 PhysicsMotion physicsMotion = getPhysicsMotion(builtInFunction);
                 previousProgress = 0.0f;
+                animator?.Dispose();
                 animator = new Animator(propertyName);
                 animator.SetMotion(physicsMotion);
                 animator.SetFrom(from);
