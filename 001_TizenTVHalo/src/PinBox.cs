@@ -53,7 +53,7 @@ namespace Tizen.TV.Halo
         /// <since_tizen> 3 </since_tizen>
         public PinBox(Attributes attr) : base(attr)
         {
-            if (attr.backgroundSize == null || attr.backgroundSize == null)
+            if (attr.backgroundSize == null || attr.pinNumberSize == null)
             {
                 return;
             }
