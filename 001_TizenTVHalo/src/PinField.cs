@@ -62,11 +62,11 @@ namespace Tizen.TV.Halo
         public PinField(Attributes pinBoxAttr) : base(pinBoxAttr)
         {
             HaloLogger.Log("[------ enter into PinField constructor with attribute parameter ------]", "HALO#", HaloLogger.LogLevel.LOG_DEBUG);
+            pinBoxes = new List<PinBox>();
             if (pinBoxAttr.pinCount <= 0)
             {
                 return;
             }
-            pinBoxes = new List<PinBox>();
             currentPin = new int[pinBoxAttr.pinCount];
             for (int i = 0; i < pinBoxAttr.pinCount; i++)
             {
@@ -240,7 +240,10 @@ namespace Tizen.TV.Halo
                 pinBoxes[i].Reset();
             }
             curItemIndex = 0;
-            pinBoxes[curItemIndex].SetFocus();
+            if (pinBoxes.Count > 0)
+            {
+                pinBoxes[curItemIndex].SetFocus();
+            }
         }
 
         private new void HandleFocusEvent(object sender, FocusEventArgs s)
@@ -306,9 +309,8 @@ namespace Tizen.TV.Halo
                         }
                         return false;
                     case KeyCode.BackSpace:
-                        currentPin[curItemIndex] = -1;
                         pinBoxes[curItemIndex].Reset();
-                        if (curItemIndex > 0)
+                        if (curItemIndex > 0 && currentPin[curItemIndex] == -1)
                         {
                             curItemIndex--;
                         }
