@@ -126,9 +126,9 @@ namespace Tizen.TV.Halo
             HaloLogger.Log("[------ enter into PinPopup UpdateAttrs ------]", "HALO#", HaloLogger.LogLevel.LOG_DEBUG);
             base.UpdateAttrs(attr);
 
-			if (attr.TitleBackgroundAttribute != null) titleBG.UpdateAttrs(attr.TitleBackgroundAttribute);
-			if (attr.TitleAttribute != null) title.UpdateAttrs(attr.TitleAttribute);
-			if (attr.ButtonAttribute != null) cancel.UpdateAttrs(attr.ButtonAttribute);
+			if (attr.TitleBackgroundAttribute != null && titleBG != null) titleBG.UpdateAttrs(attr.TitleBackgroundAttribute);
+			if (attr.TitleAttribute != null && title != null) title.UpdateAttrs(attr.TitleAttribute);
+			if (attr.ButtonAttribute != null && cancel != null) cancel.UpdateAttrs(attr.ButtonAttribute);
 		}
 
 		// Event created to let another Panel class use the event by adding method
