@@ -476,8 +476,9 @@ namespace Tizen.TV.Halo
                 scaleDisappearAnimation = new PhysicsAnimation(PhysicsAnimation.BuiltinFunction.SnapFocusOutS);
                 scaleDisappearAnimation.Duration = 200;
                 scaleDisappearAnimation.AnimateTo(this, "Scale", new Scale(0.95, 0.95, 0.95));
-                scaleDisappearAnimation.StoppedEvent += dismissEventHandler;
             }
+            scaleDisappearAnimation.StoppedEvent -= dismissEventHandler;
+            scaleDisappearAnimation.StoppedEvent += dismissEventHandler;
             scaleDisappearAnimation.Play();
         }
 
@@ -767,12 +768,12 @@ namespace Tizen.TV.Halo
             panelViewW = PanelView.W;
             panelViewH = PanelView.H;
 
-            MaskView.W = panelViewW + (int)maskPadding.Top + (int)maskPadding.Bottom;
-            MaskView.H = panelViewH + (int)maskPadding.Right + (int)maskPadding.Left;
-            BgView.W = MaskView.W + (int)bgPadding.Top + (int)bgPadding.Bottom;
-            BgView.H = MaskView.H + (int)bgPadding.Right + (int)bgPadding.Left;
-            this.W = panelViewW + (int)colorPickPadding.Top + (int)colorPickPadding.Bottom;
-            this.H = panelViewH + (int)colorPickPadding.Right + (int)colorPickPadding.Left;
+            MaskView.W = panelViewW + (int)maskPadding.Right + (int)maskPadding.Left;
+            MaskView.H = panelViewH + (int)maskPadding.Top + (int)maskPadding.Bottom;
+            BgView.W = MaskView.W + (int)bgPadding.Right + (int)bgPadding.Left;
+            BgView.H = MaskView.H + (int)bgPadding.Top + (int)bgPadding.Bottom;
+            this.W = panelViewW + (int)colorPickPadding.Right + (int)colorPickPadding.Left;
+            this.H = panelViewH + (int)colorPickPadding.Top + (int)colorPickPadding.Bottom;
 
             RelativeLayout.LayoutParams i = new RelativeLayout.LayoutParams();
             i.HorizontalAlignment = LayoutAlignment.Center;
