@@ -65,6 +65,7 @@ namespace Tizen.TV.Halo
 
         public void SetTitleView(ContentRelativeLayout v)
         {
+            bool ownsTitleLayout = !customTitleEnabled;
             customTitleEnabled = true;
             if (titleLayout != null)
             {
@@ -73,6 +74,10 @@ namespace Tizen.TV.Halo
                     titleLayout.RemoveContent(titleText);
                 }
                 panelLayout.Remove(titleLayout);
+                if (ownsTitleLayout)
+                {
+                    titleLayout.Dispose();
+                }
             }
             titleLayout = v;
             panelLayout.Add(titleLayout);
@@ -80,6 +85,7 @@ namespace Tizen.TV.Halo
 
         public void SetMessageView(ContentRelativeLayout v)
         {
+            bool ownsMessageLayout = !customeMessageEnabled;
             customeMessageEnabled = true;
             if (messageLayout != null)
             {
@@ -88,6 +94,10 @@ namespace Tizen.TV.Halo
                     messageLayout.RemoveContent(messageText);
                 }
                 panelLayout.Remove(messageLayout);
+                if (ownsMessageLayout)
+                {
+                    messageLayout.Dispose();
+                }
             }
             messageLayout = v;
             panelLayout.Add(messageLayout);
@@ -335,14 +345,12 @@ namespace Tizen.TV.Halo
             }
 
             enableHighContrast = enable;
-            if (buttonList.Count == 0)
+            if (buttonList.Count != 0)
             {
-                return;
-            }
-
-            foreach (Button btn in buttonList)
-            {
-                btn.SetHighContrast(enableHighContrast);
+                foreach (Button btn in buttonList)
+                {
+                    btn.SetHighContrast(enableHighContrast);
+                }
             }
 
             if (titleText != null)
@@ -544,6 +552,7 @@ namespace Tizen.TV.Halo
             {
                 TextContent.Attributes messageAttribute = initializeMessageText();
                 messageText.UpdateAttrs(messageAttribute);
+                messageLayout.Margin = attr.MessageLayoutMargin;
                 relayoutMessageView(attr);
             }
         }
