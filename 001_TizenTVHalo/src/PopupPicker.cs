@@ -22,6 +22,8 @@ namespace Tizen.TV.Halo
 
 		private Vector4<View> views = null;
 		private bool debug = false;
+		private ImageContent pickedContent = null;
+		private bool[] handlerAdded = new bool[(int)PickingPosition.RightBottom + 1];
 
 		public PopupPicker()
 		{
@@ -67,6 +69,7 @@ namespace Tizen.TV.Halo
 			{
 				p.Stop();
 			}
+			pickedContent = null;
 			HideColorPickArea();
 		}
 
@@ -74,11 +77,16 @@ namespace Tizen.TV.Halo
 		{
 			int index = (int)pickingPosition;
 			pickers.v[index].PickingArea = new Rect(X, Y, AREA_W, AREA_H);
+			pickedContent = targetContent;
+			if (handlerAdded[index])
+				return;
+			handlerAdded[index] = true;
 			pickers.v[index].ColorPicked += (object sender, ColorPickerEventArgs e) => {
 				colorList.v[index].R = e.ColorValue.R;
 				colorList.v[index].G = e.ColorValue.G;
 				colorList.v[index].B = e.ColorValue.B;
-                targetContent.SetContentColor(colorList.v[0], colorList.v[1], colorList.v[2], colorList.v[3]);
+				if (pickedContent != null)
+                    pickedContent.SetContentColor(colorList.v[0], colorList.v[1], colorList.v[2], colorList.v[3]);
 			};
 
 		}
