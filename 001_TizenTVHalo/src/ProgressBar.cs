@@ -50,6 +50,18 @@ namespace Tizen.TV.Halo
             {
                 initialAttributes(attr);
             }
+            else
+            {
+                direction = AlignmentDirection.Horizontal;
+                thumbSize = new Size(0, 0);
+                updateAniFocusInAttr(null);
+                focusInImagePathList = new LinkedList<string>();
+                updateAniFocusOutAttr(null);
+                focusOutImagePathList = new LinkedList<string>();
+                initial();
+                updateLayout();
+                updateValue();
+            }
         }
 
         public ProgressBar(ProgressBar.Attributes attr) : base(attr)
@@ -331,6 +343,7 @@ namespace Tizen.TV.Halo
             set
             {
                 thumbSize = value;
+                updateLayout();
                 updateValue();
             }
         }
@@ -529,7 +542,7 @@ namespace Tizen.TV.Halo
             AddContent(progressImage);
             /* buffering */
             bufferingImage = new ImageContent();
-            bufferingImage.AutoFitHeight = true;
+            bufferingImage.AutoFitWidth = true;
             bufferingImage.AutoFitHeight = true;
             AddContent(bufferingImage);
             /* thumb */
@@ -587,17 +600,20 @@ namespace Tizen.TV.Halo
                 focusInAnimation.Duration = duration / listSize;
                 focusInAnimation.LoopCount = listSize - 1;
                 focusInAnimation.Delay = aniFocusInAttr.Delay.Value;
-                focusInAnimation.FrameUpdateEvent += (object o, Animation.FrameUpdateEventArgs e) =>
+                focusInAnimation.FrameUpdateEvent -= onFocusInFrameUpdate;
+                focusInAnimation.FrameUpdateEvent += onFocusInFrameUpdate;
+            }
+        }
+
+        private void onFocusInFrameUpdate(object o, Animation.FrameUpdateEventArgs e)
+        {
+            if (e.Time == focusInAnimation.Duration)
+            {
+                if (aniFocusInIndex < focusInImagePathList.Count())
                 {
-                    if (e.Time == focusInAnimation.Duration)
-                    {
-                        if (aniFocusInIndex < focusInImagePathList.Count())
-                        {
-                            thumbImage.URI = focusInImagePathList.ElementAt(aniFocusInIndex);
-                            ++aniFocusInIndex;
-                        }
-                    };
-                };
+                    thumbImage.URI = focusInImagePathList.ElementAt(aniFocusInIndex);
+                    ++aniFocusInIndex;
+                }
             }
         }
 
@@ -615,17 +631,20 @@ namespace Tizen.TV.Halo
                 focusOutAnimation.Duration = duration / listSize;
                 focusOutAnimation.LoopCount = listSize - 1;
                 focusOutAnimation.Delay = aniFocusOutAttr.Delay.Value;
-                focusOutAnimation.FrameUpdateEvent += (object o, Animation.FrameUpdateEventArgs e) =>
+                focusOutAnimation.FrameUpdateEvent -= onFocusOutFrameUpdate;
+                focusOutAnimation.FrameUpdateEvent += onFocusOutFrameUpdate;
+            }
+        }
+
+        private void onFocusOutFrameUpdate(object o, Animation.FrameUpdateEventArgs e)
+        {
+            if (e.Time == focusOutAnimation.Duration)
+            {
+                if (aniFocusOutIndex < focusOutImagePathList.Count())
                 {
-                    if (e.Time == focusOutAnimation.Duration)
-                    {
-                        if (aniFocusOutIndex < focusOutImagePathList.Count())
-                        {
-                            thumbImage.URI = focusOutImagePathList.ElementAt(aniFocusOutIndex);
-                            ++aniFocusOutIndex;
-                        }
-                    };
-                };
+                    thumbImage.URI = focusOutImagePathList.ElementAt(aniFocusOutIndex);
+                    ++aniFocusOutIndex;
+                }
             }
         }
 
