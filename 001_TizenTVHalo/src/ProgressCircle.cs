@@ -48,6 +48,10 @@ namespace Tizen.TV.Halo
             {
                 initialAttributes(attr);
             }
+            else
+            {
+                initial();
+            }
         }
 
         /**
@@ -298,6 +302,13 @@ namespace Tizen.TV.Halo
             {
                 this.fontSize = attr.fontSize;
                 textContent.Layout.FontSize = this.fontSize;
+            }
+            if (attr.textOutline != null)
+            {
+                textContent.OutlineEnable = attr.textOutline.enable;
+                textContent.OutlineColor = attr.textOutline.color;
+                textContent.OutlineType = attr.textOutline.type;
+                textContent.OutlineOpacity = attr.textOutline.opacity;
             }
             /* size */
             Size = attr.Size;
