@@ -19,6 +19,8 @@ namespace Tizen.TV.Halo
         {
             impl = new RelativeLayoutImpl<View, RelativeLayout.LayoutParams>(this);
             SetImp(impl);
+            impl.ColumnSpacing = attr.columnSpacing;
+            impl.RowSpacing = attr.rowSpacing;
         }
 
         public enum RelativeAlignStyle
@@ -123,7 +125,7 @@ namespace Tizen.TV.Halo
                 }
                 set
                 {
-                    if (sibling != value && value != null)
+                    if (sibling != value)
                     {
                         sibling = value;
                     }
@@ -156,7 +158,7 @@ namespace Tizen.TV.Halo
             objectInfo.Append(IsVisible ? "\"show\"," : "\"hide\",");
             objectInfo.Append(StateFocusEnable ? "FA," : "Non-FA,");
             objectInfo.Append(string.Format("({0},{1},{2},{3})]", Position.X, Position.Y, Size.W, Size.H));
-            objectInfo.Append(string.Format("[bg_color:\"#{0}{1}{2}{3}\"]", Color.R.ToString("x"), Color.G.ToString("x"), Color.B.ToString("x"), Color.A.ToString("x")));
+            objectInfo.Append(string.Format("[bg_color:\"#{0}{1}{2}{3}\"]", Color.R.ToString("x2"), Color.G.ToString("x2"), Color.B.ToString("x2"), Color.A.ToString("x2")));
             HaloLogger.LogObjectDump(objectInfo.ToString(), "HALO#_OBJECTDUMP", HaloLogger.LogLevel.LOG_DEBUG);
         }
     }
