@@ -316,6 +316,10 @@ namespace Tizen.TV.Halo
 							break;
 						}
 				}
+				if (!flag)
+				{
+					break;
+				}
 			} while (AList.Count() > 0);
 
 			// Chains are walked from their second member, so each item is placed after its sibling
