@@ -101,6 +101,10 @@ namespace Tizen.TV.Halo
             set
             {
                 scrollDuration = value;
+                if (scrollAnimation != null)
+                {
+                    scrollAnimation.Duration = scrollDuration;
+                }
             }
         }
 
