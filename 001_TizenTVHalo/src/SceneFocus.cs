@@ -42,6 +42,11 @@ internal class SceneFocus
 			throw new System.Exception("Focus Image Path should be set.");
 		}
 
+		_ImagePath = attr.ImagePath;
+		_XOffset = attr.XOffset;
+		_YOffset = attr.YOffset;
+		_AnimationDuration = attr.AnimationDuration;
+
 		focusImageView = new View();
 	}
 
@@ -115,6 +120,7 @@ internal class SceneFocus
 
 		animation.SetObjectDestination(focusImageView, "Position", new Position(destRect.X, destRect.Y , 0), null);
 		animation.SetObjectDestination(focusImageView, "Size", new Size(destRect.W, destRect.H), null);
+		animation.Duration = flagAnimate ? AnimationDuration : 0;
 		animation.Play();
 
 		destinationView.PropertyChangedEvent += OnStateChanged;
