@@ -55,6 +55,21 @@ namespace Tizen.TV.Halo
             {
                 initialAttributes(attr);
             }
+            else
+            {
+                direction = AlignmentDirection.Horizontal;
+                thumbSize = new Size(0, 0);
+
+                fill = new ImageContent();
+                thumb = new ImageContent();
+
+                AddContent(fill);
+                AddContent(thumb);
+
+                duration = 400;
+                animation = new MultiObjectAnimation();
+                animation.Duration = duration;
+            }
         }
         public Scroll(Scroll.Attributes attr) : base(attr)
         {
@@ -275,7 +290,7 @@ namespace Tizen.TV.Halo
             AddContent(fill);
             AddContent(thumb);
 
-            duration = 400;
+            duration = attr.Duration > 0 ? attr.Duration : 400;
             animation = new MultiObjectAnimation();
             animation.Duration = duration;
 
