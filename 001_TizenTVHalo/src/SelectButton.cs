@@ -123,6 +123,15 @@ namespace Tizen.TV.Halo
             {
                 InitSelectButton(attr);
             }
+            else
+            {
+                for (int i = 0; i < 4; i ++)
+                {
+                    selectButtonAttrs.StateDataList[i] = new SelectButtonStateData();
+                }
+                this.FocusEvent += OnFocusEvent;
+                this.KeyEvent += OnKeyEvent;
+            }
         }
 
         public SelectButton(SelectButton.Attributes selectButtonAttributes): base(selectButtonAttributes)
@@ -560,8 +569,8 @@ namespace Tizen.TV.Halo
                         if(itemText == null)
                         {
                             itemText = new TextContent();
+                            AddContent(itemText);
                         }
-                        AddContent(itemText);
                         itemText.Text = sData.TextAttr.text;
                         itemText.TextColor = sData.TextAttr.textColor;
                         itemText.Layout.Font = sData.TextAttr.layout.Font;
