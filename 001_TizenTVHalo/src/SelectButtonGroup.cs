@@ -109,6 +109,8 @@ namespace Tizen.TV.Halo
                         eventArgs = new SelectButtonGroupEventArgs(this);
                     }
 
+                    eventArgs.ItemIndex = itemIndex;
+                    eventArgs.ItemsNum = ItemsNum;
                     selectButtonGroupStateHandlers.Invoke(this, eventArgs);
                 }
             }
@@ -135,6 +137,8 @@ namespace Tizen.TV.Halo
                         eventArgs = new SelectButtonGroupEventArgs(this);
                     }
 
+                    eventArgs.ItemIndex = itemIndex;
+                    eventArgs.ItemsNum = ItemsNum;
                     selectButtonGroupStateHandlers.Invoke(this, eventArgs);
                 }
             }
@@ -168,6 +172,7 @@ namespace Tizen.TV.Halo
                 }
 
                 eventArgs.ItemIndex = e.Id;
+                eventArgs.ItemsNum = ItemsNum;
                 selectButtonGroupStateHandlers.Invoke(this, eventArgs);
             }
         }
