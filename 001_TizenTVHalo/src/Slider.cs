@@ -64,6 +64,8 @@ namespace Tizen.TV.Halo
         Animation.Attributes aniFocusOutAttr = null;
         int aniFocusInIndex;
         int aniFocusOutIndex;
+        EventHandler<Animation.FrameUpdateEventArgs> focusInFrameHandler = null;
+        EventHandler<Animation.FrameUpdateEventArgs> focusOutFrameHandler = null;
 
         public Slider()
         {
@@ -99,6 +101,10 @@ namespace Tizen.TV.Halo
             {
                 initialAttributes(attr);
             }
+            else
+            {
+                initialAttributes(new Attributes());
+            }
         }
 
         /// <summary>
@@ -123,6 +129,7 @@ namespace Tizen.TV.Halo
                 {
                     direction = value;
                     LayoutDirection = direction; 
+                    layoutView.LayoutDirection = direction;
                     updateComponents();
                 }
             }
@@ -187,6 +194,8 @@ namespace Tizen.TV.Halo
                 if(stateTooltipEnable != value)
                 {
                     stateTooltipEnable = value;
+                    if(toolTip == null)
+                        return;
                     if(stateTooltipEnable)
                     {
                         toolTip.Show();
@@ -525,6 +534,15 @@ namespace Tizen.TV.Halo
         {
             set{
                 lowIndicatorText = value;
+                if (lowText == null)
+                {
+                    lowText = indicatorTextAttribute != null ? new TextContent(indicatorTextAttribute) : new TextContent();
+                    lowIndicatorView.AddContent(lowText);
+                    FixedLayout.LayoutParams attr = new FixedLayout.LayoutParams();
+                    attr.HorizontalAlignment = LayoutAlignment.Stretch;
+                    attr.VerticalAlignment = LayoutAlignment.Stretch;
+                    lowIndicatorView.SetParams(lowText, attr);
+                }
                 lowText.Text = lowIndicatorText;
             }
             get{return lowIndicatorText;}
@@ -538,6 +556,15 @@ namespace Tizen.TV.Halo
         {
             set{
                 highIndicatorText = value;
+                if (highText == null)
+                {
+                    highText = indicatorTextAttribute != null ? new TextContent(indicatorTextAttribute) : new TextContent();
+                    highIndicatorView.AddContent(highText);
+                    FixedLayout.LayoutParams attr = new FixedLayout.LayoutParams();
+                    attr.HorizontalAlignment = LayoutAlignment.Stretch;
+                    attr.VerticalAlignment = LayoutAlignment.Stretch;
+                    highIndicatorView.SetParams(highText, attr);
+                }
                 highText.Text = highIndicatorText;
             }
             get{return highIndicatorText;}
@@ -663,7 +690,7 @@ namespace Tizen.TV.Halo
             }
             if (attr.infoTrackColor == null)
             {
-                infoTrackColor = new Color(255, 255, 255, 255);
+                infoTrackColor = new Color(0, 0, 0, 0);
             }
             else
             {
@@ -976,8 +1003,12 @@ namespace Tizen.TV.Halo
                 int duration = aniFocusInAttr.Duration.HasValue ? aniFocusInAttr.Duration.Value : 0;
                 focusInAnimation.Duration = duration/num;
                 focusInAnimation.LoopCount = (num - 1);
-                focusInAnimation.Delay = aniFocusInAttr.Delay.Value;
-                focusInAnimation.FrameUpdateEvent += new EventHandler<Animation.FrameUpdateEventArgs>((o, e) =>
+                focusInAnimation.Delay = aniFocusInAttr.Delay.HasValue ? aniFocusInAttr.Delay.Value : 0;
+                if (focusInFrameHandler != null)
+                {
+                    focusInAnimation.FrameUpdateEvent -= focusInFrameHandler;
+                }
+                focusInFrameHandler = new EventHandler<Animation.FrameUpdateEventArgs>((o, e) =>
                 {
                     if (e.Time == focusInAnimation.Duration) 
                     {
@@ -988,6 +1019,7 @@ namespace Tizen.TV.Halo
                         }
                     }
                 });
+                focusInAnimation.FrameUpdateEvent += focusInFrameHandler;
             }
         }
 
@@ -1005,7 +1037,11 @@ namespace Tizen.TV.Halo
                 focusOutAnimation.Duration = duration/num;
                 focusOutAnimation.LoopCount = (num - 1);
                 focusOutAnimation.Delay = aniFocusOutAttr.Delay.Value;
-                focusOutAnimation.FrameUpdateEvent += new EventHandler<Animation.FrameUpdateEventArgs>((o, e) =>
+                if (focusOutFrameHandler != null)
+                {
+                    focusOutAnimation.FrameUpdateEvent -= focusOutFrameHandler;
+                }
+                focusOutFrameHandler = new EventHandler<Animation.FrameUpdateEventArgs>((o, e) =>
                 {
                     if(e.Time == focusOutAnimation.Duration) 
                     {
@@ -1016,6 +1052,7 @@ namespace Tizen.TV.Halo
                         }
                     }
                 });
+                focusOutAnimation.FrameUpdateEvent += focusOutFrameHandler;
             }
         }
 
