@@ -126,6 +126,11 @@ namespace Tizen.TV.Halo
             {
                 try
                 {
+                    if (value != null && range != null && range[0] is string)
+                    {
+                        throw new FormatException();
+                    }
+
                     if (Convert.ToInt32(value) >= minValue && Convert.ToInt32(value) <= maxValue)
                     {
                         currentValue = Convert.ToInt32(value);
@@ -1061,7 +1066,7 @@ namespace Tizen.TV.Halo
                             case KeyCode.Return:
                                 {
                                     View view = FocusManager.FocusedView;
-                                    if (view != null && spinners != null && !view.Equals(spinners[spinners.Count - 1]))
+                                    if (view != null && spinners != null && spinners.Count > 0 && !view.Equals(spinners[spinners.Count - 1]))
                                     {
                                         view.MoveFocus(Direction.Right);
                                     }
