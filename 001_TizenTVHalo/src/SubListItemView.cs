@@ -45,10 +45,11 @@ namespace Tizen.TV.Halo{
             {
                 return;
             }
-            // A disabled item ignores clicks: it is drawn dim and all its flags stay as they are,
-            // including IsClicked.
+            // A disabled item ignores clicks: it is drawn dim, its click is consumed and its other
+            // flags stay as they are.
             if (subListItemData.IsDisabled == true)
             {
+                subListItemData.IsClicked = false;
                 DimItem();
                 return;
             }
@@ -231,7 +232,7 @@ namespace Tizen.TV.Halo{
             }
             // A button is created only when the first entry of StateDataList is set. Its kind
             // follows IsCheckBoxOrRadioButton, which SubListBridge sets before the view is built,
-            // and it always starts unchecked.
+            // and it starts with the item's checked state.
             if (subListItemData.SubItemttrs.SelectButtonAttr.StateDataList[0] != null)
             {
                 if (subListItemData.IsCheckBoxOrRadioButton == true)
@@ -239,7 +240,7 @@ namespace Tizen.TV.Halo{
                     if (checkBox == null)
                     {
                         checkBox = new CheckBox(subListItemData.SubItemttrs.SelectButtonAttr);
-                        checkBox.IsChecked = false;
+                        checkBox.IsChecked = subListItemData.IsChecked;
                         Add(checkBox);
                     }
                 }
@@ -248,7 +249,7 @@ namespace Tizen.TV.Halo{
                     if (radioButton == null)
                     {
                         radioButton = new RadioButton(subListItemData.SubItemttrs.SelectButtonAttr);
-                        radioButton.IsChecked = false;
+                        radioButton.IsChecked = subListItemData.IsChecked;
                         Add(radioButton);
                     }
                 }
