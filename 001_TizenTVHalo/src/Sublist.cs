@@ -113,8 +113,11 @@ namespace Tizen.TV.Halo{
                     // The new item is flagged as clicked before the redraw, because
                     // SubListItemView.UpdateItem only toggles a check box or checks a radio button
                     // while IsClicked is set.
-                    SubItemData data = (list.GetBridge() as SubListBridge).GetData(selectedIndex) as SubItemData;
-                    data.IsClicked = true;
+                    if (selectedIndex < list.NumOfItem && selectedIndex >= 0)
+                    {
+                        SubItemData data = (list.GetBridge() as SubListBridge).GetData(selectedIndex) as SubItemData;
+                        data.IsClicked = true;
+                    }
 	
                     // Out-of-range indices are not redrawn.
                     if (selectedIndex < list.NumOfItem && selectedIndex >= 0)
