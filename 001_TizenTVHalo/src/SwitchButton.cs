@@ -218,7 +218,7 @@ namespace Tizen.TV.Halo
 					slideBase.Size = this.Size;
 					// Centres the knob vertically, using integer division: with Y 0, H 60 and a
 					// knob 40 high, it is placed at Y 10.
-					slideKnob.Y = this.Y + (this.H - slideKnob.H) / 2;
+					slideKnob.Y = (this.H - slideKnob.H) / 2;
 				}
 				break;
 			}
