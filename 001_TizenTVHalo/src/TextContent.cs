@@ -67,7 +67,7 @@ namespace Tizen.TV.Halo
 		/// Looks up the style with no mode; if the lookup returns nothing of type Attributes,
 		/// nothing is applied.
 		/// </summary>
-		public TextContent(string style) : base()
+		public TextContent(string style) : this()
 		{
 			this.style = style;
 			Attributes attr = Style.Instance.GetContentAttribute(style, null) as Attributes;
@@ -78,7 +78,7 @@ namespace Tizen.TV.Halo
 		/// <summary>
 		/// Same as the single-argument form, but passes a style mode to the lookup.
 		/// </summary>
-		public TextContent(string style, string mode) : base()
+		public TextContent(string style, string mode) : this()
 		{
 			this.style = style;
 			Attributes attr = Style.Instance.GetContentAttribute(style, mode) as Attributes;
@@ -774,7 +774,7 @@ namespace Tizen.TV.Halo
 			info.Append(string.Format("({0},{1},{2},{3})]",Position.X,Position.Y,Size.W,Size.H));
 			info.Append(string.Format("[bg_color:\"#{0}{1}{2}{3}\"]",Color.R.ToString("x"),Color.G.ToString("x"),Color.B.ToString("x"),Color.A.ToString("x")));
 			info.Append(string.Format("[text_abbr:{0}]", Ellipsis ? "true" : "false"));
-			info.Append(string.Format("[font_color:#{0}{1}{2}{3}\"]",TextColor.R.ToString("x"),TextColor.G.ToString("x"),TextColor.B.ToString("x"),TextColor.A.ToString("x")));
+			info.Append(string.Format("[font_color:\"#{0}{1}{2}{3}\"]",TextColor.R.ToString("x"),TextColor.G.ToString("x"),TextColor.B.ToString("x"),TextColor.A.ToString("x")));
 			info.Append(string.Format("[font_name:\"{0}\"]",Layout.Font));
 			info.Append(string.Format("[font_size:\"{0}\"]",Layout.FontSize));
 			info.Append(string.Format("[text_valign:\"{0}\"]",VAlignment.ToString()));
