@@ -85,7 +85,7 @@ namespace Tizen.TV.Halo
             }
             get
             {
-                return mainText.Text;
+                return mainText != null ? mainText.Text : null;
             }
         }
 
@@ -115,7 +115,7 @@ namespace Tizen.TV.Halo
             }
             get
             {
-                return subText.Text;
+                return subText != null ? subText.Text : null;
             }
         }
 
@@ -283,7 +283,10 @@ namespace Tizen.TV.Halo
             if (attr.MainIconAttribute != null)
             {
                 mainIconAttr = attr.MainIconAttribute;
-                updateImageAttrs(mainIcon, attr.MainIconAttribute);
+                if (mainIcon != null)
+                {
+                    updateImageAttrs(mainIcon, attr.MainIconAttribute);
+                }
             }
 
             if(attr.SubIconAttribute != null)
@@ -451,7 +454,10 @@ namespace Tizen.TV.Halo
             switch (e.Property)
             {
                 case "Size":
-                    updateBgSize(this.stateDataList[(int)this.currentState].BgImageAttribute);
+                    if (this.stateDataList[(int)this.currentState] != null)
+                    {
+                        updateBgSize(this.stateDataList[(int)this.currentState].BgImageAttribute);
+                    }
                     updateItemsPosition();
                     break;
                 case "Parent":
@@ -604,8 +610,9 @@ namespace Tizen.TV.Halo
 
         private void updateItemsPosition()
         {
-            int startPoint = padding.v[2];
-            int endPoint = this.W - padding.v[3];
+            int startPoint = padding != null ? padding.v[2] : 0;
+            int rightPadding = padding != null ? padding.v[3] : 0;
+            int endPoint = this.W - rightPadding;
 
             int totalContentWidth = 0;
             int iconYAaxis = 0;
@@ -617,7 +624,7 @@ namespace Tizen.TV.Halo
             if (mainIcon != null)
             {
                 iconYAaxis = (this.H - mainIcon.H)/2;
-                mainIcon.Position2D = new Position2D(padding.v[2], iconYAaxis);
+                mainIcon.Position2D = new Position2D(startPoint, iconYAaxis);
                 startPoint += mainIcon.W + contentSapcing;
             }
 
@@ -710,7 +717,7 @@ namespace Tizen.TV.Halo
                 }
                 else
                 {
-                    selectedIconStartPoint = this.W - padding.v[3] - selectionIcon.W; 
+                    selectedIconStartPoint = this.W - rightPadding - selectionIcon.W; 
                     selectedIconEndPoint = (this.H - selectionIcon.H) / 2;
                 }
                 
