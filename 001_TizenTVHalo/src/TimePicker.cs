@@ -122,6 +122,10 @@ namespace Tizen.TV.Halo
             ApplyFormat();
             Spinners[hourIndex].ValueChangeEvent += new SpinnerCell.ValueChangeHandler(TimeChange);
             Spinners[minuteIndex].ValueChangeEvent += new SpinnerCell.ValueChangeHandler(TimeChange);
+            if (attr.Style != TimePickerStyle.TwentyFourPattern)
+            {
+                Spinners[3 - hourIndex - minuteIndex].ValueChangeEvent += new SpinnerCell.ValueChangeHandler(TimeChange);
+            }
         }
 
         public void UpdateAttrs(TimePicker.Attributes attr)
@@ -151,7 +155,7 @@ namespace Tizen.TV.Halo
             switch (timePickerAttr.Style)
             {
                 case TimePickerStyle.TwelvePatternTimeInFront:
-                    if (hour > 12 ) 
+                    if (hour >= 12 ) 
                     {
                         hour %= 12;
                         noon = timePickerAttr.NoonBeside[1];
@@ -164,7 +168,7 @@ namespace Tizen.TV.Halo
                     SetFormatValuesByIndex(2, timePickerAttr.AMPMFormat, timePickerAttr.NoonBeside, noon);
                     break;
                 case TimePickerStyle.TwelvePatternTimeInRear:
-                    if (hour > 12)
+                    if (hour >= 12)
                     {
                         hour %= 12;
                         noon = timePickerAttr.NoonBeside[1];
@@ -179,7 +183,7 @@ namespace Tizen.TV.Halo
                 case TimePickerStyle.TwentyFourPattern:
                     hourIndex = 0;
                     minuteIndex = 1;
-                    SetFormatValuesByIndex(0, timePickerAttr.HourFormat, new Object[] { 0, 24 }, hour);
+                    SetFormatValuesByIndex(0, timePickerAttr.HourFormat, new Object[] { 0, 23 }, hour);
                     SetFormatValuesByIndex(1, timePickerAttr.MinuteFormat, new Object[] { 0, 59 }, minute);
                     break;
                 default:
@@ -191,7 +195,16 @@ namespace Tizen.TV.Halo
         {
             if (timeChangeHandler != null)
             {
-                timeChangeHandler(Hour, Minute);
+                int hour = Hour;
+                if (timePickerAttr.Style != TimePickerStyle.TwentyFourPattern)
+                {
+                    hour %= 12;
+                    if (Object.Equals(Spinners[3 - hourIndex - minuteIndex].ContentText, timePickerAttr.NoonBeside[1]))
+                    {
+                        hour += 12;
+                    }
+                }
+                timeChangeHandler(hour, Minute);
             }
         }
     }
