@@ -167,7 +167,10 @@ namespace Tizen.TV.Halo
 
             InitiateState();
 
-            toolTip.SetTipText(toggleTips[0], ToolTip.TipCountingMode.First);
+            if (toggleTips != null)
+            {
+                toolTip.SetTipText(toggleTips[0], ToolTip.TipCountingMode.First);
+            }
 
             this.KeyEvent += HandleKeyEvent;
             this.FocusEvent += HandleFocusEvent;
@@ -189,7 +192,10 @@ namespace Tizen.TV.Halo
             {
                 toggleAnimationDuration = attr.ToggleDuration.Value;
                 iconSwitchAnimator.Duration = toggleAnimationDuration;
-                toolTipAnimator.Duration = toggleAnimationDuration / 2;
+                if (toolTipAnimator != null)
+                {
+                    toolTipAnimator.Duration = toggleAnimationDuration / 2;
+                }
             }
         }
 
@@ -214,7 +220,7 @@ namespace Tizen.TV.Halo
             HaloLogger.Log("[------ enter into ToggleButton InitiateState ------]",
                            "HALO#",
                            HaloLogger.LogLevel.LOG_DEBUG);
-            if (toggleIcons.Length > 1)
+            if (toggleIcons != null && nextIcon != null && toggleIcons.Length > 1)
             {
                 ButtonIconActor.URI = toggleIcons[0];
                 nextIcon.URI = toggleIcons[1];
@@ -248,7 +254,7 @@ namespace Tizen.TV.Halo
                 }
                 iconSwitchAnimator.Play();
             }
-            toolTip.SetTipText(toggleTips[currentToggleIndex], ToolTip.TipCountingMode.First);
+            toolTip.SetTipText(toggleTips[currentToggleIndex % toggleTips.Length], ToolTip.TipCountingMode.First);
             DoToolTipAnimation(toolTipAniProperty, toolTipAniTo, toolTipAniBack);
         }
 
@@ -292,7 +298,7 @@ namespace Tizen.TV.Halo
                     case ToolTip.ArrowPosition.BottomRight:
                         toolTipAniProperty = "Y";
                         toolTipAniTo = toolTip.Y - toolTipAnimationDistance;
-                        toolTipAniBack = toolTip.Y + toolTipAnimationDistance;
+                        toolTipAniBack = toolTip.Y;
                         break;
                     case ToolTip.ArrowPosition.TopLeft:
                     case ToolTip.ArrowPosition.TopCenter:
