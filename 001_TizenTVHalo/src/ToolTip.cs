@@ -217,7 +217,7 @@ namespace Tizen.TV.Halo
             base.UpdateAttrs(attr);
             if (attr.TextAttributes.Count > 0)
             {
-                for (int i=0;i<textList.Count;i++)
+                for (int i=0;i<textList.Count && i<attr.TextAttributes.Count;i++)
                 {
                     textList[i].UpdateAttrs(attr.TextAttributes[i]);
                 }
@@ -287,7 +287,7 @@ namespace Tizen.TV.Halo
             }
 
 
-            if (lastContentParent == null || lastContentTarget != target)
+            if (lastContentParent == null || lastContentParent != parent)
             {
                 parent.Add(this);
                 lastContentParent = parent;
