@@ -66,6 +66,7 @@ namespace Tizen.TV.Halo
             {
                 return;
             }
+            colorPickInstance.ColorPicked -= new ColorReceivedEventHandler(OnColorPicked);
             colorPickInstance.ColorPicked += new ColorReceivedEventHandler(OnColorPicked);
             colorPickInstance.Start();
         }
