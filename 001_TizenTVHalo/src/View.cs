@@ -496,7 +496,8 @@ namespace Tizen.TV.Halo
                     onCompleted |= (bool)del(this, kea);
                 }
             }
-            MoveFocusInKeyPressed(e);
+            if (!onCompleted)
+                MoveFocusInKeyPressed(e);
 
             return onCompleted;
         }
@@ -578,7 +579,7 @@ namespace Tizen.TV.Halo
             logSb.Append(string.Format("({0},{1},{2},{3})]", Position.X, Position.Y, Size.W, Size.H));
 
             // BG color info
-            logSb.Append(string.Format("[bg_color:\"#{0}{1}{2}{3}\"]", Color.R.ToString("x"), Color.G.ToString("x"), Color.B.ToString("x"), Color.A.ToString("x")));
+            logSb.Append(string.Format("[bg_color:\"#{0}{1}{2}{3}\"]", Color.R.ToString("x2"), Color.G.ToString("x2"), Color.B.ToString("x2"), Color.A.ToString("x2")));
 
             HaloLogger.LogObjectDump(logSb.ToString(), "HALO#_OBJECTDUMP", HaloLogger.LogLevel.LOG_DEBUG);
         }
