@@ -402,7 +402,7 @@ namespace Tizen.TV.NUI
         public string TooltipsText {
             get
             {
-                return toolTip.Text;
+                return toolTip != null ? toolTip.Text : "";
             }
             set
             {
