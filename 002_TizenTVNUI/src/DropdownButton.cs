@@ -196,6 +196,7 @@ namespace Tizen.TV.NUI
 				DropdownButton.Attributes newAttrs = attrs as DropdownButton.Attributes;
 				if (newAttrs != null && oldAttrs != newAttrs)
 				{
+					this.attrs = newAttrs;
 					SetAttribute(newAttrs);
 				}
 			}
