@@ -111,6 +111,7 @@ namespace Tizen.TV.NUI
                             attrs.DropDownLineAttrs.Position = new Tizen.NUI.Position((float)(newSize.Width - 76), (float)(newSize.Height / 2) - 32, 0);
 
                         }
+                        attrs.DropdownIcons[1] = Style.GetResourcePath() + "component/c_buttondropdown/c_buttondropdown_arrow_down_focus.png";
                         attrs.DropdownIcons[4] = Style.GetResourcePath() + "component/c_buttondropdown/c_buttondropdown_arrow_up.png";
                         Log.Debug(NUIApplication.Tag, "DropDownStyle C_DROPDOWN_WHITEDOWN...");
                         break;
