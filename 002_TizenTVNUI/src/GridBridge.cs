@@ -392,9 +392,8 @@ namespace Tizen.TV.NUI
         /// <param name="objects">new object list</param>
         public void Reset(List<List<object>> objects, bool sendEvent = true)
         {
-            // Calls Clear with its default sendEvent, so the Clear event is raised even when this
-            // call passes sendEvent false.
-            Clear();
+            // Passes sendEvent on to Clear, so the Clear event follows this call's choice.
+            Clear(sendEvent);
             // Takes the new list by reference, as the constructor does.
             gridData = objects;
             DataChangeEventArgs args = new DataChangeEventArgs();
@@ -408,7 +407,7 @@ namespace Tizen.TV.NUI
         /// <param name="objects">new object list</param>
         public void Reset(List<object> objects, bool sendEvent = true)
         {
-            Clear();
+            Clear(sendEvent);
             gridData = new List<List<object>>();
             gridData.Add(objects);
             DataChangeEventArgs args = new DataChangeEventArgs();
