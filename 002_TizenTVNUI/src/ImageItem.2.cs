@@ -140,6 +140,10 @@ namespace Tizen.TV.NUI
                         informationIconArray = null;
                         newArrayLength = iconURLArrayLength;
                     }
+                    else
+                    {
+                        return;
+                    }
                 }
 
                 Tizen.Log.Info("TV.NUI", $"newLength = {newArrayLength}");
