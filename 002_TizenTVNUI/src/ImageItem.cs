@@ -773,6 +773,8 @@ namespace Tizen.TV.NUI
 
                         informationIconArray = null;
                     }
+
+                    informationIconURLArray = null;
                 }
                 else
                 {
