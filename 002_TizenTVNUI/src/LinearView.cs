@@ -161,7 +161,7 @@ namespace Tizen.TV.NUI
 
             public override Control.Attributes Clone()
             {
-                Attributes attrs = new Attributes()
+                Attributes attrs = new Attributes(this)
                 {
                     ListLeftPadding = this.ListLeftPadding,
                     ListRightPadding = this.ListRightPadding,
@@ -1884,10 +1884,11 @@ namespace Tizen.TV.NUI
             remindAni.AnimateTo(target, "Scale", selectScale, duration, remindBreathOutDuration);
             duration += remindBreathOutDuration + 1; // next ani can not set same start point of this one
             remindAni.AnimateTo(target, "Scale", focusScale, duration, duration + remindBreathInDuration);
-            duration += remindBreathOutDuration + remindIntervalDuration;
+            duration += remindBreathInDuration + remindIntervalDuration;
             remindAni.AnimateTo(target, "Scale", selectScale, duration, duration + remindBreathOutDuration);
             duration += remindBreathOutDuration + 1; // next ani can not set same start point of this one
             remindAni.AnimateTo(target, "Scale", focusScale, duration, duration + remindBreathInDuration);
+            remindAni.Duration = duration + remindBreathInDuration;
             remindAni.Play();
             remindTimer.Stop();
         }
@@ -2425,17 +2426,17 @@ namespace Tizen.TV.NUI
                 }
                 else
                 {
-                    if (CurrentState == States.Moving && fromGroupIndex != toGroupIndex)
+                    if (CurrentState == States.Moving && tagFocusGroupIndex != toGroupIndex)
                     {
                         PrintDebugInfo("Don't support move item in different group.");
                         return;
                     }
 
-                    SetFocus(fromGroupIndex, fromItemIndex, toGroupIndex, toItemIndex);
-                }
+                    SetFocus(tagFocusGroupIndex, tagFocusItemIndex, toGroupIndex, toItemIndex);
 
-                tagFocusGroupIndex = toGroupIndex;
-                tagFocusItemIndex = toItemIndex;
+                    tagFocusGroupIndex = toGroupIndex;
+                    tagFocusItemIndex = toItemIndex;
+                }
             }
         }
 
@@ -3245,6 +3246,7 @@ namespace Tizen.TV.NUI
 
             AddItemDivider(item);
 
+            item.scaleUpAni?.Dispose();
             item.scaleUpAni = new Animation(itemAniDuration);
             item.scaleUpAni.Finished += (source, e) =>
             {
@@ -3257,6 +3259,7 @@ namespace Tizen.TV.NUI
                 SendListEvent(ListEventType.ItemFocusInEnd, item.groupIndex, item.index);
             };
 
+            item.scaleDnAni?.Dispose();
             item.scaleDnAni = new Animation(itemAniDuration);
             item.scaleDnAni.Finished += (source, e) =>
             {
@@ -3279,6 +3282,7 @@ namespace Tizen.TV.NUI
                 SendListEvent(ListEventType.ItemFocusOutEnd, item.groupIndex, item.index);
             };
 
+            item.itemPosXAni?.Dispose();
             item.itemPosXAni = new Animation(itemAniDuration);
 
             PrintDebugInfo("LoadItem item end.");
@@ -4021,6 +4025,12 @@ namespace Tizen.TV.NUI
             {
                 CurrentState = States.Focused;
                 movingIndicator.Parent.Remove(movingIndicator);
+                leftArrow?.Dispose();
+                leftArrow = null;
+                rightArrow?.Dispose();
+                rightArrow = null;
+                movingIndicator.Dispose();
+                movingIndicator = null;
                 floatingAni.Stop(Animation.EndActions.Discard);
 
                 float offset = GetPositionMoveOffset(curFocusGroupIndex, curFocusItemIndex);
