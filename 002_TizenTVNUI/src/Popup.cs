@@ -76,9 +76,10 @@ namespace Tizen.TV.NUI
                 {
                     return;
                 }
-                BgImageAttrs = attrs.BgImageAttrs.Clone() as ImageAttributes;
-                TitleAttrs = attrs.TitleAttrs.Clone() as TextAttributes;
+                BgImageAttrs = attrs.BgImageAttrs?.Clone() as ImageAttributes;
+                TitleAttrs = attrs.TitleAttrs?.Clone() as TextAttributes;
                 ButtonAttrs = attrs.ButtonAttrs;
+                ButtonWidth = attrs.ButtonWidth?.Clone() as float?[];
                 ButtonStyle = attrs.ButtonStyle;
                 ButtonHeight = attrs.ButtonHeight;
                 TitleHeight = attrs.TitleHeight;
@@ -492,7 +493,7 @@ namespace Tizen.TV.NUI
         private void UpdateButton()
         {
             float horizontalPos = (Size.Width - popupAttrs.ButtonWidth[buttonCount - 1].Value * buttonCount - popupAttrs.ButtonGap.Value * (buttonCount - 1)) / 2;
-            float verticalPos = popupAttrs.TitleHeight.Value + (Size.Height - popupAttrs.TitleHeight.Value - popupAttrs.ButtonHeight.Value * buttonCount - 8 * (buttonCount - 1)) / 2;
+            float verticalPos = popupAttrs.TitleHeight.Value + (Size.Height - popupAttrs.TitleHeight.Value - popupAttrs.ButtonHeight.Value * buttonCount - popupAttrs.ButtonGap.Value * (buttonCount - 1)) / 2;
             for (int i = 0; i < buttonCount; i++)
             {
                 if (popupButton[i] != null)
@@ -527,10 +528,15 @@ namespace Tizen.TV.NUI
             Tizen.Log.Debug("TV.NUI", "[-------ClickedEvent--------focusedIndex =" + focusedIndex + "----]");
             if (clickCallbacks != null)
             {
-                if (popupButton[focusedIndex].StateEnable)
+                int index = Array.IndexOf(popupButton, o);
+                if (index < 0)
+                {
+                    index = focusedIndex;
+                }
+                if (popupButton[index].StateEnable)
                 {
                     PopupEventArgs args = new PopupEventArgs();
-                    args.ButtonIndex = focusedIndex;
+                    args.ButtonIndex = index;
                     args.PopupEventType = EventType.ButtonClicked;
                     clickCallbacks(this, args);
                 }
