@@ -74,7 +74,7 @@ namespace Tizen.TV.NUI
             }
             get
             {
-                uint maxValue = progressCircleAttrs.MaxValue.Value;
+                uint maxValue = progressCircleAttrs.MaxValue.HasValue ? progressCircleAttrs.MaxValue.Value:0;
                 return maxValue;
             }
         }
@@ -94,7 +94,7 @@ namespace Tizen.TV.NUI
             }
             get
             {
-                uint currentValue = progressCircleAttrs.CurrentValue.Value;
+                uint currentValue = progressCircleAttrs.CurrentValue.HasValue ? progressCircleAttrs.CurrentValue.Value:0;
                 return currentValue;
             }
         }
