@@ -152,8 +152,14 @@ namespace Tizen.TV.NUI
         }
         public override int GetHashCode()
         {
-            var value = base.GetHashCode();
-            return value;
+            unchecked
+            {
+                var value = x.GetHashCode();
+                value = (value * 397) ^ y.GetHashCode();
+                value = (value * 397) ^ width.GetHashCode();
+                value = (value * 397) ^ height.GetHashCode();
+                return value;
+            }
         }
     }
 }
