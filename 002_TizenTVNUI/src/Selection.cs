@@ -323,7 +323,7 @@ namespace Tizen.TV.NUI
                     {
                         eventArgs.EventType = SelectionEventType.CheckChanged;
                     }
-                    else if (oldState != currentState)
+                    else
                     {
                         eventArgs.EventType = SelectionEventType.StateChanged;
                     }
@@ -700,6 +700,13 @@ namespace Tizen.TV.NUI
                 if (focusOutScaleAni.State == Animation.States.Playing)
                 {
                     focusOutScaleAni.Stop();
+                }
+            }
+            if (focusOutOpaAni != null)
+            {
+                if (focusOutOpaAni.State == Animation.States.Playing)
+                {
+                    focusOutOpaAni.Stop();
                 }
             }
             // Scale motion
