@@ -32,10 +32,10 @@ namespace Tizen.TV.NUI
                 {
                     BGAttrsArry[i] = (BGAttrsArry[i].Clone() as ImageAttributes);
                 }
-                UpImageAttrs = (attrs.UpImageAttrs.Clone() as ImageAttributes);
-                DownImageAttrs = (attrs.DownImageAttrs.Clone() as ImageAttributes);
-                TextAttrs = (attrs.TextAttrs.Clone() as TextAttributes);
-                MaskTextAttrs = (attrs.MaskTextAttrs.Clone() as TextAttributes);
+                UpImageAttrs = (attrs.UpImageAttrs?.Clone() as ImageAttributes);
+                DownImageAttrs = (attrs.DownImageAttrs?.Clone() as ImageAttributes);
+                TextAttrs = (attrs.TextAttrs?.Clone() as TextAttributes);
+                MaskTextAttrs = (attrs.MaskTextAttrs?.Clone() as TextAttributes);
                 MinValue = attrs.MinValue;
                 MaxValue = attrs.MaxValue;
                 CurrentValue = attrs.CurrentValue;
@@ -501,7 +501,7 @@ namespace Tizen.TV.NUI
                     else if (CurrentState == States.Selected)
                     {
                         UpdateState(States.Focused);
-                        if (TextValue != "")
+                        if (spinType != SpinTypes.Text && TextValue != "")
                         {
                             CurrentValue = int.Parse(TextValue);
                         }
@@ -608,7 +608,7 @@ namespace Tizen.TV.NUI
                 ", currentValue = " + spinControlAttrs.CurrentValue +
                 ", bufValue = " + spinControlAttrs.Step + ";"
             );
-            if ((spinControlAttrs.MinValue >= spinControlAttrs.MaxValue) || (spinControlAttrs.CurrentValue < spinControlAttrs.MinValue))
+            if ((spinControlAttrs.MinValue >= spinControlAttrs.MaxValue) || (spinControlAttrs.CurrentValue < spinControlAttrs.MinValue) || (spinControlAttrs.CurrentValue > spinControlAttrs.MaxValue))
             {
                 if (spinControlAttrs.MinValue >= spinControlAttrs.MaxValue)
                 {
