@@ -226,7 +226,7 @@ namespace Tizen.TV.NUI
                     {
                         if (stateChangeHandler != null)
                         {
-                            stateChangeHandler(this, new SwitchEvent());
+                            stateChangeHandler(this, new SwitchEvent { OnOffState = currentState });
                         }
                     }                
                 }
