@@ -31,9 +31,12 @@ namespace Tizen.TV.NUI
         {
           textItemAttrs.ProgressBarViewAttrs.Position = attrs.ProgressBarViewAttrs.Position;
         }
-        // Unlike Size and Position, style is copied without a null check, so a group sent without
-        // a style replaces the stored style with null.
-        textItemAttrs.ProgressBarViewAttrs.style = attrs.ProgressBarViewAttrs.style;
+        // Like Size and Position, style is copied only when non-null, so a group sent without a
+        // style keeps the stored style.
+        if (attrs.ProgressBarViewAttrs.style != null)
+        {
+          textItemAttrs.ProgressBarViewAttrs.style = attrs.ProgressBarViewAttrs.style;
+        }
       }
       if (attrs.SwitchViewAttrs != null)
       {
@@ -46,7 +49,10 @@ namespace Tizen.TV.NUI
         {
           textItemAttrs.SwitchViewAttrs.Position = attrs.SwitchViewAttrs.Position;
         }
-        textItemAttrs.SwitchViewAttrs.style = attrs.SwitchViewAttrs.style;
+        if (attrs.SwitchViewAttrs.style != null)
+        {
+          textItemAttrs.SwitchViewAttrs.style = attrs.SwitchViewAttrs.style;
+        }
       }
       if (attrs.SliderViewAttrs != null)
       {
@@ -59,7 +65,10 @@ namespace Tizen.TV.NUI
         {
           textItemAttrs.SliderViewAttrs.Position = attrs.SliderViewAttrs.Position;
         }
-        textItemAttrs.SliderViewAttrs.style = attrs.SliderViewAttrs.style;
+        if (attrs.SliderViewAttrs.style != null)
+        {
+          textItemAttrs.SliderViewAttrs.style = attrs.SliderViewAttrs.style;
+        }
       }
     }
     /// <summary>
