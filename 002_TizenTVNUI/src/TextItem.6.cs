@@ -44,7 +44,7 @@ namespace Tizen.TV.NUI
 
             // Focus takes precedence over selection: a row that is both focused and selected gets
             // the Focused attributes, and a row that is neither falls back to Normal.
-            if (isFocused)
+            if ((isFocused == true) && (isEnabled != false))
             {
                 attrs = FontStyle.GetAttribute(fontStyle, "Focused", false, false);
             }
@@ -166,7 +166,7 @@ namespace Tizen.TV.NUI
 
             // Focused outranks Selected, and Normal is the fallback, matching the main text so
             // that all lines change style together.
-            if (isFocused)
+            if ((isFocused == true) && (isEnabled != false))
             {
                 attrs = FontStyle.GetAttribute(fontStyle, "Focused", false, false);
             }
@@ -279,7 +279,7 @@ namespace Tizen.TV.NUI
 
             // State choice is the same as for the other texts, so the second line never shows a
             // different state from the main line.
-            if (isFocused)
+            if ((isFocused == true) && (isEnabled != false))
             {
                 attrs = FontStyle.GetAttribute(fontStyle, "Focused", false, false);
             }
@@ -391,7 +391,7 @@ namespace Tizen.TV.NUI
 
             // Uses the same state precedence as the other texts, so the icon text restyles
             // together with them.
-            if (isFocused)
+            if ((isFocused == true) && (isEnabled != false))
             {
                 attrs = FontStyle.GetAttribute(fontStyle, "Focused", false, false);
             }
