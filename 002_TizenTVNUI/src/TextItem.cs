@@ -623,6 +623,7 @@ namespace Tizen.TV.NUI
                         // view array.
                         informationIconArray = null;
                     }
+                    informationIconURLArray = null;
                     // Runs even when there were no icons to remove, so the layout always matches
                     // the now empty state.
                     UpdateComponentsByInformationIconEnabled();
@@ -828,7 +829,7 @@ namespace Tizen.TV.NUI
             {
                 for (int i = 0; i < informationIconArray.Length; i++)
                 {
-                    rootView.Remove(informationIconArray[i]);
+                    informationRootView.Remove(informationIconArray[i]);
                     informationIconArray[i].Dispose();
                     informationIconArray[i] = null;
                 }
