@@ -153,11 +153,11 @@ namespace Tizen.TV.NUI
             {
                 // Update object's Text attribute to ToastPopup
                 // as we offer the way to set text or set text attribute from ToastPopup.Attributes
-                if (null != textContent.Text)
+                if (null != textContent.Text && null != toastPopupAttrs.TextAttrs)
                 {
                     toastPopupAttrs.TextAttrs.Text = textContent.Text;
                 }
-                if (null != this.Size)
+                if (null != this.Size && null != toastPopupAttrs.BackgroundAttrs)
                 {
                     toastPopupAttrs.BackgroundAttrs.Size = this.Size;
                 }
