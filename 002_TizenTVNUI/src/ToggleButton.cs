@@ -24,6 +24,7 @@ namespace Tizen.TV.NUI
 
         private ImageView backgroundImage = null, currentIconImage = null, nextIconImage = null;
         private Tooltip toolTip = null;
+        private Attributes toggleAttrs = null;
 
         private float tooltipGapToBtn = 0;
         private TooltipPosition tooltipPosition = TooltipPosition.BottomCenter;
@@ -183,7 +184,7 @@ namespace Tizen.TV.NUI
             nextIconImage.ParentOrigin = ParentOrigin.Center;
             nextIconImage.AnchorPoint = AnchorPoint.Center;
             nextIconImage.PositionUsesAnchorPoint = true;
-            nextIconImage.ResourceUrl = iconURLs[1];
+            nextIconImage.ResourceUrl = iconURLs[1 % iconURLs.Length];
 
             Add(currentIconImage);
             Add(nextIconImage);
@@ -207,7 +208,7 @@ namespace Tizen.TV.NUI
         {
             if (e.Key.State == Key.StateType.Down)
             {
-                if (e.Key.KeyPressedName == "Return")
+                if (e.Key.KeyPressedName == "Return" && isEnable)
                 {
                     PlayMotion(currentState, States.Clicked);
                     if (clickEventHandler != null)
@@ -370,6 +371,7 @@ namespace Tizen.TV.NUI
             {
                 return;
             }
+            toggleAttrs = attrs;
             /**************set background image attribute******************/
             for (int i = 0; i < (int)States.StateAll; i++)
             {
@@ -426,7 +428,10 @@ namespace Tizen.TV.NUI
                 toolTip.Name = "toggle button tooltip";
                 if (style == null)
                 {
-                    tooltipGapToBtn = 2.0f;
+                    if (toggleAttrs == null || toggleAttrs.TooltipGapToButton == null)
+                    {
+                        tooltipGapToBtn = 2.0f;
+                    }
                     var style = TooltipStyle.Instance;
                     var TooltipStyleAttrs = new Tooltip.Attributes();
                     TooltipStyleAttrs = style.GetAttr("C_Tooltip_White", new Size(this.Size.Width, 116.0f, 0.0f), false, false) as Tooltip.Attributes;
@@ -435,6 +440,10 @@ namespace Tizen.TV.NUI
                         TooltipStyleAttrs = new Tooltip.Attributes();
                     }
                     toolTip.Update(TooltipStyleAttrs);
+                }
+                if (toggleAttrs != null && toggleAttrs.TooltipAttrs?.TextAttrs != null)
+                {
+                    toolTip.Update(toggleAttrs.TooltipAttrs);
                 }
 
                 Add(toolTip);
