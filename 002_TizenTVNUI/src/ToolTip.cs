@@ -111,7 +111,7 @@ namespace Tizen.TV.NUI
         {
             get
             {
-                string uri = iconImage.ResourceUrl;
+                string uri = iconImage?.ResourceUrl;
                 return uri;
             }
             set
@@ -140,7 +140,7 @@ namespace Tizen.TV.NUI
         {
             get
             {
-                Size size = iconImage.Size;
+                Size size = iconImage?.Size;
                 return size;
             }
             set
@@ -288,7 +288,7 @@ namespace Tizen.TV.NUI
                 {
                     CreateIconImage();
                 }
-                if (iconImage != null)
+                if (iconImage != null && tooltipAttrs.IconAttrs != null)
                 {
                     if (iconImage.Size != null)
                     {
