@@ -30,7 +30,10 @@ namespace Tizen.TV.Service
                 len++;
 
             if (len == 0)
+            {
+                Interop.Common.free_native_data(ptr);
                 return "";
+            }
 
             byte[] array = new byte[len];
 
