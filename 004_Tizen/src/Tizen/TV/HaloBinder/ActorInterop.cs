@@ -144,7 +144,12 @@ namespace Tizen.TV.HaloBinder
         public static extern void native_actor_set_name(BaseHandle jarg1, string jargs2);
 
         [DllImport("clutter-1.0.so.0", EntryPoint = "clutter_actor_get_name", CallingConvention = CallingConvention.Cdecl)]
-        public static extern string native_actor_get_name(BaseHandle jarg1);
+        private static extern IntPtr native_actor_get_name_ptr(BaseHandle jarg1);
+
+        public static string native_actor_get_name(BaseHandle jarg1)
+        {
+            return Marshal.PtrToStringAnsi(native_actor_get_name_ptr(jarg1));
+        }
 
         [DllImport("clutter-1.0.so.0", EntryPoint = "clutter_actor_set_border", CallingConvention = CallingConvention.Cdecl)]
         public static extern void native_actor_set_border(BaseHandle jarg1, bool jargs2);
