@@ -43,6 +43,12 @@ namespace Tizen.TV.HaloBinder
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
 
+                ImageBitmap oldImgBitmap = bitmap as ImageBitmap;
+                if (oldImgBitmap != null && oldImgBitmap.baseHandle != null)
+                {
+                    oldImgBitmap.ImageLoadedEvent -= OnImageLoaded;
+                }
+
                 if (internalImage && bitmap != null)
                 {
                     bitmap.Dispose();
@@ -195,6 +201,16 @@ namespace Tizen.TV.HaloBinder
                 ThrowIfDisposed();
 
                 wrapMode = value;
+
+                ImageBitmap img = bitmap as ImageBitmap;
+                if (img != null && img.Loaded)
+                {
+                    BitmapHandle bitmapHandle = img.baseHandle as BitmapHandle;
+                    if (bitmapHandle != null && bitmapHandle.IsContentImagevalid() && !bitmapHandle.GetContentHandle().IsInvalid)
+                    {
+                        ImageInterop.native_image_set_wrap_mode(bitmapHandle.GetContentHandle(), wrapMode);
+                    }
+                }
             }
         }
 
