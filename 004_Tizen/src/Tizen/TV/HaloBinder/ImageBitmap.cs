@@ -7,6 +7,9 @@ using Tizen.TV.HaloBinder;
 	{
 		// The callbacks to notify the library user that a Bitmap has been completely loaded.
 		private BitmapLoadedEventHandler imageLoadedCallbacks;
+
+		// The handler most recently passed to SetImagePath.
+		private BitmapLoadedEventHandler lastImageLoadHandler;
 			
 		public ImageBitmap()
 		{
@@ -96,6 +99,8 @@ using Tizen.TV.HaloBinder;
 		{
 			MainThread.Instance.ThrowIfNotCurrent();
 			ThrowIfDisposed();
+				ImageLoadedEvent -= lastImageLoadHandler;
+				lastImageLoadHandler = imageLoadHandler;
 				ImageLoadedEvent += imageLoadHandler;
 			Path = paramPath;
 		}
