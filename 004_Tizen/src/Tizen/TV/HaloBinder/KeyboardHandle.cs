@@ -50,6 +50,7 @@ namespace Tizen.TV.HaloBinder
         internal void DeRegisterFromNative(int index)
         {
             RemoveFromNative(nativeEventId[index]);
+            nativeEventId[index] = 0;
         }
 
         internal void RegisterFocusToNative(EventType type, KeyFocusEventType eventType){
@@ -64,6 +65,7 @@ namespace Tizen.TV.HaloBinder
         internal void DeRegisterFocusFromNative(int index)
         {
             RemoveFromNative(nativeKeyFocusEventId[index]);
+            nativeKeyFocusEventId[index] = 0;
         }
 
 		private bool OnKeyPressNativeEvent(IntPtr obj, IntPtr eventInfo, IntPtr data){
