@@ -131,7 +131,7 @@ namespace Tizen.TV.HaloBinder
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
                 NinePatchBitmap bitmap = this.bitmap as NinePatchBitmap;
-                Vector2<float> cornerSize = bitmap.CornerSize;
+                Vector2<float> cornerSize = bitmap != null ? bitmap.CornerSize : default(Vector2<float>);
                 return cornerSize;
             }
             set
@@ -139,7 +139,10 @@ namespace Tizen.TV.HaloBinder
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
                 NinePatchBitmap bitmap = this.bitmap as NinePatchBitmap;
-                bitmap.CornerSize = value;
+                if (bitmap != null)
+                {
+                    bitmap.CornerSize = value;
+                }
             }
         }
     }
