@@ -116,6 +116,16 @@ namespace Tizen.TV.HaloBinder
                     imageResources[path].completionEvent += loadedHandler;
                     return;
                 }
+
+                // Earlier decoding gave no valid image, so decode again for the existing entry
+                decodingTask = new WorkerThread<GobjectHandle>(DecodeImage, path);
+                decodingTask.Completed += OnImageLoaded;
+                decodingTask.Cancelled += OnImageCancelled;
+                imageResources[path].DecodingTask = decodingTask;
+                imageResources[path].RefCount++;
+                imageResources[path].completionEvent += loadedHandler;
+                decodingTask.Run();
+                return;
             }
 
             // Decode Image asynchronously
