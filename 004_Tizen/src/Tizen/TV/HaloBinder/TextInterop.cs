@@ -121,7 +121,7 @@ namespace Tizen.TV.HaloBinder
         public static extern System.IntPtr native_text_get_selection (BaseHandle jarg);
 
         [DllImport("clutter-1.0.so.0", EntryPoint="clutter_text_insert_text", CallingConvention = CallingConvention.Cdecl)]
-        public static extern void native_text_insert_text(BaseHandle jarg, ref string s, int position);
+        public static extern void native_text_insert_text(BaseHandle jarg, string s, int position);
 
         [DllImport("clutter-1.0.so.0", EntryPoint="clutter_text_delete_text", CallingConvention = CallingConvention.Cdecl)]
         public static extern void native_text_delete_text(BaseHandle jarg, int startPosition, int endPosition);
