@@ -7,6 +7,7 @@ namespace Tizen.TV.HaloBinder
     {
         private UInt32 timerID;
         private UInt32 interval;
+        private UInt32 timerGeneration;
         private NativeCompletedCallback timerCallback;
         private NativeDestroyCallback destroyCallback;
 
@@ -24,7 +25,8 @@ namespace Tizen.TV.HaloBinder
 
         private void OnDestroyTimer(IntPtr buffer)
         {
-            timerID = 0;
+            if (buffer.ToInt64() == timerGeneration)
+                timerID = 0;
         }
 
         public Boolean AutoReset
@@ -77,7 +79,8 @@ namespace Tizen.TV.HaloBinder
             if (timerID > 0)
                 GlibInterop.native_g_source_remove(timerID);
 
-            timerID = GobjectInterop.native_threads_add_timeout_full(100, interval, timerCallback, IntPtr.Zero, destroyCallback);
+            timerGeneration++;
+            timerID = GobjectInterop.native_threads_add_timeout_full(100, interval, timerCallback, new IntPtr((long)timerGeneration), destroyCallback);
         }
 
         public void Stop()
