@@ -85,18 +85,22 @@ namespace Tizen.TV.HaloBinder
             if(eventName.Equals("video_play_completed"))
             {
                 id = nativePlayCompletedId;
+                nativePlayCompletedId = 0;
             }
             else if (eventName.Equals("video_prepare_completed"))
             {
                 id = nativePlayPrepId;
+                nativePlayPrepId = 0;
             }
             else if (eventName.Equals("video_play_started"))
             {
                 id = nativePlayStartedId;
+                nativePlayStartedId = 0;
             }
             else if (eventName.Equals("video_buffer_update"))
             {
                 id = nativeBufferUpdateId;
+                nativeBufferUpdateId = 0;
             }
             GlibInterop.native_g_signal_handler_disconnect(this, id);
         }
