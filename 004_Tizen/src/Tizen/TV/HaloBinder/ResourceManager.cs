@@ -249,7 +249,7 @@ namespace Tizen.TV.HaloBinder
 
         private void OnImageCancelled(GobjectHandle pixbufHandle, object path)
         {
-            if (!pixbufHandle.IsInvalid)
+            if (pixbufHandle != null && !pixbufHandle.IsInvalid)
             {
                  pixbufHandle.Dispose();
                  pixbufHandle = null;

@@ -64,7 +64,17 @@ namespace Tizen.TV.HaloBinder
         {
             IsCanceled = true;
 
-            T data = task.Result;
+            T data = default(T);
+            if (task.Status != TaskStatus.Created)
+            {
+                try
+                {
+                    data = task.Result;
+                }
+                catch (AggregateException)
+                {
+                }
+            }
             NotifyCancelled(data);
         }
 
