@@ -64,8 +64,11 @@ namespace Tizen.TV.DownloadableApplications
                 Log.Debug(Tag, launchRequest.ApplicationId);
                 DownloadableApp appinfo = bridge.installedApps.Find(x => (x.AppId
                                             == launchRequest.ApplicationId));
-                Log.Debug(Tag, appinfo.AppId);
-                Log.Debug(Tag, appinfo.StoreId);
+                if (appinfo != null)
+                {
+                    Log.Debug(Tag, appinfo.AppId);
+                    Log.Debug(Tag, appinfo.StoreId);
+                }
                 SendLaunchRequest(launchRequest, IntPtr.Zero);
                 Log.Debug(Tag, "3");
             }
