@@ -167,7 +167,7 @@ namespace Tizen.TV.DownloadableApplications
                 Log.Debug(Tag, "1");
                 DownloadableApp app = InstalledApps.Find(x => x.StoreId == storeId);
                 Log.Debug(Tag, "2");
-                return app.AppId;
+                return app != null ? app.AppId : null;
             }
             catch(Exception)
             { 
