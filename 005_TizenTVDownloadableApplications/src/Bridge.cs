@@ -242,6 +242,9 @@ namespace Tizen.TV.DownloadableApplications
                         AppControl.LaunchStatusChangedEventArgs evt6 = new AppControl.LaunchStatusChangedEventArgs();
                         evt6.StoreId = appId;
                         evt6.State = AppControl.LanchedState.Showed;
+                        Log.Debug(Tag, "Interop.CallBackType.WAS_EVENT_SHOWED");
+                        if (LaunchStatusChanged != null)
+                            LaunchStatusChanged(this, evt6, userData);
                     }
                     break;
 
