@@ -125,6 +125,7 @@ namespace Tizen.TV.DownloadableApplications
             this.IsDisplay = data.is_display;
             this.IsMultiScreen = data.is_multi_screen;
             this.IsLocked = Convert.ToBoolean(data.is_lock);
+            this.IsLock = data.is_lock;
             this.Rating = data.rating;
             this.IsPremiumGame = data.is_premium_game;
             this.IsNeedLogin = data.is_need_login;
