@@ -98,6 +98,9 @@ namespace Tizen.TV.HaloStyle
                     "component/c_buttonbasic/c_basic_button_highcontrast_bg_normal_9patch.png";
                 normalData.BackgroundImageAttribute.SplitSize = new global::Tizen.TV.Halo.SplitSize(6, 6, 7, 7);
 
+                ((ImageContent.Attributes)disableData.BackgroundImageAttribute).Uri = Style.GetResourcePath() +
+                    "component/c_buttonbasic/c_basic_button_highcontrast_bg_disable_9patch.png";
+
                 ((ImageContent.Attributes)noneTypeData.BackgroundImageAttribute).Uri = Style.GetResourcePath() +
                     "component/c_buttonbasic/c_basic_button_highcontrast_bg_disable_9patch.png";
             }
