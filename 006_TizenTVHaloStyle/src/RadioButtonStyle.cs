@@ -121,6 +121,10 @@ namespace Tizen.TV.HaloStyle
                 attr.StateDataList[1].BoxBGImageAttr = ImageAttrNormal;
                 attr.StateDataList[1].CheckImageAttr = CheckEnableImgAttrWihte;
 
+                dimTxt.text = "";
+                dimTxt.Position = textPosWhite;
+                stateAttrNormal.TextAttr = dimTxt;
+
                 attr.StateDataList[2] = new Tizen.TV.Halo.RadioButtonStateData();
                 attr.StateDataList[2].Copy(stateAttrNormal);
                 attr.StateDataList[2].BoxBGImageAttr.Uri = pathUnCheckedDisable;
