@@ -106,7 +106,7 @@ namespace Tizen.TV.HaloStyle
                     attrs.lowIndicatorImageUri = verticalSliderIndicatorTopFilePath;
                     attrs.highIndicatorImageUri = verticalSliderIndicatorDownFilePath;
                     attrs.indicatorSize = new Size(42, 42);
-                    attrs.Size = new Size(500, 75);
+                    attrs.Size = new Size(75, 500);
                     attrs.ToolTipAttribute = toolTipAttr_vertical;
                     break;
                 case "C_SLIDER_FULL":
