@@ -46,6 +46,14 @@ namespace Tizen.TV.HaloStyle
 			attribute.SelectionIcon.URI = pathCheck;
 			attribute.MainIconAttribute = new ImageContent.Attributes();
 
+			normalMainTxt = new TextStyle("R_BLACKTEXT_TITLE2").GetTextAttribute(TextStyle.TextState.Normal, false, false);
+			focusMainTxt = new TextStyle("R_BLACKTEXT_TITLE2").GetTextAttribute(TextStyle.TextState.Focused, false, false);
+			dimMainTxt = new TextStyle("R_BLACKTEXT_TITLE2").GetTextAttribute(TextStyle.TextState.Disabled, false, false);
+
+			normalSubTxt = new TextStyle("R_BLACKTEXT_BODY1").GetTextAttribute(TextStyle.TextState.Normal, false, false);
+			focusSubTxt = new TextStyle("R_BLACKTEXT_BODY1").GetTextAttribute(TextStyle.TextState.Focused, false, false);
+			dimSubTxt = new TextStyle("R_BLACKTEXT_BODY1").GetTextAttribute(TextStyle.TextState.Disabled, false, false);
+
 			normalMainTxt.text = "";
 			normalMainTxt.vAlignment = VAlignment.CENTER;
 			normalMainTxt.Size = textSize;
