@@ -265,6 +265,9 @@ namespace Tizen.TV.Application {
     /// <exception cref="Exception">Already be registered</exception>
     /// <since_tizen> Non-SmartTV Non-Wearable 5 </since_tizen>
     public int Register() {
+      if (this.id != 0) {
+        throw new Exception("Already be registered");
+      }
       IntPtr timerPtr = IntPtr.Zero;
       // Chooses the native call from the constructor's fields. For example, TvTimer(type, 30, 1)
       // has delay 30 and date MinValue, so it goes through ScheduleTimerAfterDelay, while a zero
