@@ -91,7 +91,7 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
             {
                 // Messages that arrive while no proxy exists are dropped without their buffer
                 // being wrapped or read.
-                if (_instance != null)
+                if (_instance != null && _instance._dsmCallback != null)
                 {
                     MessageBuffer message = new MessageBuffer(IntPtr);
                     MarshalHelperProxy helper = new MarshalHelperProxy();
