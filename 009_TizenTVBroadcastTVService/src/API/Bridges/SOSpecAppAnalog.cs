@@ -36,6 +36,10 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
             bool returnValue = false;
 
             returnValue = t_Get(tag, ref localValue);
+            if (returnValue == false)
+            {
+                return false;
+            }
 
             Type returnType = value.GetType();
 
