@@ -80,7 +80,9 @@ namespace Tizen.TV.Broadcast.TVService.Core
         }
         public void Deserialize(object obj)
         {
-            using (Deserializer s = new Deserializer(outputStream))
+            MemoryStream source = new MemoryStream(outputStream.ToArray());
+            source.Position = outputStream.Position;
+            using (Deserializer s = new Deserializer(source))
             {
                 s.Deserialize(obj);
             }
