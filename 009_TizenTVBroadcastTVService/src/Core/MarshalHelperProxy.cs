@@ -130,6 +130,7 @@ namespace Tizen.TV.Broadcast.TVService.Core
             buffer.ReadConcatenated(bufferArray, bufferSize, 0);
             f.SerOutputStream(bufferArray, 0, bufferSize);
             f.Deserialize(outList);
+            f.Dispose();
             return true;
         }
         /* 전송 종료 후 MarshalHelperProxy를 해제한다 */
