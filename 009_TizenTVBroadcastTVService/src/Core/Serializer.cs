@@ -116,7 +116,7 @@ namespace Tizen.TV.Broadcast.TVService.Core
             }
             else
             {
-                buf[0] = (byte)((((short)nodeType << 2) & 0xFC) | ((tagAttr.Tag & 0x300) >> 0x04));
+                buf[0] = (byte)((((short)nodeType << 2) & 0xFC) | ((tagAttr.Tag & 0x300) >> 0x08));
                 buf[1] = (byte)(tagAttr.Tag);
             }
             this.stream.WriteByte(buf[1]);
