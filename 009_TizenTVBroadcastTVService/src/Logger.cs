@@ -1,7 +1,7 @@
 /*
  * Sends text to the native platform log through a single P/Invoke entry point. There is one public
- * method per severity, and each passes the matching level number, the fixed tag and the message,
- * with no format arguments.
+ * method per severity, and each passes the matching level number, the fixed tag, a fixed "%s"
+ * format and the message as its single argument.
  */
 using System.Runtime.InteropServices;
 
@@ -24,25 +24,27 @@ internal static partial class Interop
         }
         [DllImport(Interop.Libraries.dloglib, EntryPoint = "dlog_print")]
         private static extern int dlog_print(int prio, string tag, string fmt, string[] args);
+        [DllImport(Interop.Libraries.dloglib, EntryPoint = "dlog_print")]
+        private static extern int dlog_print_text(int prio, string tag, string fmt, string msg);
         public static void Debug(string debuglog)
         {
-            dlog_print((int)LogLevel.Debug, tag, debuglog, null);
+            dlog_print_text((int)LogLevel.Debug, tag, "%s", debuglog);
         }
         public static void Info(string debuglog)
         {
-            dlog_print((int)LogLevel.Info, tag, debuglog, null);
+            dlog_print_text((int)LogLevel.Info, tag, "%s", debuglog);
         }
         public static void Warning(string debuglog)
         {
-            dlog_print((int)LogLevel.Warning, tag, debuglog, null);
+            dlog_print_text((int)LogLevel.Warning, tag, "%s", debuglog);
         }
         public static void Error(string debuglog)
         {
-            dlog_print((int)LogLevel.Error, tag, debuglog, null);
+            dlog_print_text((int)LogLevel.Error, tag, "%s", debuglog);
         }
         public static void Fatal(string debuglog)
         {
-            dlog_print((int)LogLevel.Fatal, tag, debuglog, null);
+            dlog_print_text((int)LogLevel.Fatal, tag, "%s", debuglog);
         }
 
         private const string tag = "ITVS";
