@@ -65,7 +65,7 @@ namespace Tizen.TV.Broadcast.TVService.Types
             set
             {
                 str = value;
-                length = str.Length;
+                length = System.Text.Encoding.UTF8.GetByteCount(str);
             }
         }
     }
