@@ -161,7 +161,7 @@ namespace Tizen.TV.Broadcast.TVService.Types
             TCProgCompData c = new TCProgCompData();
             for (int i = 0; i < (int)TCProgramData.EComponentType.COMP_TYPE_MAX; i++)
             {
-                c.comp[i] = comp[i].Select(item => (TTComp)item.Clone()).ToList();
+                c.comp[i] = comp[i]?.Select(item => (TTComp)item.Clone()).ToList();
             }
             return c;
         }
@@ -465,6 +465,7 @@ namespace Tizen.TV.Broadcast.TVService.Types
                 DescriptorRawDataBuffer = strBuffer;
                 DescriptorRawDataLength = buffer_length;
                 DescriptorRawDataTableId = table_id_for_parsing;
+                return true;
             }
 
             return false;
@@ -565,16 +566,16 @@ namespace Tizen.TV.Broadcast.TVService.Types
             c.containTexts = new List<string>(containTexts);
 
             c.programCRID = programCRID;
-            c.seriesCRID = new List<string>(seriesCRID);
-            c.recdCRID = new List<string>(recdCRID);
+            c.seriesCRID = seriesCRID == null ? null : new List<string>(seriesCRID);
+            c.recdCRID = recdCRID == null ? null : new List<string>(recdCRID);
 
             c.DescriptorRawDataBuffer = DescriptorRawDataBuffer;
 
-            c.ProgComp = ProgComp.Clone() as TCProgCompData;
-            c.Contents = new List<ushort>(Contents);
-            c.Users = new List<ushort>(Users);
+            c.ProgComp = ProgComp?.Clone() as TCProgCompData;
+            c.Contents = Contents == null ? null : new List<ushort>(Contents);
+            c.Users = Users == null ? null : new List<ushort>(Users);
 
-            c.extended_event_item_vector = extended_event_item_vector.Select(item => (TTEventItem)item.Clone()).ToList();
+            c.extended_event_item_vector = extended_event_item_vector?.Select(item => (TTEventItem)item.Clone()).ToList();
 
             c.EpgRawState = EpgRawState;
             return c;
