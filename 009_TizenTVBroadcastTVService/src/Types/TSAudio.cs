@@ -152,7 +152,8 @@ namespace Tizen.TV.Broadcast.TVService.Types
             }
             if( lhs.multiSound == rhs.multiSound && lhs.decodeType == rhs.decodeType &&
                 lhs.pid == rhs.pid && lhs.audioMode == rhs.audioMode &&
-                lhs.componentTag == rhs.componentTag &&lhs.audioName == rhs.audioName)
+                lhs.componentTag == rhs.componentTag && lhs.audioType == rhs.audioType &&
+                lhs.audioName == rhs.audioName)
             {
                 return true;
             }
@@ -193,7 +194,18 @@ namespace Tizen.TV.Broadcast.TVService.Types
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _multiSound.GetHashCode();
+                hash = hash * 31 + _decodeType.GetHashCode();
+                hash = hash * 31 + _pid.GetHashCode();
+                hash = hash * 31 + _audioMode.GetHashCode();
+                hash = hash * 31 + _componentTag.GetHashCode();
+                hash = hash * 31 + _audioType.GetHashCode();
+                hash = hash * 31 + (_audioName == null ? 0 : _audioName.GetHashCode());
+                return hash;
+            }
         }
     }
 }
