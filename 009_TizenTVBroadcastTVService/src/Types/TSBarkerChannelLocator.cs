@@ -38,6 +38,8 @@ namespace Tizen.TV.Broadcast.TVService.Types
         /// </summary>
         public static bool operator ==(TSBarkerChannelLocator lhs, TSBarkerChannelLocator rhs)
         {
+            if (ReferenceEquals(lhs, null))
+                return ReferenceEquals(rhs, null);
             return lhs.Equals(rhs);
         }
 
@@ -59,7 +61,7 @@ namespace Tizen.TV.Broadcast.TVService.Types
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (_onid << 16) ^ (_tsid << 8) ^ _tpid;
         }
 
         public ushort onid
