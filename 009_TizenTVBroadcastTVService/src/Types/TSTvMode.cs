@@ -77,6 +77,10 @@ namespace Tizen.TV.Broadcast.TVService.Types
         /// </summary>
         public static bool operator ==(TSTvMode lhs, TSTvMode rhs)
         {
+            if (ReferenceEquals(lhs, rhs))
+                return true;
+            if (ReferenceEquals(lhs, null) || ReferenceEquals(rhs, null))
+                return false;
             return lhs.antennaMode == rhs.antennaMode && lhs.serviceMode == rhs.serviceMode;
         }
 
@@ -95,7 +99,7 @@ namespace Tizen.TV.Broadcast.TVService.Types
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return GetId().GetHashCode();
         }
     }
 }
