@@ -127,7 +127,13 @@ namespace Tizen.TV.Broadcast.TVService.Types
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = videoPid.GetHashCode();
+                hash = hash * 31 + encodeType.GetHashCode();
+                hash = hash * 31 + pcrPid.GetHashCode();
+                return hash;
+            }
         }
     }
 }
