@@ -5,6 +5,7 @@
  * and GLib keeps calling them as long as they return true.
  */
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 namespace Tizen.TV.Broadcast.TVService.Core
@@ -18,6 +19,25 @@ namespace Tizen.TV.Broadcast.TVService.Core
         public delegate bool CallbackFunc(IntPtr data);
 
         private IntPtr handle;
+
+        // Sources live on the default context, so their delegates are held independently of this instance.
+        private static readonly List<Delegate> callbacks = new List<Delegate>();
+
+        private static IdleHandlerInternal KeepIdle(IdleHandlerInternal d)
+        {
+            IdleHandlerInternal wrapper = null;
+            wrapper = () => { bool again = d(); if (!again) lock (callbacks) callbacks.Remove(wrapper); return again; };
+            lock (callbacks) callbacks.Add(wrapper);
+            return wrapper;
+        }
+
+        private static CallbackFunc KeepCallback(CallbackFunc d)
+        {
+            CallbackFunc wrapper = null;
+            wrapper = data => { bool again = d(data); if (!again) lock (callbacks) callbacks.Remove(wrapper); return again; };
+            lock (callbacks) callbacks.Add(wrapper);
+            return wrapper;
+        }
 
         [DllImport(Library.Library.GlibFile)]
         static extern IntPtr g_main_loop_new(IntPtr context, bool isRunning);
@@ -73,12 +93,13 @@ namespace Tizen.TV.Broadcast.TVService.Core
         /// </summary>
         public void AddIdle(IdleHandlerInternal idleHandle)
         {
-            g_idle_add(idleHandle, IntPtr.Zero);
+            g_idle_add(KeepIdle(idleHandle), IntPtr.Zero);
         }
 
         public void Unref()
         {
             g_main_loop_unref(handle);
+            GC.SuppressFinalize(this);
         }
 
         /// <summary>
@@ -87,12 +108,12 @@ namespace Tizen.TV.Broadcast.TVService.Core
         /// </summary>
         public uint AddTimer(uint interval, CallbackFunc d)
         {
-            return g_timeout_add(interval, d, IntPtr.Zero);
+            return g_timeout_add(interval, KeepCallback(d), IntPtr.Zero);
         }
 
         public uint AddTimer(uint interval, CallbackFunc d, IntPtr p)
         {
-            return g_timeout_add(interval, d, p);
+            return g_timeout_add(interval, KeepCallback(d), p);
         }
     }
 }
