@@ -32,7 +32,7 @@ namespace Tizen.TV.Broadcast.TVService.Core
         public MessageBuffer()
         {
             handle = TCMessageBuffer_Create();
-            m_disposed = true;
+            m_disposed = false;
         }
 
         public MessageBuffer(IntPtr InputHandle)
