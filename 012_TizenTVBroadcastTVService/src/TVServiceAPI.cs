@@ -36,7 +36,8 @@ namespace Tizen.TV.Broadcast.TVService
       {
         lock (locker)
         {
-          _instance = new TVServiceAPI();
+          if (_instance == null)
+            _instance = new TVServiceAPI();
         }
       }
       return _instance;
@@ -59,7 +60,8 @@ namespace Tizen.TV.Broadcast.TVService
       {
         lock (locker2)
         {
-          pTVSConnection = new TVServiceAPIConnection(serviceName, objectPath, true);
+          if (pTVSConnection == null)
+            pTVSConnection = new TVServiceAPIConnection(serviceName, objectPath, true);
         }
       }
       return pTVSConnection;
