@@ -257,7 +257,7 @@ namespace Tizen.TV.Broadcast.TVService.Types
             var programComponentData = new ProgramComponentData();
             for (int i = 0; i < 4; i++)
             {
-                programComponentData.comp[i] = comp[i].Select(item => (Component)item.Clone()).ToList();
+                programComponentData.comp[i] = comp[i]?.Select(item => (Component)item.Clone()).ToList();
             }
             return programComponentData;
         }
