@@ -152,6 +152,7 @@ namespace Tizen.TV.Broadcast.TVService.Types
                 (lhs.pid == rhs.pid) &&
                 (lhs.compPageId == rhs.compPageId) &&
                 (lhs.ancPageId == rhs.ancPageId) &&
+                (lhs.magazine == rhs.magazine) &&
                 (lhs.page == rhs.page) &&
                 (lhs.componentTag == rhs.componentTag);
         }
