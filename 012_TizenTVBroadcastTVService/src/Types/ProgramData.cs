@@ -466,10 +466,14 @@ namespace Tizen.TV.Broadcast.TVService.Types
                     return true;
 
                 case CRIDType.SeriesCRID:
-                    out_crids = seriesCRID;
+                    out_crids.Clear();
+                    if (seriesCRID != null)
+                        out_crids.AddRange(seriesCRID);
                     return true;
                 case CRIDType.RecommendationCRID:
-                    out_crids = recdCRID;
+                    out_crids.Clear();
+                    if (recdCRID != null)
+                        out_crids.AddRange(recdCRID);
 
                     return true;
                 // Any other CRIDType value reports failure and leaves the list untouched.
@@ -500,6 +504,7 @@ namespace Tizen.TV.Broadcast.TVService.Types
                 DescriptorRawDataBuffer = strBuffer;
                 DescriptorRawDataLength = buffer_length;
                 DescriptorRawDataTableId = table_id_for_parsing;
+                return true;
             }
             return false;
         }
