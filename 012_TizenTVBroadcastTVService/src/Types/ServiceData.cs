@@ -245,7 +245,7 @@ namespace Tizen.TV.Broadcast.TVService.Types
 
         public void SetMajor(UInt16 major)
         {
-            this.Set(ServiceDataTag.Major, major);
+            this.Set(ServiceDataTag.Major, (int)major);
         }
 
         public int GetMinor()
@@ -312,7 +312,7 @@ namespace Tizen.TV.Broadcast.TVService.Types
                 serializer.WriteHeader(Formatter.TreeNodeType.LeafFixed, new TagAttribute((short)entry.Key));
                 serializer.WriteStructedObject(entry.Value);
             }
-            else if (t.Name == "Int64")
+            else if (t.Name == "Int64" || t.Name == "UInt64")
             {
                 // A long goes into a variable leaf with an explicit length of 8, the size of the
                 // value that follows.
