@@ -36,7 +36,10 @@ namespace Tizen.TV.ContextAware
             {
                 if (_channelChanged == null)
                 {
-                    RegisterChannelChangeEvent();
+                    if (!RegisterChannelChangeEvent())
+                    {
+                        throw new InvalidOperationException("error! register channel change event");
+                    }
                 }
                 _channelChanged += value;
             }
@@ -102,7 +105,10 @@ namespace Tizen.TV.ContextAware
         // remove the most watched channel
         internal void RemoveChannelFromList(int major, int minor, ContextAwareSrcExtType srcExtType)
         {
-            BridgeAPI.CS_RemoveChannelFromList(major, minor, srcExtType);
+            if (!BridgeAPI.CS_RemoveChannelFromList(major, minor, srcExtType))
+            {
+                throw new InvalidOperationException("error! remove the most watched channel");
+            }
         }
 
         private bool RegisterChannelChangeEvent()
