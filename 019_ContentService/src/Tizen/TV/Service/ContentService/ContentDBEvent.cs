@@ -84,6 +84,9 @@ namespace Tizen.TV.Service.ContentService
         /// </summary>
         private ContentDBMessagePort dbPort = null;
 
+        // Handlers that Listen passed to the port, so that they can be removed again later.
+        private EventHandler<ContentDBEventArgs> addedCallback = null;
+
         /**
         * @brief   Initializes a new instance of the ContentDBEvent class
         * @details The update process of the preview system works based on the message port communication.
@@ -114,7 +117,14 @@ namespace Tizen.TV.Service.ContentService
         /// </summary>
         ~ContentDBEvent()
         {
-            Dispose();
+            try
+            {
+                Dispose();
+            }
+            catch (InvalidOperationException)
+            {
+                // Already logged by StopListening; nothing may escape the finalizer thread.
+            }
         }
 
         /**
@@ -137,7 +147,12 @@ namespace Tizen.TV.Service.ContentService
             {
                 // The port keeps handlers in a static list shared by all ports in the process, so
                 // a message arriving on any port reaches every handler registered here.
-                dbPort.AddCallback(EventReceived);
+                if (addedCallback != null)
+                {
+                    dbPort.RemoveCallback(addedCallback);
+                }
+                addedCallback = EventReceived;
+                dbPort.AddCallback(addedCallback);
             }
 
             try
@@ -177,11 +192,11 @@ namespace Tizen.TV.Service.ContentService
             }
 
             // Reached only when the port stopped without throwing, so after a failed stop the
-            // handlers stay registered. As in Listen, only the handlers currently subscribed to
-            // EventReceived are removed.
-            if (EventReceived != null)
+            // handlers stay registered. The handlers that Listen registered are removed.
+            if (addedCallback != null)
             {
-                dbPort.RemoveCallback(EventReceived);
+                dbPort.RemoveCallback(addedCallback);
+                addedCallback = null;
             }
         }
 
