@@ -117,9 +117,8 @@ namespace Tizen.TV.Service.ContentService
                 try
                 {
                     dbMessagePort.Send(b, previewPortAppID, previewPortName);
-                    // Set only after a successful send. If sending fails, the local port stays
-                    // open while isListening stays false, and StopListening then returns early
-                    // without closing it.
+                    // Set only after a successful send. If sending fails, the local port is
+                    // closed again and isListening stays false.
                     isListening = true;
                     Log.Info(ContentDBAPI.LOGTAG, "Sent subscribing event ");
                 }
@@ -133,6 +132,14 @@ namespace Tizen.TV.Service.ContentService
                     //   \note Daemon event "PREVIEW_TILES_RENEWED" raised by Other app can make error message from here.
                     //         This case, It raise a critical error. Please do not wory about this message.
                     Log.Info(ContentDBAPI.LOGTAG, "Sending subscribing event has failed");
+                    try
+                    {
+                        dbMessagePort.StopListening();
+                    }
+                    catch (Exception e)
+                    {
+                        Log.Warn(ContentDBAPI.LOGTAG, "Closing port after failed subscribe : " + e.Message);
+                    }
                 }
             }
         }
