@@ -31,27 +31,32 @@ internal static partial class Interop
 
         // bool CSharpIsItemEnabled(const char *menuID);
         [DllImport(Libraries.SettingsAPI, EntryPoint = "CSharpIsItemEnabled")]
+        [return: MarshalAs(UnmanagedType.I1)]
         internal static extern bool
         CSharpIsItemEnabled(string menuID);
 
         // bool CSharpGetItemEnable(const char *menuID, bool *bItemEnable);
         [DllImport(Libraries.SettingsAPI, EntryPoint = "CSharpGetItemEnable")]
+        [return: MarshalAs(UnmanagedType.I1)]
         internal static extern bool
-        CSharpGetItemEnable(string menuID, out bool bItemEnable);
+        CSharpGetItemEnable(string menuID, [MarshalAs(UnmanagedType.I1)] out bool bItemEnable);
 
         // bool CSharpGetItemPathEnable(const char *menuID, bool *bItemEnable);
         [DllImport(Libraries.SettingsAPI, EntryPoint = "CSharpGetItemPathEnable")]
+        [return: MarshalAs(UnmanagedType.I1)]
         internal static extern bool
-        CSharpGetItemPathEnable(string menuID, out bool bItemEnable);
+        CSharpGetItemPathEnable(string menuID, [MarshalAs(UnmanagedType.I1)] out bool bItemEnable);
 
         // bool CSharpGetItemVisible(const char *menuID, bool *bItemVisible);
         [DllImport(Libraries.SettingsAPI, EntryPoint = "CSharpGetItemVisible")]
+        [return: MarshalAs(UnmanagedType.I1)]
         internal static extern bool
-        CSharpGetItemVisible(string menuID, out bool bItemVisible);
+        CSharpGetItemVisible(string menuID, [MarshalAs(UnmanagedType.I1)] out bool bItemVisible);
 
         // bool CSharpGetItemPathVisible(const char *menuID, bool *bItemVisible);
         [DllImport(Libraries.SettingsAPI, EntryPoint = "CSharpGetItemPathVisible")]
+        [return: MarshalAs(UnmanagedType.I1)]
         internal static extern bool
-        CSharpGetItemPathVisible(string menuID, out bool bItemVisible);
+        CSharpGetItemPathVisible(string menuID, [MarshalAs(UnmanagedType.I1)] out bool bItemVisible);
     }
 }
