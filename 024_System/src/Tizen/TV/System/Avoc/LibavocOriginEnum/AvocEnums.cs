@@ -266,12 +266,12 @@ namespace Tizen.TV.System.Avoc.LibavocEnum
         AvocPictureModeStandard = 65537,
         AvocPictureModeMovie = 65538,
         AvocPictureModeCalNight = 65539,
-        AvocPictureModeCalDay = 1048580,
+        AvocPictureModeCalDay = 65540,
         AvocPictureModeEntertainment = 65541,
         AvocPictureModeNatural = 65542,
         AvocPictureModeE2 = 65543,
         AvocPictureModeRelax = 65544,
-        AvocPictureModeMovie1 = 1048585,
+        AvocPictureModeMovie1 = 65545,
         AvocPictureModeMovie2 = 65546,
         AvocPictureModeGame = 65547,
         AvocPictureModeSenior = 65548,
@@ -303,7 +303,7 @@ namespace Tizen.TV.System.Avoc.LibavocEnum
         AvocPictureModeHdrPlus = 393221,        /*< HDR(SDR) HLG: for platform control signal type */
         AvocPictureModeStandardPc = 458752,
         AvocPictureModeAll = 524288,
-        AvocPictureModeMask = 1044480,
+        AvocPictureModeMask = 16711680,
         AvocPictureModeMAX = 16777215,
     }
 
