@@ -147,8 +147,7 @@ namespace Tizen.TV.System.Manager
                 (option, userData) =>
                 {
                     var e = new PowerStateChangedEventArgs() { State = (PowerState)option };
-                    if (stateChangedHandlers != null)
-                        stateChangedHandlers(null, e);
+                    stateChangedHandlers?.Invoke(null, e);
 
                     return 0;
                 }
