@@ -50,9 +50,8 @@ namespace Tizen.TV.System.Manager
         /// <since_tizen> 3 </since_tizen>
         public UsbDeviceData(IntPtr devPtr)
         {
-            this.devicePtr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(IntPtr)));
             this.devicePtr = devPtr;
-            __ownsNativeInstance = true;
+            __ownsNativeInstance = false;
             NativeToManagedMap[devicePtr] = this;
         }
 
@@ -462,11 +461,18 @@ namespace Tizen.TV.System.Manager
             Dispose(true);
         }
 
+        private bool disposed;
+
         /// <summary>
         /// Dispose method implementation (releasing the Native handles, thus removing from the Global mapping table)
         /// </summary>
         protected virtual void Dispose(bool disposing)
         {
+            if (disposed)
+            {
+                return;
+            }
+            disposed = true;
             UsbDeviceData t;
             NativeToManagedMap.TryRemove(this.devicePtr, out t);
             if (__ownsNativeInstance)
@@ -888,15 +894,14 @@ namespace Tizen.TV.System.Manager
         static EventHandler<UsbDeviceResultEventArgs> formatAsyncHandlers;
         UsbDeviceResultCb formatAsyncEventListener;
         int formatAsyncReturn;
+        EventHandler<UsbDeviceResultEventArgs> formatAsyncPending;
         event EventHandler<UsbDeviceResultEventArgs> formatAsync
         {
             add
             {
-                if (formatAsyncHandlers == null)
-                {
-                    StartFormatAsyncEventListener();
-                }
+                formatAsyncPending = value;
                 formatAsyncHandlers += value;
+                StartFormatAsyncEventListener();
             }
             remove
             {
@@ -906,29 +911,34 @@ namespace Tizen.TV.System.Manager
 
         private void StartFormatAsyncEventListener()
         {
-            formatAsyncEventListener = (_usbDevice, _result, _userData) =>
+            EventHandler<UsbDeviceResultEventArgs> handler = formatAsyncPending;
+            UsbDeviceResultCb listener = (_usbDevice, _result, _userData) =>
             {
                 // Added for accessing the UsbDeviceResultEventArgs Event.
                 UsbDeviceResultEventArgs e = new UsbDeviceResultEventArgs();
                 e.UsbDevice = _usbDevice;
                 e.Result = _result;
                 e.UserData = _userData;
-                formatAsyncHandlers?.Invoke(null, e);
+                formatAsyncHandlers -= handler;
+                handler?.Invoke(null, e);
             };
-            formatAsyncReturn = Interop.UsbDevice.usb_mass_storage_format_async_0(devicePtr, formatAsyncFsType, UsbDevice.DelegateToPtr(formatAsyncEventListener), IntPtr.Zero);
+            formatAsyncReturn = Interop.UsbDevice.usb_mass_storage_format_async_0(devicePtr, formatAsyncFsType, UsbDevice.DelegateToPtr(listener), IntPtr.Zero);
+            if (formatAsyncReturn == 0)
+                formatAsyncEventListener = listener;
+            else
+                formatAsyncHandlers -= handler;
 
         }
 
         static EventHandler<UsbDeviceResultEventArgs> mountAsyncHandlers;
+        EventHandler<UsbDeviceResultEventArgs> mountAsyncPending;
         event EventHandler<UsbDeviceResultEventArgs> mountAsync
         {
             add
             {
-                if (mountAsyncHandlers == null)
-                {
-                    StartMountAsyncEventListener();
-                }
+                mountAsyncPending = value;
                 mountAsyncHandlers += value;
+                StartMountAsyncEventListener();
             }
             remove
             {
@@ -938,16 +948,22 @@ namespace Tizen.TV.System.Manager
 
         private void StartMountAsyncEventListener()
         {
-            mountAsyncEventListener = (_usbDevice, _result, _userData) =>
+            EventHandler<UsbDeviceResultEventArgs> handler = mountAsyncPending;
+            UsbDeviceResultCb listener = (_usbDevice, _result, _userData) =>
             {
                 // Added for accessing the UsbDeviceResultEventArgs Event.
                 UsbDeviceResultEventArgs e = new UsbDeviceResultEventArgs();
                 e.UsbDevice = _usbDevice;
                 e.Result = _result;
                 e.UserData = _userData;
-                mountAsyncHandlers?.Invoke(null, e);
+                mountAsyncHandlers -= handler;
+                handler?.Invoke(null, e);
             };
-            mountAsyncReturn = Interop.UsbDevice.usb_mass_storage_mount_async_0(devicePtr, UsbDevice.DelegateToPtr(mountAsyncEventListener), IntPtr.Zero);
+            mountAsyncReturn = Interop.UsbDevice.usb_mass_storage_mount_async_0(devicePtr, UsbDevice.DelegateToPtr(listener), IntPtr.Zero);
+            if (mountAsyncReturn == 0)
+                mountAsyncEventListener = listener;
+            else
+                mountAsyncHandlers -= handler;
 
         }
 
