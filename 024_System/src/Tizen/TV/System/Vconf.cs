@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Text;
 
@@ -10,6 +11,8 @@ namespace Tizen.TV.System
     public class Vconf
     {
         private const string LogTag = "BXT_DOTNET_TEST";
+
+        private static readonly List<VconfCallBack> s_registeredCallbacks = new List<VconfCallBack>();
 
         /// <summary>
         /// Delegate for  react every time the value of Vconf item is changed
@@ -35,7 +38,10 @@ namespace Tizen.TV.System
             }
 
             if (len == 0)
+            {
+                Interop.CommonBridge.free_native_data(ptr);
                 return "";
+            }
 
             byte[] array = new byte[len];
 
@@ -347,6 +353,13 @@ namespace Tizen.TV.System
             }
 
             int nativeRetval = Interop.Vconf.vconf_notify_key_changed(key, callback, userData);
+            if (nativeRetval == 0)
+            {
+                lock (s_registeredCallbacks)
+                {
+                    s_registeredCallbacks.Add(callback);
+                }
+            }
             return nativeRetval;
         }
 
@@ -369,6 +382,13 @@ namespace Tizen.TV.System
             }
 
             int nativeRetval = Interop.Vconf.vconf_ignore_key_changed(key, callback);
+            if (nativeRetval == 0)
+            {
+                lock (s_registeredCallbacks)
+                {
+                    s_registeredCallbacks.Remove(callback);
+                }
+            }
             return nativeRetval;
         }
     }
