@@ -79,9 +79,12 @@ namespace Tizen.TV.System.Hdmicec
             IntPtr device_name;
 
             device_name = Marshal.AllocCoTaskMem(256);
+            IntPtr buffer = device_name;
+            Marshal.WriteInt16(buffer, 0);
             int result = Interop.Hdmicec.cec_get_device_name(device_index, ref device_name);
 
             string displayString = Marshal.PtrToStringUni(device_name);
+            Marshal.FreeCoTaskMem(buffer);
             return displayString;
         }
 
@@ -97,9 +100,12 @@ namespace Tizen.TV.System.Hdmicec
             IntPtr tempPtr;
 
             tempPtr = Marshal.AllocCoTaskMem(256);
+            IntPtr buffer = tempPtr;
+            Marshal.WriteInt16(buffer, 0);
             int result = Interop.Hdmicec.cec_get_active_device_name(ref tempPtr);
 
             string displayString = Marshal.PtrToStringUni(tempPtr);
+            Marshal.FreeCoTaskMem(buffer);
             return displayString;
         }
 
@@ -109,9 +115,11 @@ namespace Tizen.TV.System.Hdmicec
             IntPtr device_name;
 
             device_name = Marshal.AllocCoTaskMem(256);
+            IntPtr buffer = device_name;
             int result = Interop.Hdmicec.cec_get_device_name_by_logical_address(logical_address, ref device_name);
 
             string displayString = Marshal.PtrToStringUni(device_name);
+            Marshal.FreeCoTaskMem(buffer);
             return displayString;
         }
 
@@ -121,9 +129,11 @@ namespace Tizen.TV.System.Hdmicec
             IntPtr device_type;
 
             device_type = Marshal.AllocCoTaskMem(256);
+            IntPtr buffer = device_type;
             int result = Interop.Hdmicec.cec_get_device_type(device_index, ref device_type);
 
             string displayString = Marshal.PtrToStringUni(device_type);
+            Marshal.FreeCoTaskMem(buffer);
             return displayString;
         }
 
@@ -295,9 +305,12 @@ namespace Tizen.TV.System.Hdmicec
             Log.Info("cs_cec", "CecGetDeviceInfoByHDMIPort Called!!!");
             IntPtr device_name;
             device_name = Marshal.AllocCoTaskMem(256);
+            IntPtr buffer = device_name;
+            Marshal.WriteInt16(buffer, 0);
             int result = Interop.Hdmicec.cec_get_device_info_by_hdmi_port(hdmi_port, ref device_name, logical_address, vendor_para);
 
             string displayString = Marshal.PtrToStringUni(device_name);
+            Marshal.FreeCoTaskMem(buffer);
 
             return displayString;
   
