@@ -10,6 +10,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
+using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
 
 namespace Tizen.TV.System.Mbr
@@ -83,6 +84,8 @@ namespace Tizen.TV.System.Mbr
     /// </summary>
     public class Mbr
     {
+        private static readonly List<MBREventCallBack> s_registeredCallbacks = new List<MBREventCallBack>();
+
         /// <summary>
         /// This gets the current Activity index<para>privilege: http://tizen.org/privilege/mediaaccelerator</para>
         /// </summary>
@@ -444,13 +447,17 @@ namespace Tizen.TV.System.Mbr
             }
 
             // The marshaller builds a native function pointer for the delegate for this call, and
-            // the delegate type declares Cdecl. Nothing here keeps the delegate alive, so the
-            // caller must hold a reference to it for as long as it stays registered. receiveType
-            // distinguishes an app registration (1) from a service registration (2).
+            // the delegate type declares Cdecl. A successfully registered delegate is held in
+            // s_registeredCallbacks until it is unregistered, so it stays alive while registered.
+            // receiveType distinguishes an app registration (1) from a service registration (2).
             if (!Interop.Mbr.CS_mbr_register_event_callback(callback, userData, receiveType))
             {
                 Log.Info("cs_mbr", "RegisterEventCallback Fail!!");
                 throw new InvalidOperationException("RegisterEventCallback Fail!!");
+            }
+            lock (s_registeredCallbacks)
+            {
+                s_registeredCallbacks.Add(callback);
             }
 
         }
@@ -484,6 +491,10 @@ namespace Tizen.TV.System.Mbr
             {
                 Log.Info("cs_mbr", "UnregisterEventCallback Fail!!");
                 throw new InvalidOperationException("UnregisterEventCallback Fail!!");
+            }
+            lock (s_registeredCallbacks)
+            {
+                s_registeredCallbacks.Remove(callback);
             }
         }
 
