@@ -311,7 +311,7 @@ namespace Tizen.TV.Halo
             // Each channel is written in lowercase hex without padding, so channels below 16 take
             // one digit and the colour string varies in length, as 0 and 10 become "0" and "a" in
             // the example above.
-            sb.Append(string.Format("[bg_color:\"#{0}{1}{2}{3}\"]", Color.R.ToString("x"), Color.G.ToString("x"), Color.B.ToString("x"), Color.A.ToString("x")));
+            sb.Append(string.Format("[bg_color:\"#{0}{1}{2}{3}\"]", Color.R.ToString("x2"), Color.G.ToString("x2"), Color.B.ToString("x2"), Color.A.ToString("x2")));
             HaloLogger.LogObjectDump(sb.ToString(), "HALO#_OBJECTDUMP", HaloLogger.LogLevel.LOG_DEBUG);
         }
     }
