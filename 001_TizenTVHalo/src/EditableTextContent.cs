@@ -264,7 +264,7 @@ namespace Tizen.TV.Halo
             objectInfo.Append(string.Format("({0},{1},{2},{3})]", Position.X, Position.Y, Size.W, Size.H));
             objectInfo.Append(string.Format("[bg_color:\"#{0}{1}{2}{3}\"]", Color.R.ToString("x2"), Color.G.ToString("x2"), Color.B.ToString("x2"), Color.A.ToString("x2")));
             objectInfo.Append(string.Format("[text_abbr:{0}]", (Ellipsis == true ? "true" : "false")));
-            objectInfo.Append(string.Format("[font_color:#{0}{1}{2}{3}\"]", TextColor.R.ToString("x2"), TextColor.G.ToString("x2"), TextColor.B.ToString("x2"), TextColor.A.ToString("x2")));
+            objectInfo.Append(string.Format("[font_color:\"#{0}{1}{2}{3}\"]", TextColor.R.ToString("x2"), TextColor.G.ToString("x2"), TextColor.B.ToString("x2"), TextColor.A.ToString("x2")));
             objectInfo.Append(string.Format("[font_name:\"{0}\"]", Layout.Font));
             objectInfo.Append(string.Format("[font_size:\"{0}\"]", Layout.FontSize));
             objectInfo.Append(string.Format("[text_valign:\"{0}\"]", VAlignment.ToString()));
