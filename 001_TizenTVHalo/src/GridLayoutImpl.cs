@@ -727,11 +727,11 @@ namespace Tizen.TV.Halo
                 }
                 else if (tmpVAlignment == LayoutAlignment.Center)
                 {
-                    tmp_offset = (cellHeight - itemHeight) / 2;
+                    tmp_offset = (cellHeight - Math.Min(itemHeight, cellHeight)) / 2;
                 }
                 else if (tmpVAlignment == LayoutAlignment.End)
                 {
-                    tmp_offset = (cellHeight - itemHeight);
+                    tmp_offset = (cellHeight - Math.Min(itemHeight, cellHeight));
                 }
 
                 SetItemY(index, cellPositionY + tmp_offset);
