@@ -63,6 +63,36 @@ namespace Tizen.TV.Tests.HaloPart
         }
 
         [Fact]
+        public void FlowLayoutStartsEachWrappedRowBelowTheRowBefore()
+        {
+            BinderThread.Run(() =>
+            {
+                var flow = new FlowLayout(new FlowLayout.Attributes { LayoutDirection = AlignmentDirection.Horizontal, Wrap = FlowLayout.WrapType.Wrap, Spacing = 10, Size = new Size(250, 300) });
+                Screen().Add(flow);
+                View[] items = { Box(0, 0, 100, 80), Box(0, 0, 100, 30), Box(0, 0, 100, 30), Box(0, 0, 100, 30), Box(0, 0, 100, 30) };
+                foreach (View v in items) flow.Add(v);
+                Assert.Equal(new[] { 0, 90, 130 }, new[] { items[1].Y, items[3].Y, items[4].Y });
+            });
+        }
+
+        [Fact]
+        public void GridLayoutCentresAWideItemInItsCellAndLaysOutAnItemBeyondItsRows()
+        {
+            BinderThread.Run(() =>
+            {
+                var grid = new GridLayout(new GridLayout.Attributes { row = 2, column = 2, rowSpacing = 10, colSpacing = 20, rowHomogeneous = true, colHomogeneous = true, Size = new Size(420, 210) });
+                Screen().Add(grid);
+                View wide = Box(0, 0, 300), below = Box(0, 0);
+                grid.Add(wide);
+                grid.Add(below);
+                grid.SetParams(wide, new GridLayout.LayoutParams { PositionInGrid = new Vector2<int>(1, 0), HorizontalAlignment = LayoutAlignment.Center });
+                grid.SetParams(below, new GridLayout.LayoutParams { PositionInGrid = new Vector2<int>(1, 2) });
+                grid.RelayoutAll();
+                Assert.Equal(new[] { 220, 200 }, new[] { wide.X, wide.W });
+            });
+        }
+
+        [Fact]
         public void GridLayoutPutsChildrenInTheirCells()
         {
             BinderThread.Run(() =>
