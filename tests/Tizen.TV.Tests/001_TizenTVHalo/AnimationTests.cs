@@ -70,6 +70,29 @@ namespace Tizen.TV.Tests.HaloPart
         }
 
         [Fact]
+        public void LinkerPlaysItsWholeSequenceAgainAfterItEnded()
+        {
+            BinderThread.Run(() =>
+            {
+                var view = new View { X = 0, Y = 0 };
+                var right = new Animation(60);
+                right.AnimateTo(view, "X", 100);
+                var down = new Animation(60);
+                down.AnimateTo(view, "Y", 50);
+                var linker = new AnimationLinker();
+                linker.Add(right);
+                linker.Add(down, right, AnimationLinker.DelayType.AfterPreviousStopped, 20);
+                linker.Play();
+                BinderThread.Loop();
+                view.X = 0;
+                view.Y = 0;
+                linker.Play();
+                BinderThread.Loop();
+                Assert.Equal(new[] { 100, 50 }, new[] { view.X, view.Y });
+            });
+        }
+
+        [Fact]
         public void PausedAnimationHoldsAndStopWithEndJumpsToTheDestination()
         {
             BinderThread.Run(() =>
