@@ -38,12 +38,13 @@ namespace Tizen.TV.Tests.HaloPart
             {
                 var picker = new DatePicker(new DatePicker.Attributes
                 {
-                    Style = DatePicker.DatePickerStyle.DayMonthYear, InitialYear = 2023, InitialMonth = 1, Size = new Size(600, 200),
+                    Style = DatePicker.DatePickerStyle.DayMonthYear, InitialYear = 2023, InitialMonth = 1, InitialDay = 15, Size = new Size(600, 200),
                     SpinCellAttribute = new SpinnerCell.Attributes { Size = new Size(150, 200), ArrowSize = new Size(30, 20) }
                 });
                 var dates = new List<string>();
                 picker.DateChangedEvent += (y, m, d) => dates.Add(y + "-" + m + "-" + d);
                 Focused(layer, picker);
+                Assert.Equal(15, picker.Day);
                 picker.Day = 31;
                 Key(KeyCode.Return, KeyCode.Up);
                 Assert.Equal(2, picker.Month);
