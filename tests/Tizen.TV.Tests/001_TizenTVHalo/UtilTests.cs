@@ -37,7 +37,7 @@ namespace Tizen.TV.Tests.HaloPart
             string[] dump = File.ReadAllLines(path).Where(l => l.StartsWith("HALO#_OBJECTDUMP: ")).Select(l => l.Substring(18)).ToArray();
             Assert.StartsWith(">>>", dump[0]);
             Assert.Equal("[Stage,(0,0,1920,1080)]", dump[1]);
-            Assert.Contains("- - - [View,\"poster\",\"show\",FA,(10,20,100,50)][bg_color:\"#0000\"]", dump);
+            Assert.Contains("- - - [View,\"poster\",\"show\",FA,(10,20,100,50)][bg_color:\"#00000000\"]", dump);
             Assert.Contains("END OBJECT DUMP", dump[^1]);
         }
     }
