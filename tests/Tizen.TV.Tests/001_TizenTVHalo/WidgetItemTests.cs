@@ -89,6 +89,33 @@ namespace Tizen.TV.Tests.HaloPart
             });
         }
 
+        [Fact]
+        public void TimePickerReportsNoonAsTwelveAndStopsAtTwentyThree()
+        {
+            Run(layer =>
+            {
+                var cell = new SpinnerCell.Attributes { Size = new Size(150, 200), ArrowSize = new Size(30, 20) };
+                var twelve = new TimePicker(new TimePicker.Attributes
+                {
+                    Style = TimePicker.TimePickerStyle.TwelvePatternTimeInFront, InitialHour = 13, InitialMinute = 30, Size = new Size(600, 200), SpinCellAttribute = cell
+                });
+                var times = new List<string>();
+                twelve.TimeChangedEvent += (h, m) => times.Add(h + ":" + m);
+                Focused(layer, twelve);
+                Key(KeyCode.Down);
+                Assert.Equal("12:30", times[^1]);
+                layer.Remove(twelve);
+                var day = new TimePicker(new TimePicker.Attributes
+                {
+                    Style = TimePicker.TimePickerStyle.TwentyFourPattern, InitialHour = 23, InitialMinute = 0, Size = new Size(400, 200), SpinCellAttribute = cell
+                });
+                Focused(layer, day);
+                Key(KeyCode.Up);
+                Assert.NotEqual(24, day.Hour);
+                layer.Remove(day);
+            });
+        }
+
         class Channels : ListBridge
         {
             public readonly List<string> Focus = new List<string>();

@@ -70,6 +70,34 @@ namespace Tizen.TV.Tests.HaloPart
         }
 
         [Fact]
+        public void PinFieldBackspaceOnTheFullFieldClearsOnlyTheLastDigit()
+        {
+            Run(layer =>
+            {
+                var pins = new List<string>();
+                var field = new PinField(new PinField.Attributes { pinCount = 4, pinAttr = new PinBox.Attributes { backgroundSize = new Size(40, 40), pinNumberSize = new Size(20, 20) } });
+                field.EnterCompleteEvent += (s, e) => pins.Add(string.Join("", e.pinNumbers));
+                Focused(layer, field);
+                Key(KeyCode.one, KeyCode.two, KeyCode.three, KeyCode.four, KeyCode.BackSpace, KeyCode.five);
+                Assert.Equal(new[] { "1234", "1235" }, pins);
+                layer.Remove(field);
+                var empty = new PinField(new PinField.Attributes());
+                empty.Clear();
+                Assert.False(empty.IsFocused);
+            });
+        }
+
+        [Fact]
+        public void SliderWithoutIndicatorsTakesIndicatorTexts()
+        {
+            Run(layer =>
+            {
+                var slider = new Slider { LowIndicatorText = "0", HighIndicatorText = "100" };
+                Assert.Equal("100", slider.HighIndicatorText);
+            });
+        }
+
+        [Fact]
         public void DropDownOpensItsSublistAndTakesThePickedItem()
         {
             Run(layer =>
