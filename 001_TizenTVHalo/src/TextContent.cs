@@ -772,9 +772,9 @@ namespace Tizen.TV.Halo
 				info.Append("\"hide\",");
 			info.Append("Non-FA,");
 			info.Append(string.Format("({0},{1},{2},{3})]",Position.X,Position.Y,Size.W,Size.H));
-			info.Append(string.Format("[bg_color:\"#{0}{1}{2}{3}\"]",Color.R.ToString("x"),Color.G.ToString("x"),Color.B.ToString("x"),Color.A.ToString("x")));
+			info.Append(string.Format("[bg_color:\"#{0}{1}{2}{3}\"]",Color.R.ToString("x2"),Color.G.ToString("x2"),Color.B.ToString("x2"),Color.A.ToString("x2")));
 			info.Append(string.Format("[text_abbr:{0}]", Ellipsis ? "true" : "false"));
-			info.Append(string.Format("[font_color:\"#{0}{1}{2}{3}\"]",TextColor.R.ToString("x"),TextColor.G.ToString("x"),TextColor.B.ToString("x"),TextColor.A.ToString("x")));
+			info.Append(string.Format("[font_color:\"#{0}{1}{2}{3}\"]",TextColor.R.ToString("x2"),TextColor.G.ToString("x2"),TextColor.B.ToString("x2"),TextColor.A.ToString("x2")));
 			info.Append(string.Format("[font_name:\"{0}\"]",Layout.Font));
 			info.Append(string.Format("[font_size:\"{0}\"]",Layout.FontSize));
 			info.Append(string.Format("[text_valign:\"{0}\"]",VAlignment.ToString()));
