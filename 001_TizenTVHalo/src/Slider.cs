@@ -1036,7 +1036,7 @@ namespace Tizen.TV.Halo
                 int duration = aniFocusOutAttr.Duration.HasValue ? aniFocusOutAttr.Duration.Value : 0;
                 focusOutAnimation.Duration = duration/num;
                 focusOutAnimation.LoopCount = (num - 1);
-                focusOutAnimation.Delay = aniFocusOutAttr.Delay.Value;
+                focusOutAnimation.Delay = aniFocusOutAttr.Delay.HasValue ? aniFocusOutAttr.Delay.Value : 0;
                 if (focusOutFrameHandler != null)
                 {
                     focusOutAnimation.FrameUpdateEvent -= focusOutFrameHandler;
