@@ -599,7 +599,7 @@ namespace Tizen.TV.Halo
                 int duration = aniFocusInAttr.Duration == null ? 0 : aniFocusInAttr.Duration.Value;
                 focusInAnimation.Duration = duration / listSize;
                 focusInAnimation.LoopCount = listSize - 1;
-                focusInAnimation.Delay = aniFocusInAttr.Delay.Value;
+                focusInAnimation.Delay = aniFocusInAttr.Delay.HasValue ? aniFocusInAttr.Delay.Value : 0;
                 focusInAnimation.FrameUpdateEvent -= onFocusInFrameUpdate;
                 focusInAnimation.FrameUpdateEvent += onFocusInFrameUpdate;
             }
@@ -630,7 +630,7 @@ namespace Tizen.TV.Halo
                 int duration = aniFocusOutAttr.Duration == null ? 0 : aniFocusOutAttr.Duration.Value;
                 focusOutAnimation.Duration = duration / listSize;
                 focusOutAnimation.LoopCount = listSize - 1;
-                focusOutAnimation.Delay = aniFocusOutAttr.Delay.Value;
+                focusOutAnimation.Delay = aniFocusOutAttr.Delay.HasValue ? aniFocusOutAttr.Delay.Value : 0;
                 focusOutAnimation.FrameUpdateEvent -= onFocusOutFrameUpdate;
                 focusOutAnimation.FrameUpdateEvent += onFocusOutFrameUpdate;
             }
