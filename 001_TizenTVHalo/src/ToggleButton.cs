@@ -254,7 +254,10 @@ namespace Tizen.TV.Halo
                 }
                 iconSwitchAnimator.Play();
             }
-            toolTip.SetTipText(toggleTips[currentToggleIndex % toggleTips.Length], ToolTip.TipCountingMode.First);
+            if (toggleTips != null)
+            {
+                toolTip.SetTipText(toggleTips[currentToggleIndex % toggleTips.Length], ToolTip.TipCountingMode.First);
+            }
             DoToolTipAnimation(toolTipAniProperty, toolTipAniTo, toolTipAniBack);
         }
 
