@@ -1076,6 +1076,11 @@ namespace Tizen.TV.NUI
             {
                 toolTip = new Tooltip();
                 toolTip.Name = "button tooltip";
+                Attributes buttonAttrs = attrs as Attributes;
+                if (buttonAttrs != null && buttonAttrs.TooltipAttrs?.TextAttrs != null)
+                {
+                    toolTip.Update(buttonAttrs.TooltipAttrs);
+                }
                 Add(toolTip);
                 Tizen.Log.Debug("TV.NUI", " [------enter into button TooltipsText end  ------]");
             }
