@@ -587,6 +587,7 @@ namespace Tizen.TV.NUI
 
                 if (selfAttrsInput != null && selfAttrs != selfAttrsInput)
                 {
+                    this.attrs = selfAttrsInput;
                     SetAttributes(selfAttrsInput);
                 }
             }

@@ -412,6 +412,7 @@ namespace Tizen.TV.NUI
                 {
                     if (oldAttrs != newAttrs)
                     {
+                        this.attrs = newAttrs;
                         SetAttributes(newAttrs);
                     }
                 }
