@@ -1526,6 +1526,12 @@ namespace Tizen.TV.NUI
             /* play response animation*/
             CurrentState = States.Focused;
             movingIndicator.Parent.Remove(movingIndicator);
+            leftArrow?.Dispose();
+            leftArrow = null;
+            rightArrow?.Dispose();
+            rightArrow = null;
+            movingIndicator.Dispose();
+            movingIndicator = null;
             floatingAni.Stop(Animation.EndActions.Discard);
             Position destGroupPos;
 
