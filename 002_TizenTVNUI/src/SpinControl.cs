@@ -30,7 +30,7 @@ namespace Tizen.TV.NUI
 
                 for (int i = 0; i < 5; i++)
                 {
-                    BGAttrsArry[i] = (BGAttrsArry[i].Clone() as ImageAttributes);
+                    BGAttrsArry[i] = (BGAttrsArry[i]?.Clone() as ImageAttributes);
                 }
                 UpImageAttrs = (attrs.UpImageAttrs?.Clone() as ImageAttributes);
                 DownImageAttrs = (attrs.DownImageAttrs?.Clone() as ImageAttributes);
