@@ -27,12 +27,27 @@ namespace Tizen.TV.Tests.NUI
         }
 
         [Fact]
+        public void ToggleButtonWithOneIconClicksAndIgnoresReturnWhenDisabled()
+        {
+            var t = Ui.Styled(new ToggleButton(new[] { "a.png" }, "C_ButtonToggle_White"), 100, 100);
+            int clicks = 0;
+            t.Click += (s, e) => clicks++;
+            Ui.Focus(t);
+            PlatformStandIn.PressKey("Return");
+            Assert.Equal(1, clicks);
+            t.StateEnable = false;
+            PlatformStandIn.PressKey("Return");
+            Assert.Equal(1, clicks);
+        }
+
+        [Fact]
         public void DropdownButtonArrowFollowsFocusAndReturnSelects()
         {
             var d = Ui.Styled(new DropdownButton("C_ButtonDropdown_WhiteDown"), 400, 84);
             var icon = (ImageView)Ui.Find(d, "Icon");
             Assert.EndsWith("arrow_down.png", icon.ResourceUrl);
             Ui.Focus(d);
+            Assert.EndsWith("arrow_down_focus.png", icon.ResourceUrl);
             PlatformStandIn.PressKey("Return");
             Assert.Equal(Button.States.Selected, d.CurrentState);
             Assert.EndsWith("arrow_up.png", icon.ResourceUrl);
@@ -64,6 +79,20 @@ namespace Tizen.TV.Tests.NUI
             Assert.Equal(4, s.CurrentValue);
             PlatformStandIn.PressKey("Down");
             Assert.Equal(1, s.CurrentValue);
+        }
+
+        [Fact]
+        public void SpinControlOfTextTypeConfirmsTheShownText()
+        {
+            var s = Ui.Styled(new SpinControl("C_SpinControl_White"), 200, 100);
+            s.SpinType = SpinControl.SpinTypes.Text;
+            s.TextArray = new[] { "Low", "Mid", "High" };
+            s.CurrentValue = 1;
+            Ui.Focus(s);
+            PlatformStandIn.PressKey("Return");
+            PlatformStandIn.PressKey("Return");
+            Assert.Equal(Button.States.Focused, s.CurrentState);
+            Assert.Equal("Mid", s.TextValue);
         }
     }
 }

@@ -12,6 +12,7 @@ namespace Tizen.TV.Tests.NUI
         class Channels : GridBridge
         {
             public readonly List<string> Focused = new List<string>();
+            public int Disabled = -1;
             public Channels(List<object> names) : base(names) { }
             public override Size GetNormalSize(int g, int i) => new Size(100, 100);
             public override Size GetFocusedSize(int g, int i) => new Size(110, 110);
@@ -24,6 +25,7 @@ namespace Tizen.TV.Tests.NUI
             }
             public override void UnloadItem(int g, int i, View view) { }
             public override void UnloadItemByViewType(int viewType, View view) { }
+            public override bool IsItemEnabled(int g, int i) => i != Disabled;
         }
 
         [Fact]
@@ -52,6 +54,23 @@ namespace Tizen.TV.Tests.NUI
             list.MoveFocus("Left");
             list.GetFocusItemIndex(out group, out item);
             Assert.Equal(5, item);
+        }
+
+        [Fact]
+        public void FocusSkipsADisabledItem()
+        {
+            var names = new List<object>();
+            for (int i = 0; i < 5; i++) names.Add("ch" + i);
+            var bridge = new Channels(names) { Disabled = 1 };
+            var list = new LinearView(new LinearView.Attributes(), bridge);
+            Ui.Styled(list, 800, 200);
+            Ui.Focus(list);
+            list.MoveFocus("Right");
+            list.GetFocusItemIndex(out int group, out int item);
+            Assert.Equal(2, item);
+            list.MoveFocus("Right");
+            list.GetFocusItemIndex(out group, out item);
+            Assert.Equal(3, item);
         }
     }
 }

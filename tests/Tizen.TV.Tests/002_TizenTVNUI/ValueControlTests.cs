@@ -33,9 +33,12 @@ namespace Tizen.TV.Tests.NUI
             var image = (ImageView)s.GetChildAt(0);
             int events = 0;
             s.StateChangeEvent += (o, e) => events++;
+            var told = Switch.OnOffStates.OffState;
+            s.StateChangeEvent += (o, e) => told = e.OnOffState;
             s.CurrentState = Switch.OnOffStates.OffState;
             s.CurrentState = Switch.OnOffStates.OnState;
             Assert.Equal(1, events);
+            Assert.Equal(Switch.OnOffStates.OnState, told);
             Assert.Contains("c_switch/check/", image.ResourceUrl);
             s.CurrentState = Switch.OnOffStates.OnState;
             s.IsEnable = false;
