@@ -29,6 +29,7 @@ namespace Tizen.TV.Tests.DownloadableApplications
             var events = new List<string>();
             AppManager manager = Manager("a", "1.0", events);
             Assert.Equal("org.a", manager.GetAppId("a"));
+            Assert.Null(manager.GetAppId("none"));
             Assert.Equal(0, manager.GetDownloadableApp("org.a").InstallState);
             manager.Install(manager.GetDownloadableApp("org.a"));
             Assert.Equal(new[] { "D25", "D50", "D75", "D100", "DownloadSuccess", "I0", "I50", "I100", "InstallSuccess" }, events);
@@ -74,7 +75,8 @@ namespace Tizen.TV.Tests.DownloadableApplications
             request.ExtraData.Add("Operation", "ForceLaunch");
             control.SendLaunchRequest(request, IntPtr.Zero);
             control.SendLaunchRequest(new Tizen.Applications.AppControl { ApplicationId = "org.none" }, IntPtr.Zero);
-            Assert.Equal(new[] { "c:LaunchStart", "c:Launched", "c:Resume", "c:LaunchStart", "c:Launched", "org.none:Fail" }, states);
+            control.SendLaunchRequest(new Tizen.Applications.AppControl { ApplicationId = "org.none" });
+            Assert.Equal(new[] { "c:LaunchStart", "c:Launched", "c:Resume", "c:LaunchStart", "c:Launched", "org.none:Fail", "org.none:Fail" }, states);
         }
     }
 }
