@@ -19,6 +19,7 @@ namespace Tizen.TV.Tests.Application
             var date = new DateTime(2030, 3, 4, 5, 6, 7);
             var timer = new TvTimer(TvTimerType.OnTimerRecord, date, WeekFlag.Monday, 2);
             int id = timer.Register();
+            Assert.Throws<Exception>(() => timer.Register());
             TvTimer listed = TvTimerControl.GetRegisteredTimers().Single(t => t.Id == id);
             Assert.Equal((date, TvTimerType.OnTimerRecord, WeekFlag.Monday), (listed.Date, listed.Type, listed.WeeklyFlag));
             TvTimer expired = null;
