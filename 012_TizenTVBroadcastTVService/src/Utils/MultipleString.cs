@@ -82,7 +82,7 @@ namespace Tizen.TV.Broadcast.TVService.Utils
                     YOR = 7958386,
                     IGB = 6907746,   IBO = 6644335,
                     HAU = 6840693,
-                    SWA = 7562081,
+                    SWA = 7567201,
                     AMH = 6385000,
                     IRA = 6910561,
                     FIL = 6711660,
