@@ -1,4 +1,5 @@
 /* Stand-in for the TV's libsettings-api.so: keeps the settings-menu items disabled per menu id and app name. */
+#include <stdbool.h>
 #include <stdlib.h>
 #include <string.h>
 
@@ -65,28 +66,28 @@ const char *CSharpGetDisabledItemsList(void)
     return list_buffer;
 }
 
-int CSharpIsItemEnabled(const char *menu)
+bool CSharpIsItemEnabled(const char *menu)
 {
     return menu && find_menu(menu) < 0;
 }
 
-int CSharpGetItemEnable(const char *menu, int *enabled)
+bool CSharpGetItemEnable(const char *menu, bool *enabled)
 {
     *enabled = CSharpIsItemEnabled(menu);
     return 1;
 }
 
-int CSharpGetItemPathEnable(const char *menu, int *enabled)
+bool CSharpGetItemPathEnable(const char *menu, bool *enabled)
 {
     return CSharpGetItemEnable(menu, enabled);
 }
 
-int CSharpGetItemVisible(const char *menu, int *visible)
+bool CSharpGetItemVisible(const char *menu, bool *visible)
 {
     return CSharpGetItemEnable(menu, visible);
 }
 
-int CSharpGetItemPathVisible(const char *menu, int *visible)
+bool CSharpGetItemPathVisible(const char *menu, bool *visible)
 {
     return CSharpGetItemEnable(menu, visible);
 }
