@@ -199,8 +199,7 @@ namespace Tizen.TV.System.Manager
                 (option, userData) =>
                 {
                     var e = new PowerStateChangedEventArgs() {State = (PowerState)option};
-                    if (stateChangingHandlers != null)
-                        stateChangingHandlers(null, e);
+                    stateChangingHandlers?.Invoke(null, e);
 
                     return 0;
                 }
@@ -260,8 +259,7 @@ namespace Tizen.TV.System.Manager
                         InActiveMode = infoInner.inactiveMode,
                         OffType = (PowerOffType)infoInner.offType
                     };
-                    if (enteringPowerOffHandlers != null)
-                        enteringPowerOffHandlers(null, e);
+                    enteringPowerOffHandlers?.Invoke(null, e);
 
                     return 0;
                 }
@@ -319,8 +317,7 @@ namespace Tizen.TV.System.Manager
                     {
                         Reason = (PowerOffReason)infoInner.reason,
                     };
-                    if (enteredPowerOffHandlers != null)
-                        enteredPowerOffHandlers(null, e);
+                    enteredPowerOffHandlers?.Invoke(null, e);
 
                     return 0;
                 }
@@ -380,8 +377,7 @@ namespace Tizen.TV.System.Manager
                         InActiveMode = infoInner.inactiveMode,
                         OffType = (PowerOffType)infoInner.offType
                     };
-                    if (enterendBackGroundStandbyHandlers != null)
-                        enterendBackGroundStandbyHandlers(null, e);
+                    enterendBackGroundStandbyHandlers?.Invoke(null, e);
 
                     return 0;
                 }
@@ -433,8 +429,7 @@ namespace Tizen.TV.System.Manager
                 (option, userData) =>
                 {
                     var e = new WakeUpEventArgs() { Reason = (PowerWakeupReason)option };
-                    if (powerResumedHandlers != null)
-                        powerResumedHandlers(null, e);
+                    powerResumedHandlers?.Invoke(null, e);
 
                     return 0;
                 }
@@ -486,8 +481,7 @@ namespace Tizen.TV.System.Manager
                 (option, userData) =>
                 {
                     var e = new WakeUpEventArgs() { Reason = (PowerWakeupReason)option };
-                    if (powerResumingHandlers != null)
-                        powerResumingHandlers(null, e);
+                    powerResumingHandlers?.Invoke(null, e);
 
                     return 0;
                 }
@@ -539,8 +533,7 @@ namespace Tizen.TV.System.Manager
                 (option, userData) =>
                 {
                     var e = new WakeUpEventArgs() { Reason = (PowerWakeupReason)option };
-                    if (wakenUpHandlers != null)
-                        wakenUpHandlers(null, e);
+                    wakenUpHandlers?.Invoke(null, e);
 
                     return 0;
                 }
@@ -592,8 +585,7 @@ namespace Tizen.TV.System.Manager
                 (option, userData) =>
                 {
                     var e = new WakeUpEventArgs() { Reason = (PowerWakeupReason)option };
-                    if (wakingUpHandlers != null)
-                        wakingUpHandlers(null, e);
+                    wakingUpHandlers?.Invoke(null, e);
 
                     return 0;
                 }
