@@ -116,6 +116,7 @@ namespace Tizen.TV.System.Hdmicec
 
             device_name = Marshal.AllocCoTaskMem(256);
             IntPtr buffer = device_name;
+            Marshal.WriteInt16(buffer, 0);
             int result = Interop.Hdmicec.cec_get_device_name_by_logical_address(logical_address, ref device_name);
 
             string displayString = Marshal.PtrToStringUni(device_name);
@@ -130,6 +131,7 @@ namespace Tizen.TV.System.Hdmicec
 
             device_type = Marshal.AllocCoTaskMem(256);
             IntPtr buffer = device_type;
+            Marshal.WriteInt16(buffer, 0);
             int result = Interop.Hdmicec.cec_get_device_type(device_index, ref device_type);
 
             string displayString = Marshal.PtrToStringUni(device_type);
