@@ -73,5 +73,18 @@ namespace Tizen.TV.Tests.TVService
             Assert.Equal(3, idles);
             Assert.False(loop.IsRunning);
         }
+
+        [Fact]
+        public void MainLoopKeepsCallbacksTheCallerDropped()
+        {
+            var loop = new MainLoop();
+            int idles = 0;
+            loop.AddIdle(() => ++idles < 3);
+            loop.AddTimer(20, data => { loop.Quit(); return false; });
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            loop.Run();
+            Assert.Equal(3, idles);
+        }
     }
 }
