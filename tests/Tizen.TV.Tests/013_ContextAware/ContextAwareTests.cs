@@ -53,6 +53,7 @@ namespace Tizen.TV.Tests.Context
             Assert.Equal(ContextAwareEventType.ChannelListChanged, seen[0].EventType);
             Assert.Equal(ContextAwareEventType.ChannelRemoved, seen[1].EventType);
             Assert.Contains("\"major\":701", seen[1].EventData);
+            Assert.Throws<InvalidOperationException>(() => ContextAwareManager.RemoveChannelFromList(701, 2, ContextAwareSrcExtType.SrcExtTypeAir));
             int size = 32;
             ContextAwareManager.GetChannelList(out string list, ref size);
             Assert.DoesNotContain("\"major\":701", list);
