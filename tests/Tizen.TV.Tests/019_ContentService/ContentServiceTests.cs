@@ -53,5 +53,35 @@ namespace Tizen.TV.Tests.ContentService
             Assert.Throws<InvalidOperationException>(() => provider.Send(new Bundle(), "app", db.GetPortName()));
             provider.StopListening();
         }
+
+        [Fact]
+        public void HandlersRunOnceAndLeaveAsTheSampleShows()
+        {
+            var provider = new MessagePort("preview-event-receiver", false);
+            provider.Listen();
+            int calls = 0;
+            EventHandler<ContentDBEventArgs> handler = (s, e) => calls++;
+            var b = new Bundle();
+            b.AddItem("app_pkg_name", "org.app.movies");
+
+            using (var db = new ContentDBEvent())
+            {
+                db.EventReceived += handler;
+                db.Listen();
+                db.Listen();
+                provider.Send(b, "app", db.GetPortName());
+                Assert.Equal(1, calls);
+                db.EventReceived -= handler;
+                db.StopListening();
+            }
+            using (var other = new ContentDBEvent())
+            {
+                other.Listen();
+                provider.Send(b, "app", other.GetPortName());
+                other.StopListening();
+            }
+            provider.StopListening();
+            Assert.Equal(1, calls);
+        }
     }
 }
