@@ -58,6 +58,9 @@ namespace Tizen.TV.Tests.TvSystem
             Assert.True(done.Wait(5000));
             Assert.Equal((0, FsTypeE.FS_EXFAT), (result, disk.GetFsType()));
             Assert.Equal(new[] { FsTypeE.FS_EXFAT }, fsChanges);
+            Assert.Equal(0, disk.UsbMassStorageFormatAsync(FsTypeE.FS_VFAT, (s, e) => { result = e.Result; done.Release(); }));
+            Assert.True(done.Wait(5000));
+            Assert.Equal(FsTypeE.FS_VFAT, disk.GetFsType());
             result = -1;
             Assert.Equal(0, disk.UsbMassStorageMountAsync((s, e) => { result = e.Result; done.Release(); }));
             Assert.True(done.Wait(5000));
