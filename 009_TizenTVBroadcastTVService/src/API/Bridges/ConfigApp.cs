@@ -47,13 +47,15 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
         /// target receives the member whose underlying value equals the integer read, so 2 gives
         /// the member numbered 2. Other value types go through Convert.ChangeType, so 5 becomes 5.0
         /// for double, and a number outside the target's range, such as 300 for byte, throws
-        /// OverflowException. On these two paths the method returns true. For reference types,
+        /// OverflowException. On these two paths a successful read returns true. For reference types,
         /// value stays unchanged and the read's own result is returned.
         /// </summary>
         public bool Get<T>(EConfigAppTag tag, ref T value)
         {
             int getValue = 0;
             bool rValue = t_Get(tag, ref getValue);
+            if (!rValue)
+                return false;
             Type type = value.GetType();
             if (type.IsEnum)
             {
