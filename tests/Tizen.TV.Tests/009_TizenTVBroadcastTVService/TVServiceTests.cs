@@ -140,6 +140,7 @@ namespace Tizen.TV.Tests.TVService
             Assert.Equal(0, nav.GetTvMode(mode));
             Assert.Equal(EAntennaMode.ANTENNA_MODE_SATELLITE, mode.antennaMode);
             Assert.Equal(EServiceMode.SERVICE_MODE_DVB, mode.serviceMode);
+            Assert.False(mode == null);
             Assert.Equal(0, nav.ResetCurrentTvModeInfo());
             mode = new TSTvMode();
             Assert.Equal(0, nav.GetTvMode(mode));
@@ -159,6 +160,7 @@ namespace Tizen.TV.Tests.TVService
             int size = 64;
             Assert.True(program.Title(ref title, ref size));
             Assert.Equal("Evening News", title);
+            Assert.Equal(7, ((TCProgramData)program.Clone()).EventId);
             int bad = -1;
             Assert.False(program.Title(ref title, ref bad));
             var map = new SortedDictionary<uint, TCProgramData>();
