@@ -270,7 +270,7 @@ namespace Tizen.TV.Broadcast.TVService.Types
         LANGUAGE_CODE_YOR = 7958386,  // Yoruba [ yor ]
         LANGUAGE_CODE_IGB = 6907746,  // Igbo [ igb ]
         LANGUAGE_CODE_HAU = 6840693,  // Hausa [ hau ]
-        LANGUAGE_CODE_SWA = 7562081,  // Swahili [ swa ]
+        LANGUAGE_CODE_SWA = 7567201,  // Swahili [ swa ]
         LANGUAGE_CODE_AMH = 6385000,  // Amharic [ amh ]
         LANGUAGE_CODE_IRA = 6910561,  // Iranian languages
         LANGUAGE_CODE_FIL = 6711660,  // Filipino [ fil ]
