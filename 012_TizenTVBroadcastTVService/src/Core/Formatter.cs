@@ -90,7 +90,9 @@ public class Formatter : IDisposable
 
     public void Deserialize(object obj)
     {
-        using (Deserializer deserializer = new Deserializer(outputStream))
+        MemoryStream source = new MemoryStream(outputStream.ToArray());
+        source.Position = outputStream.Position;
+        using (Deserializer deserializer = new Deserializer(source))
         {
             deserializer.Deserialize(obj);
         } // automatically calls deserializer's dtor (if Dispose() was implemented)

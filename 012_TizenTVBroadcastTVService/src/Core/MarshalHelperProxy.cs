@@ -154,6 +154,7 @@ public class MarshalHelperProxy
         formatter.SerOutputStream(buf, 0, (int)size);
 
         formatter.Deserialize(outList);
+        formatter.Dispose();
 
         return true;
     }
@@ -284,7 +285,7 @@ public class Serializer : IDisposable
         }
         else
         {
-            header[0] = (byte)(((Int16)nodeType & 0x003F) << 2 | (tagAttr.Tag & 0x300) >> 4);
+            header[0] = (byte)(((Int16)nodeType & 0x003F) << 2 | (tagAttr.Tag & 0x300) >> 8);
             header[1] = (byte)(tagAttr.Tag);
         }
         stream.WriteByte(header[1]);

@@ -144,6 +144,7 @@ public class AudioInformation
                 if (lhs.pid == rhs.pid)
                     if (lhs.audioMode == rhs.audioMode)
                         if (lhs.componentTag == rhs.componentTag)
+                            if (lhs.audioType == rhs.audioType)
                             if (lhs.audioName == rhs.audioName)
                                 return true;
 
@@ -175,7 +176,18 @@ public class AudioInformation
 
     public override int GetHashCode()
     {
-        return base.GetHashCode();
+        unchecked
+        {
+            int hash = 17;
+            hash = hash * 31 + _multiSound.GetHashCode();
+            hash = hash * 31 + _decodeType.GetHashCode();
+            hash = hash * 31 + _pid.GetHashCode();
+            hash = hash * 31 + _audioMode.GetHashCode();
+            hash = hash * 31 + _componentTag.GetHashCode();
+            hash = hash * 31 + _audioType.GetHashCode();
+            hash = hash * 31 + (_audioName == null ? 0 : _audioName.GetHashCode());
+            return hash;
+        }
     }
 }
 
@@ -284,7 +296,13 @@ public class VideoInformation
 
     public override int GetHashCode()
     {
-        return base.GetHashCode();
+        unchecked
+        {
+            int hash = _videoPid.GetHashCode();
+            hash = hash * 31 + _encodeType.GetHashCode();
+            hash = hash * 31 + _pcrPid.GetHashCode();
+            return hash;
+        }
     }
 }
 }

@@ -157,7 +157,7 @@ namespace Tizen.TV.Broadcast.TVService.Types
             {
                 this.str = value;
                 // This is required for marshalling; it sets the string length.
-                this.length = this.str.Length;
+                this.length = System.Text.Encoding.UTF8.GetByteCount(this.str);
             }
         }
 
