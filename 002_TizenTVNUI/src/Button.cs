@@ -402,7 +402,7 @@ namespace Tizen.TV.NUI
         public string TooltipsText {
             get
             {
-                return toolTip.Text;
+                return toolTip != null ? toolTip.Text : "";
             }
             set
             {
@@ -587,6 +587,7 @@ namespace Tizen.TV.NUI
 
                 if (selfAttrsInput != null && selfAttrs != selfAttrsInput)
                 {
+                    this.attrs = selfAttrsInput;
                     SetAttributes(selfAttrsInput);
                 }
             }
@@ -1076,6 +1077,11 @@ namespace Tizen.TV.NUI
             {
                 toolTip = new Tooltip();
                 toolTip.Name = "button tooltip";
+                Attributes buttonAttrs = attrs as Attributes;
+                if (buttonAttrs != null && buttonAttrs.TooltipAttrs?.TextAttrs != null)
+                {
+                    toolTip.Update(buttonAttrs.TooltipAttrs);
+                }
                 Add(toolTip);
                 Tizen.Log.Debug("TV.NUI", " [------enter into button TooltipsText end  ------]");
             }

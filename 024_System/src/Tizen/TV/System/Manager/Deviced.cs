@@ -147,8 +147,7 @@ namespace Tizen.TV.System.Manager
                 (option, userData) =>
                 {
                     var e = new PowerStateChangedEventArgs() { State = (PowerState)option };
-                    if (stateChangedHandlers != null)
-                        stateChangedHandlers(null, e);
+                    stateChangedHandlers?.Invoke(null, e);
 
                     return 0;
                 }
@@ -200,8 +199,7 @@ namespace Tizen.TV.System.Manager
                 (option, userData) =>
                 {
                     var e = new PowerStateChangedEventArgs() {State = (PowerState)option};
-                    if (stateChangingHandlers != null)
-                        stateChangingHandlers(null, e);
+                    stateChangingHandlers?.Invoke(null, e);
 
                     return 0;
                 }
@@ -261,8 +259,7 @@ namespace Tizen.TV.System.Manager
                         InActiveMode = infoInner.inactiveMode,
                         OffType = (PowerOffType)infoInner.offType
                     };
-                    if (enteringPowerOffHandlers != null)
-                        enteringPowerOffHandlers(null, e);
+                    enteringPowerOffHandlers?.Invoke(null, e);
 
                     return 0;
                 }
@@ -320,8 +317,7 @@ namespace Tizen.TV.System.Manager
                     {
                         Reason = (PowerOffReason)infoInner.reason,
                     };
-                    if (enteredPowerOffHandlers != null)
-                        enteredPowerOffHandlers(null, e);
+                    enteredPowerOffHandlers?.Invoke(null, e);
 
                     return 0;
                 }
@@ -381,8 +377,7 @@ namespace Tizen.TV.System.Manager
                         InActiveMode = infoInner.inactiveMode,
                         OffType = (PowerOffType)infoInner.offType
                     };
-                    if (enterendBackGroundStandbyHandlers != null)
-                        enterendBackGroundStandbyHandlers(null, e);
+                    enterendBackGroundStandbyHandlers?.Invoke(null, e);
 
                     return 0;
                 }
@@ -434,8 +429,7 @@ namespace Tizen.TV.System.Manager
                 (option, userData) =>
                 {
                     var e = new WakeUpEventArgs() { Reason = (PowerWakeupReason)option };
-                    if (powerResumedHandlers != null)
-                        powerResumedHandlers(null, e);
+                    powerResumedHandlers?.Invoke(null, e);
 
                     return 0;
                 }
@@ -487,8 +481,7 @@ namespace Tizen.TV.System.Manager
                 (option, userData) =>
                 {
                     var e = new WakeUpEventArgs() { Reason = (PowerWakeupReason)option };
-                    if (powerResumingHandlers != null)
-                        powerResumingHandlers(null, e);
+                    powerResumingHandlers?.Invoke(null, e);
 
                     return 0;
                 }
@@ -540,8 +533,7 @@ namespace Tizen.TV.System.Manager
                 (option, userData) =>
                 {
                     var e = new WakeUpEventArgs() { Reason = (PowerWakeupReason)option };
-                    if (wakenUpHandlers != null)
-                        wakenUpHandlers(null, e);
+                    wakenUpHandlers?.Invoke(null, e);
 
                     return 0;
                 }
@@ -593,8 +585,7 @@ namespace Tizen.TV.System.Manager
                 (option, userData) =>
                 {
                     var e = new WakeUpEventArgs() { Reason = (PowerWakeupReason)option };
-                    if (wakingUpHandlers != null)
-                        wakingUpHandlers(null, e);
+                    wakingUpHandlers?.Invoke(null, e);
 
                     return 0;
                 }
