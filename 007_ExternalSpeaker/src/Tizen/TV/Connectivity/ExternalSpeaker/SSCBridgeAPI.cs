@@ -478,17 +478,17 @@ namespace Tizen.TV.Connectivity.ExternalSpeaker
 		public static int[] GetModeList ()
 		{
 			int[] ret = new int[0];
-			int eqLn = 100;
+			int modeLn = 100;
 
-			IntPtr eqBuf = Marshal.AllocCoTaskMem(Marshal.SizeOf<int>(eqLn)*eqLn);
-			Interop.BridgeAPI.GetModeList(ref eqBuf, ref eqLn);
+			IntPtr modeBuf = Marshal.AllocCoTaskMem(Marshal.SizeOf<int>(modeLn)*modeLn);
+			Interop.BridgeAPI.GetModeList(ref modeBuf, ref modeLn);
 
-			if (eqLn > 0)
+			if (modeLn > 0)
 			{
-				ret = new int[eqLn];
-				Marshal.Copy(eqBuf, ret, 0, eqLn);
+				ret = new int[modeLn];
+				Marshal.Copy(modeBuf, ret, 0, modeLn);
 			}
-			Marshal.FreeCoTaskMem(eqBuf);
+			Marshal.FreeCoTaskMem(modeBuf);
 
 			return ret;
 		}
