@@ -13,8 +13,7 @@ namespace Tizen.TV.Multimedia
         /// <param name="volume">Volume to set (0~100)</param>
         public static int SoundManagerSetMasterVolume(int volume)
         {
-            int temp = Interop.SoundManagerTV.sound_manager_set_master_volume(volume);
-            return temp;
+            return Interop.SoundManagerTV.sound_manager_set_master_volume(volume);
         }
 
         /// <summary>
@@ -42,9 +41,7 @@ namespace Tizen.TV.Multimedia
         private static int SoundManagerSetMasterVolumeChangedCallback(Interop.SoundManagerTV.SoundManagerMasterVolumeChangedCallback callback, IntPtr userData)
         {
             IntPtr localCallback = callback == null ? IntPtr.Zero : System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(callback);
-            IntPtr localUserData = userData;
-            int temp = Interop.SoundManagerTV.sound_manager_set_master_volume_changed_cb(localCallback, localUserData);
-            return temp;
+            return Interop.SoundManagerTV.sound_manager_set_master_volume_changed_cb(localCallback, userData);
         }
 
         /// <summary>
@@ -52,8 +49,7 @@ namespace Tizen.TV.Multimedia
         /// </summary>
         public static int SoundManagerUnsetMasterVolumeChangedCallback()
         {
-            int temp = Interop.SoundManagerTV.sound_manager_unset_master_volume_changed_cb();
-            return temp;
+            return Interop.SoundManagerTV.sound_manager_unset_master_volume_changed_cb();
         }
 
         /// <summary>
@@ -64,9 +60,7 @@ namespace Tizen.TV.Multimedia
         private static int SoundManagerSetSpeakerChangedCallback(Interop.SoundManagerTV.SoundManagerSpeakerChangedCallback callback, IntPtr userData)
         {
             IntPtr localCallback = callback == null ? IntPtr.Zero : System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(callback);
-            IntPtr localUserData = userData;
-            int temp = Interop.SoundManagerTV.sound_manager_set_speaker_changed_cb(localCallback, localUserData);
-            return temp;
+            return Interop.SoundManagerTV.sound_manager_set_speaker_changed_cb(localCallback, userData);
         }
 
         /// <summary>
@@ -74,8 +68,7 @@ namespace Tizen.TV.Multimedia
         /// </summary>
         public static int SoundManagerUnsetSpeakerChangedCallback()
         {
-            int temp = Interop.SoundManagerTV.sound_manager_unset_speaker_changed_cb();
-            return temp;
+            return Interop.SoundManagerTV.sound_manager_unset_speaker_changed_cb();
         }
 
 
@@ -85,9 +78,7 @@ namespace Tizen.TV.Multimedia
         /// <param name="route">specified route about speaker selection</param>
         public static int SoundManagerSetSpeakerSelection(SoundTvOutputRoute route)
         {
-            SoundTvOutputRoute localRoute = route;
-            int temp = Interop.SoundManagerTV.sound_manager_set_speaker_selection(localRoute);
-            return temp;
+            return Interop.SoundManagerTV.sound_manager_set_speaker_selection(route);
         }
 
         /// <summary>
