@@ -22,15 +22,15 @@ namespace Tizen.TV.Multimedia
         /// <param name="volume">Volume of current audio session</param>
         public static int SoundManagerGetMasterVolume(ref int volume)
         {
-            int temp;
+            int result;
             unsafe
             {
                 fixed(int* localVolume = &volume)
                 {
-                    temp = Interop.SoundManagerTV.sound_manager_get_master_volume(localVolume);
+                    result = Interop.SoundManagerTV.sound_manager_get_master_volume(localVolume);
                 }
             }
-            return temp;
+            return result;
         }
 
         /// <summary>
@@ -87,15 +87,15 @@ namespace Tizen.TV.Multimedia
         /// <param name="route">contain speaker selection route</param>
         public static int SoundManagerGetSpeakerSelection(ref SoundTvOutputRoute route)
         {
-            int temp;
+            int result;
             unsafe
             {
                 fixed(SoundTvOutputRoute* localRoute = &route)
                 {
-                    temp = Interop.SoundManagerTV.sound_manager_get_speaker_selection(localRoute);
+                    result = Interop.SoundManagerTV.sound_manager_get_speaker_selection(localRoute);
                 }
             }
-            return temp;
+            return result;
         }
     }
 }
