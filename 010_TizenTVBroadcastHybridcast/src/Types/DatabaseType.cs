@@ -170,28 +170,28 @@ namespace Tizen.TV.Broadcast.Hybridcast.Types
         {
             // The enum is stored as its integer value, which is the form FromJson casts back.
             out_json_value["activityID"] = (int)in_remote_channel.ActivityID;
-            out_json_value["str_program_source_id"] = (string)in_remote_channel.ProgramSourceID;
-            out_json_value["str_channel_name"] = (string)in_remote_channel.ChannelName;
-            out_json_value["str_channel_number"] = (string)in_remote_channel.ChannelNumber;
-            out_json_value["str_alias"] = (string)in_remote_channel.Alias;
+            out_json_value["str_program_source_id"] = in_remote_channel.ProgramSourceID;
+            out_json_value["str_channel_name"] = in_remote_channel.ChannelName;
+            out_json_value["str_channel_number"] = in_remote_channel.ChannelNumber;
+            out_json_value["str_alias"] = in_remote_channel.Alias;
             // The integers go out as JSON numbers even though the keys start with "str_"; FromJson
             // reads them with ToString and int.Parse, so both numbers and numeric strings are
             // accepted.
-            out_json_value["str_major"] = (int)in_remote_channel.Major;
-            out_json_value["str_minor"] = (int)in_remote_channel.Minor;
-            out_json_value["str_onid"] = (string)in_remote_channel.Onid;
-            out_json_value["str_tsid"] = (string)in_remote_channel.Tsid;
-            out_json_value["str_sid"] = (string)in_remote_channel.Sid;
-            out_json_value["str_frequency"] = (string)in_remote_channel.Frequency;
-            out_json_value["str_ptc"] = (string)in_remote_channel.Ptc;
-            out_json_value["str_icon_url"] = (string)in_remote_channel.IconUrl;
-            out_json_value["str_url_index"] = (string)in_remote_channel.UrlIndex;
-            out_json_value["str_dtv"] = (string)in_remote_channel.DtvSystem;
-            out_json_value["embed"] = (int)in_remote_channel.Embed;
-            out_json_value["str_digital_flag"] = (string)in_remote_channel.DigitalFlag;
-            out_json_value["str_qam_flag"] = (string)in_remote_channel.QamFlag;
-            out_json_value["genre id"] = (string)in_remote_channel.GenreId;
-            out_json_value["gere name"] = (string)in_remote_channel.GenreName;
+            out_json_value["str_major"] = in_remote_channel.Major;
+            out_json_value["str_minor"] = in_remote_channel.Minor;
+            out_json_value["str_onid"] = in_remote_channel.Onid;
+            out_json_value["str_tsid"] = in_remote_channel.Tsid;
+            out_json_value["str_sid"] = in_remote_channel.Sid;
+            out_json_value["str_frequency"] = in_remote_channel.Frequency;
+            out_json_value["str_ptc"] = in_remote_channel.Ptc;
+            out_json_value["str_icon_url"] = in_remote_channel.IconUrl;
+            out_json_value["str_url_index"] = in_remote_channel.UrlIndex;
+            out_json_value["str_dtv"] = in_remote_channel.DtvSystem;
+            out_json_value["embed"] = in_remote_channel.Embed;
+            out_json_value["str_digital_flag"] = in_remote_channel.DigitalFlag;
+            out_json_value["str_qam_flag"] = in_remote_channel.QamFlag;
+            out_json_value["genre id"] = in_remote_channel.GenreId;
+            out_json_value["gere name"] = in_remote_channel.GenreName;
             return true;
         }
     }
@@ -283,7 +283,7 @@ namespace Tizen.TV.Broadcast.Hybridcast.Types
             config["source"] = (int)in_config.SourceType;
             config["antennaMode"] = (int)in_config.AntennaMode;
             config["serviceMode"] = (int)in_config.ServiceMode;
-            config["str_additional_info_with_json_format"] = (string)in_config.AdditionalInfoWithJsonFormat;
+            config["str_additional_info_with_json_format"] = in_config.AdditionalInfoWithJsonFormat;
             outJObject["config"] = config;
             return true;
         }
