@@ -75,7 +75,7 @@ namespace Tizen.TV.Multimedia.ContentService
                 if (nativeFilename != IntPtr.Zero)
                 {
                     filename = Marshal.PtrToStringAnsi(nativeFilename);
-                    Libc.Free((IntPtr)nativeFilename);
+                    Libc.Free(nativeFilename);
                 }
                 return result;
             }
@@ -87,7 +87,7 @@ namespace Tizen.TV.Multimedia.ContentService
                 if (nativeUrl != IntPtr.Zero)
                 {
                     url = Marshal.PtrToStringAnsi(nativeUrl);
-                    Libc.Free((IntPtr)nativeUrl);
+                    Libc.Free(nativeUrl);
                 }
                 return result;
             }
