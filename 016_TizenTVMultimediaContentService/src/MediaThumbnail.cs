@@ -23,7 +23,7 @@ namespace Tizen.TV.Multimedia.ContentService
         /// buffer from c
         /// <since_tizen> 3 </since_tizen>
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 5)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = MediaThumbnail.MaxFrame)]
         public IntPtr[] buffer;        /**< buffer from c*/
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace Tizen.TV.Multimedia.ContentService
         /// buffers_size
         /// <since_tizen> 3 </since_tizen>
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 5)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = MediaThumbnail.MaxFrame)]
         public int[] buffers_size;   /**< buffer size */
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace Tizen.TV.Multimedia.ContentService
         /// list map of video PTS timestamp
         /// <since_tizen> 3 </since_tizen>
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 5)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = MediaThumbnail.MaxFrame)]
         public UInt64[] time_stamp;   /**<  list map of video PTS timestamp */
 
         /// <summary>
