@@ -566,8 +566,8 @@ namespace Tizen.TV.Network.Speaker
 
             fixed (byte* srcBuf = source, targetBuf = target)
             {
-                byte* pSrcBuf = (byte*)(srcBuf + sourceOffset);
-                byte* pTargetBuf = (byte*)(targetBuf + targetOffset);
+                byte* pSrcBuf = srcBuf + sourceOffset;
+                byte* pTargetBuf = targetBuf + targetOffset;
                 for (int i = 0; i < count; ++i)
                 {
                     *(pTargetBuf++) = *(pSrcBuf++);
@@ -582,8 +582,8 @@ namespace Tizen.TV.Network.Speaker
             if (sourceOffset < 0 || targetOffset < 0 || count < 0)
                 throw new ArgumentException();
 
-            byte* pSrcBuf = (byte*)(source + sourceOffset);
-            byte* pTargetBuf = (byte*)(target + targetOffset);
+            byte* pSrcBuf = source + sourceOffset;
+            byte* pTargetBuf = target + targetOffset;
             for (int i = 0; i < count; ++i)
             {
                 if (pSrcBuf == null || pTargetBuf == null)
