@@ -191,9 +191,7 @@ namespace Tizen.TV.Network.Speaker
         /// <returns>It returns true if the feature is enabled and false otherwise</returns>
         public static bool FlagEnableNetworkSpeaker()
         {
-            bool res = Interop.AcmApi.FlagEnableNetworkSpeaker();
-
-            return res;
+            return Interop.AcmApi.FlagEnableNetworkSpeaker();
         }
 
         /// <summary>
@@ -202,9 +200,7 @@ namespace Tizen.TV.Network.Speaker
         /// <returns> It returns true if the flag is supported false otherwise</returns>
         public static bool CanEnterMultiroomLinkSettings()
         {
-            bool res = Interop.AcmApi.CanEnterMultiroomLinkSettings();
-
-            return res;
+            return Interop.AcmApi.CanEnterMultiroomLinkSettings();
         }
 
         /// <summary>
@@ -213,9 +209,7 @@ namespace Tizen.TV.Network.Speaker
         /// <returns>It returns true if supported and false otherwise</returns>
         public static bool CanSelectMultiroomLink()
         {
-            bool res = Interop.AcmApi.CanSelectMultiroomLink();
-
-            return res;
+            return Interop.AcmApi.CanSelectMultiroomLink();
         }
 
         /// <summary>
@@ -224,9 +218,7 @@ namespace Tizen.TV.Network.Speaker
         /// <returns>It returns true if preselect is supported and false otherwise</returns>
         public static bool PreSelectMultiroomlink()
         {
-            bool res = Interop.AcmApi.PreSelectMultiroomlink();
-
-            return res;
+            return Interop.AcmApi.PreSelectMultiroomlink();
         }
 
         /// <summary>
@@ -235,9 +227,7 @@ namespace Tizen.TV.Network.Speaker
         /// <returns>It returns true if cancel is supported and false otherwise</returns>
         public static bool CanCancelMultiroomLink()
         {
-            bool res = Interop.AcmApi.CanCancelMultiroomLink();
-
-            return res;
+            return Interop.AcmApi.CanCancelMultiroomLink();
         }
 
         /// <summary>
