@@ -480,7 +480,7 @@ namespace Tizen.TV.Network.Speaker
             public NetSpkInfo[] m_SpeakerList;
         };
 
-        [StructLayout(LayoutKind.Explicit, Size = 6 + 6 + MaxSpeakerNameSize + MaxSpeakerModelNameSize + MaxSpeakerIconPathSize)]
+        [StructLayout(LayoutKind.Explicit, Size = SpeakerMacSize + SpeakerMacSize + MaxSpeakerNameSize + MaxSpeakerModelNameSize + MaxSpeakerIconPathSize)]
         public unsafe struct internal_NetSpkInfo
         {
             [FieldOffset(0)]
@@ -495,7 +495,7 @@ namespace Tizen.TV.Network.Speaker
             public fixed byte m_strIconPath[MaxSpeakerIconPathSize];
         };
 
-        [StructLayout(LayoutKind.Explicit, Size = 4 + 4 + 4 + 128 + 4 + 3 + 4 + (183 * 5))]
+        [StructLayout(LayoutKind.Explicit, Size = 4 + 4 + 4 + MaxSpeakerListNameSize + 4 + MaxSpeakerTypeSize + 4 + (183 * MaxSpeakerCountInGroup))]
         public unsafe struct internal_NetSpkListInfo
         {
             [FieldOffset(0)]
