@@ -268,8 +268,8 @@ namespace Tizen.TV.Network.Speaker
             internal_NetSpkListInfo[] intspklistInfo = new internal_NetSpkListInfo[listCount];
             for (int i = 0; i < listCount; i++)
             {
-                IntPtr intptr = new System.IntPtr(listinfo.ToInt64() + (Marshal.SizeOf<internal_NetSpkListInfo>() * i));
-                intspklistInfo[i] = Marshal.PtrToStructure<internal_NetSpkListInfo>(intptr);
+                IntPtr recordPtr = new System.IntPtr(listinfo.ToInt64() + (Marshal.SizeOf<internal_NetSpkListInfo>() * i));
+                intspklistInfo[i] = Marshal.PtrToStructure<internal_NetSpkListInfo>(recordPtr);
             }
 
             Marshal.FreeHGlobal(listinfo);
