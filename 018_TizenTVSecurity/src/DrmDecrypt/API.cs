@@ -18,22 +18,15 @@ namespace Tizen.TV.Security.DrmDecrypt
 
         public static int SetDrmRealDecryptarray(int hDRMContext, fpDecryptArray pFuncDecryptArray)
         {
-            int result = 1;
-            result = set_drm_real_decryptarray(hDRMContext, Marshal.GetFunctionPointerForDelegate(pFuncDecryptArray));
-            return result;
+            return set_drm_real_decryptarray(hDRMContext, Marshal.GetFunctionPointerForDelegate(pFuncDecryptArray));
         }
         public static int UnsetDrmRealDecryptarray(int hDRMContext)
         {
-            int result = 1;
-            result = unset_drm_real_decryptarray(hDRMContext);
-            return result;
+            return unset_drm_real_decryptarray(hDRMContext);
         }
         public static int ReleaseHandle(HandleSize handle_and_size)
         {
-            int result = 1;
-            HandleSize tmp = handle_and_size;
-            result = release_handle(tmp);
-            return result;
+            return release_handle(handle_and_size);
         }
     }
 }
