@@ -37,18 +37,14 @@ namespace Tizen.TV.Security.SecureStorage
         }
         public static int Write(byte[] BytesToWrite, string DataName, Credentials Creds)
         {
-            int result = 1;
             uint DataSize = (uint)BytesToWrite.Length;
             string BasePath = "";
-            result = ss_write(BytesToWrite, DataSize, 0u, BasePath, DataName, Creds, 0u);
-            return result;
+            return ss_write(BytesToWrite, DataSize, 0u, BasePath, DataName, Creds, 0u);
         }
         public static int Delete(string DataName, Credentials Creds)
         {
-            int result = 1;
             string BasePath = "";
-            result = ss_delete(BasePath, DataName, Creds, 0u);
-            return result;
+            return ss_delete(BasePath, DataName, Creds, 0u);
         }
     }
 }
