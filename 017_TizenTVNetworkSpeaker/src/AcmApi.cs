@@ -191,9 +191,7 @@ namespace Tizen.TV.Network.Speaker
         /// <returns>It returns true if the feature is enabled and false otherwise</returns>
         public static bool FlagEnableNetworkSpeaker()
         {
-            bool res = Interop.AcmApi.FlagEnableNetworkSpeaker();
-
-            return res;
+            return Interop.AcmApi.FlagEnableNetworkSpeaker();
         }
 
         /// <summary>
@@ -202,9 +200,7 @@ namespace Tizen.TV.Network.Speaker
         /// <returns> It returns true if the flag is supported false otherwise</returns>
         public static bool CanEnterMultiroomLinkSettings()
         {
-            bool res = Interop.AcmApi.CanEnterMultiroomLinkSettings();
-
-            return res;
+            return Interop.AcmApi.CanEnterMultiroomLinkSettings();
         }
 
         /// <summary>
@@ -213,9 +209,7 @@ namespace Tizen.TV.Network.Speaker
         /// <returns>It returns true if supported and false otherwise</returns>
         public static bool CanSelectMultiroomLink()
         {
-            bool res = Interop.AcmApi.CanSelectMultiroomLink();
-
-            return res;
+            return Interop.AcmApi.CanSelectMultiroomLink();
         }
 
         /// <summary>
@@ -224,9 +218,7 @@ namespace Tizen.TV.Network.Speaker
         /// <returns>It returns true if preselect is supported and false otherwise</returns>
         public static bool PreSelectMultiroomlink()
         {
-            bool res = Interop.AcmApi.PreSelectMultiroomlink();
-
-            return res;
+            return Interop.AcmApi.PreSelectMultiroomlink();
         }
 
         /// <summary>
@@ -235,9 +227,7 @@ namespace Tizen.TV.Network.Speaker
         /// <returns>It returns true if cancel is supported and false otherwise</returns>
         public static bool CanCancelMultiroomLink()
         {
-            bool res = Interop.AcmApi.CanCancelMultiroomLink();
-
-            return res;
+            return Interop.AcmApi.CanCancelMultiroomLink();
         }
 
         /// <summary>
@@ -278,8 +268,8 @@ namespace Tizen.TV.Network.Speaker
             internal_NetSpkListInfo[] intspklistInfo = new internal_NetSpkListInfo[listCount];
             for (int i = 0; i < listCount; i++)
             {
-                IntPtr intptr = new System.IntPtr(listinfo.ToInt64() + (Marshal.SizeOf<internal_NetSpkListInfo>() * i));
-                intspklistInfo[i] = Marshal.PtrToStructure<internal_NetSpkListInfo>(intptr);
+                IntPtr recordPtr = new System.IntPtr(listinfo.ToInt64() + (Marshal.SizeOf<internal_NetSpkListInfo>() * i));
+                intspklistInfo[i] = Marshal.PtrToStructure<internal_NetSpkListInfo>(recordPtr);
             }
 
             Marshal.FreeHGlobal(listinfo);
@@ -490,7 +480,7 @@ namespace Tizen.TV.Network.Speaker
             public NetSpkInfo[] m_SpeakerList;
         };
 
-        [StructLayout(LayoutKind.Explicit, Size = 6 + 6 + MaxSpeakerNameSize + MaxSpeakerModelNameSize + MaxSpeakerIconPathSize)]
+        [StructLayout(LayoutKind.Explicit, Size = SpeakerMacSize + SpeakerMacSize + MaxSpeakerNameSize + MaxSpeakerModelNameSize + MaxSpeakerIconPathSize)]
         public unsafe struct internal_NetSpkInfo
         {
             [FieldOffset(0)]
@@ -505,7 +495,7 @@ namespace Tizen.TV.Network.Speaker
             public fixed byte m_strIconPath[MaxSpeakerIconPathSize];
         };
 
-        [StructLayout(LayoutKind.Explicit, Size = 4 + 4 + 4 + 128 + 4 + 3 + 4 + (183 * 5))]
+        [StructLayout(LayoutKind.Explicit, Size = 4 + 4 + 4 + MaxSpeakerListNameSize + 4 + MaxSpeakerTypeSize + 4 + (183 * MaxSpeakerCountInGroup))]
         public unsafe struct internal_NetSpkListInfo
         {
             [FieldOffset(0)]
@@ -566,8 +556,8 @@ namespace Tizen.TV.Network.Speaker
 
             fixed (byte* srcBuf = source, targetBuf = target)
             {
-                byte* pSrcBuf = (byte*)(srcBuf + sourceOffset);
-                byte* pTargetBuf = (byte*)(targetBuf + targetOffset);
+                byte* pSrcBuf = srcBuf + sourceOffset;
+                byte* pTargetBuf = targetBuf + targetOffset;
                 for (int i = 0; i < count; ++i)
                 {
                     *(pTargetBuf++) = *(pSrcBuf++);
@@ -582,8 +572,8 @@ namespace Tizen.TV.Network.Speaker
             if (sourceOffset < 0 || targetOffset < 0 || count < 0)
                 throw new ArgumentException();
 
-            byte* pSrcBuf = (byte*)(source + sourceOffset);
-            byte* pTargetBuf = (byte*)(target + targetOffset);
+            byte* pSrcBuf = source + sourceOffset;
+            byte* pTargetBuf = target + targetOffset;
             for (int i = 0; i < count; ++i)
             {
                 if (pSrcBuf == null || pTargetBuf == null)
