@@ -208,7 +208,7 @@ namespace Tizen.TV.Halo
             {
                 int lx = cellPositionList.ElementAt(index).v[0];
                 int lw = GetItemW(index);
-                int lownerW = (int)ownerView.W;
+                int lownerW = ownerView.W;
                 int realX = lownerW - lx - lw;
                 SetItemX(index, realX);
             }

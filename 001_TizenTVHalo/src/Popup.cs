@@ -768,12 +768,12 @@ namespace Tizen.TV.Halo
             panelViewW = PanelView.W;
             panelViewH = PanelView.H;
 
-            MaskView.W = panelViewW + (int)maskPadding.Right + (int)maskPadding.Left;
-            MaskView.H = panelViewH + (int)maskPadding.Top + (int)maskPadding.Bottom;
-            BgView.W = MaskView.W + (int)bgPadding.Right + (int)bgPadding.Left;
-            BgView.H = MaskView.H + (int)bgPadding.Top + (int)bgPadding.Bottom;
-            this.W = panelViewW + (int)colorPickPadding.Right + (int)colorPickPadding.Left;
-            this.H = panelViewH + (int)colorPickPadding.Top + (int)colorPickPadding.Bottom;
+            MaskView.W = panelViewW + maskPadding.Right + maskPadding.Left;
+            MaskView.H = panelViewH + maskPadding.Top + maskPadding.Bottom;
+            BgView.W = MaskView.W + bgPadding.Right + bgPadding.Left;
+            BgView.H = MaskView.H + bgPadding.Top + bgPadding.Bottom;
+            this.W = panelViewW + colorPickPadding.Right + colorPickPadding.Left;
+            this.H = panelViewH + colorPickPadding.Top + colorPickPadding.Bottom;
 
             RelativeLayout.LayoutParams i = new RelativeLayout.LayoutParams();
             i.HorizontalAlignment = LayoutAlignment.Center;
