@@ -315,7 +315,7 @@ namespace Tizen.TV.Halo
                             tween.From = GetValue(obj, property);
                         }
 
-                        object value = GetValueByProgress(tween.From, tween.To, (double)1.0);
+                        object value = GetValueByProgress(tween.From, tween.To, 1.0);
                         SetValue(obj, property, value);
                         if (property == "Y")
                         {
