@@ -101,7 +101,7 @@ class FocusNavigation
 	}
 
 	public static bool isNext(View source, View target, Direction dir) {
-		bool isNextColor = false;
+		bool isNextInDirection = false;
 		Position2D distance = getDistance(source, target);
 		if (distance == null) {
 			return false;
@@ -109,22 +109,22 @@ class FocusNavigation
 
 		switch (dir) {
 			case Direction.Left:
-				isNextColor = (distance.X < 0  && !(Math.Abs(distance.Y) > Math.Abs(distance.X)) );
+				isNextInDirection = (distance.X < 0  && !(Math.Abs(distance.Y) > Math.Abs(distance.X)) );
 				break;
 
 			case Direction.Up:
-				isNextColor = (distance.Y < 0  && !(Math.Abs(distance.Y) < Math.Abs(distance.X)) );
+				isNextInDirection = (distance.Y < 0  && !(Math.Abs(distance.Y) < Math.Abs(distance.X)) );
 				break;
 
 			case Direction.Right:
-				isNextColor = (distance.X > 0  && !(Math.Abs(distance.Y) > Math.Abs(distance.X)) );
+				isNextInDirection = (distance.X > 0  && !(Math.Abs(distance.Y) > Math.Abs(distance.X)) );
 				break;
 
 			case Direction.Down:
-				isNextColor = (distance.Y > 0  && !(Math.Abs(distance.Y) < Math.Abs(distance.X)) );
+				isNextInDirection = (distance.Y > 0  && !(Math.Abs(distance.Y) < Math.Abs(distance.X)) );
 				break;
 		}
-		return isNextColor;
+		return isNextInDirection;
 	}
 
     public static View getNear(View source, View target1, View target2)
@@ -132,8 +132,7 @@ class FocusNavigation
         Position2D pos1 = getDistance(source, target1);
         Position2D pos2 = getDistance(source, target2);
 
-        View color = (pos1 < pos2) ? target1 : target2;
-        return color;
+        return (pos1 < pos2) ? target1 : target2;
     }
  }
  }
