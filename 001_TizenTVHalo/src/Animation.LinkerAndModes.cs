@@ -457,8 +457,7 @@ namespace Tizen.TV.Halo
 
 		private double getProgress(Attributes attr, int elspedTime, int duration)
 		{
-			double progress = attr.NewAnimation.GetProgress(elspedTime, duration);
-			return progress;
+			return attr.NewAnimation.GetProgress(elspedTime, duration);
 		}
 
 		private void saveInitialStatus(object obj, string property, object value)
@@ -855,8 +854,7 @@ namespace Tizen.TV.Halo
 				if(parames.Length == infos.Length) {
 					var obj = new object[parames.Length];
 					parames.CopyTo(obj, 0);
-					double ret = (double) method.Invoke(instance, obj);
-					return ret;
+					return (double) method.Invoke(instance, obj);
 				} else {
 					throw new Exception("Parameters error.");
 				}

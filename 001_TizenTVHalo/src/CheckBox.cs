@@ -49,8 +49,7 @@ namespace Tizen.TV.Halo
 					selectedItemsList.Add (key);
 			}
 
-			int[] selectedItemArray = selectedItemsList.ToArray();
-			return selectedItemArray;
+			return selectedItemsList.ToArray();
 		}
 	}
 }

@@ -23,8 +23,7 @@ namespace Tizen.TV.Halo
         /// </summary>
         public static int LogLevel {
             get {
-                int ret = level;
-                return ret;
+                return level;
             }
             set {
                 level = value;

@@ -25,8 +25,7 @@ namespace Tizen.TV.Halo
         {
             get
             {
-                Margin rt = base.Margin;
-                return rt;
+                return base.Margin;
             }
             set
             {

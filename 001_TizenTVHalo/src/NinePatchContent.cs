@@ -52,8 +52,7 @@ public class NinePatchContent : ImageContent
 			int topHeight = (int)corner.Y;
 			int bottomHeight = (int)corner.Y;
 
-			SplitSize splitSize = new SplitSize(leftWidth, rightWidth, topHeight, bottomHeight);
-			return splitSize;
+			return new SplitSize(leftWidth, rightWidth, topHeight, bottomHeight);
 		}
 		set
 		{

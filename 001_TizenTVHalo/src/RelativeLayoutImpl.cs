@@ -239,8 +239,7 @@ namespace Tizen.TV.Halo
 		}
 		private int itemIndex(T item)
 		{
-			int index = GetItemIndex(item);
-			return index;
+			return GetItemIndex(item);
 		}
 		private void relayoutRelativeItem()
 		{

@@ -252,8 +252,7 @@ namespace Tizen.TV.Halo
 
 		public Size GetTextDrawingSize(string text, string font)
 		{
-			Size size = null;
-			return size;
+			return null;
 		}
 	}
 }

@@ -91,8 +91,7 @@ namespace Tizen.TV.Halo
                     return null;
                 }
 
-                Rect rect = new Rect(colorPickInstance.Rect.x, colorPickInstance.Rect.y, colorPickInstance.Rect.w, colorPickInstance.Rect.h);
-                return rect;
+                return new Rect(colorPickInstance.Rect.x, colorPickInstance.Rect.y, colorPickInstance.Rect.w, colorPickInstance.Rect.h);
 
             }
             set

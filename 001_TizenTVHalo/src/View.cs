@@ -390,8 +390,7 @@ namespace Tizen.TV.Halo
             get
             {
                 var mBorderColor = binderActor.BorderColor;
-                Color myBorderColor = new Color((int)mBorderColor.X, (int)mBorderColor.Y, (int)mBorderColor.Z, (int)mBorderColor.W);
-                return myBorderColor;
+                return new Color((int)mBorderColor.X, (int)mBorderColor.Y, (int)mBorderColor.Z, (int)mBorderColor.W);
             }
             set
             {
@@ -407,8 +406,7 @@ namespace Tizen.TV.Halo
         {
             get
             {
-                bool viewBorder = binderActor.Border;
-                return viewBorder;
+                return binderActor.Border;
             }
             set
             {
