@@ -96,8 +96,7 @@ class FocusNavigation
 	public static Position2D getDistance(View source, View target) {
 		Position2D position1 = source.CurrentWorldPosition + new Position2D(source.W / 2, source.H / 2);
 		Position2D position2 = target.CurrentWorldPosition + new Position2D(target.W / 2, target.H / 2);
-		Position2D distance = position2 - position1;
-		return distance;
+		return position2 - position1;
 	}
 
 	public static bool isNext(View source, View target, Direction dir) {
