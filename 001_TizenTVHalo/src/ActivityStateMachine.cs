@@ -34,11 +34,11 @@ namespace Tizen.TV.Halo
 
 		public static Activity.States GetNextState(Activity.States current, Activity.States next)
 		{
-			KeyValuePair<Activity.States, Activity.States> tmp = new KeyValuePair<Activity.States, Activity.States>(current, next);
+			KeyValuePair<Activity.States, Activity.States> transition = new KeyValuePair<Activity.States, Activity.States>(current, next);
 
-			if (StateTransitionTable.ContainsKey(tmp))
+			if (StateTransitionTable.ContainsKey(transition))
 			{
-				return StateTransitionTable[tmp];
+				return StateTransitionTable[transition];
 			}
 
 			// It does not allow making transition action.

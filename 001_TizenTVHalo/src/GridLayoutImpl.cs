@@ -398,10 +398,10 @@ namespace Tizen.TV.Halo
                     
                     for (int i = col; i < col + colSpan; i++)
                     {
-                        int temp = Enumerable.ElementAt(eachRowSizeList, i).v[0];
-                        eachRowWidth += temp;
+                        int columnWidth = Enumerable.ElementAt(eachRowSizeList, i).v[0];
+                        eachRowWidth += columnWidth;
 
-                        if (temp == 0)
+                        if (columnWidth == 0)
                         {
                             noInd++;
                         }
@@ -420,8 +420,8 @@ namespace Tizen.TV.Halo
                         {
                             for (int i = col; i < col + colSpan; i++)
                             {
-                                int temp = Enumerable.ElementAt(eachRowSizeList, i).v[0];
-                                if (temp == 0)
+                                int columnWidth = Enumerable.ElementAt(eachRowSizeList, i).v[0];
+                                if (columnWidth == 0)
                                 {
                                     Enumerable.ElementAt(eachRowSizeList, i).v[0] = (limitWidth - eachRowWidth) / noInd;
                                 }
@@ -456,10 +456,10 @@ namespace Tizen.TV.Halo
 
                     for (int i = row; i < row + rowSpan; i++)
                     {
-                        int temp = Enumerable.ElementAt(eachRowHeighList, i).v[1];
-                        eachColumnHeight += temp;
+                        int rowHeight = Enumerable.ElementAt(eachRowHeighList, i).v[1];
+                        eachColumnHeight += rowHeight;
 
-                        if (temp == 0)
+                        if (rowHeight == 0)
                         {
                             noInd++;
                         }
@@ -478,8 +478,8 @@ namespace Tizen.TV.Halo
                         {
                             for (int i = row; i < row + rowSpan; i++)
                             {
-                                int temp = Enumerable.ElementAt(eachRowHeighList, i).v[1];
-                                if (temp == 0)
+                                int rowHeight = Enumerable.ElementAt(eachRowHeighList, i).v[1];
+                                if (rowHeight == 0)
                                 {
                                     Enumerable.ElementAt(eachRowHeighList, i).v[1] = (limitHeight - eachColumnHeight) / noInd;
                                 }

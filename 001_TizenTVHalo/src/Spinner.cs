@@ -903,9 +903,9 @@ namespace Tizen.TV.Halo
             for (int i = 1; i < spinners.Count; i++)
             {
                 delimiterAttr.Position = new Position2D(spinners[i].X - delimiterAttr.Size.W, spinners[i].Y);
-                TextContent tmp = new TextContent(delimiterAttr);
-                delimiterContainer.AddContent(tmp);
-                delimiters.Add(tmp);
+                TextContent delimiter = new TextContent(delimiterAttr);
+                delimiterContainer.AddContent(delimiter);
+                delimiters.Add(delimiter);
             }
         }
 
