@@ -439,8 +439,8 @@ namespace Tizen.TV.Halo
                         int eachColumnMaxHeight = 0;
                         for (int j = 0; j < unitCellMatrixColumnCount; j++)
                         {
-                            int testWidth = Enumerable.ElementAt(Enumerable.ElementAt(unitCellSizeList, i), j).v[1];
-                            eachColumnMaxHeight = (eachColumnMaxHeight > testWidth) ? eachColumnMaxHeight : testWidth;
+                            int testHeight = Enumerable.ElementAt(Enumerable.ElementAt(unitCellSizeList, i), j).v[1];
+                            eachColumnMaxHeight = (eachColumnMaxHeight > testHeight) ? eachColumnMaxHeight : testHeight;
                         }
 
                         Vector2<int> tmp_eachRowSize = new Vector2<int>();
