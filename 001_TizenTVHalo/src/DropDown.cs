@@ -12,10 +12,10 @@ namespace Tizen.TV.Halo
 		private MultiObjectAnimation iconAni = null;
 		public DropDown(string style)
 		{
-			var a = global::Tizen.TV.Halo.Style.Instance.GetAttribute(style) as Attributes;
-			if (a != null)
+			var attr = global::Tizen.TV.Halo.Style.Instance.GetAttribute(style) as Attributes;
+			if (attr != null)
 			{
-				InitDropDown(a);
+				InitDropDown(attr);
 			}
 		}
 

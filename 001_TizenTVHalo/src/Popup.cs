@@ -114,8 +114,8 @@ namespace Tizen.TV.Halo
         public Popup(string style) : base ()
         {
             initialize(style);
-            var a = Style.Instance.GetAttribute(style, enableEnlarge, enableHighContrast) as Attributes;
-            SetAttribute(a);
+            var attr = Style.Instance.GetAttribute(style, enableEnlarge, enableHighContrast) as Attributes;
+            SetAttribute(attr);
         }
 
         /// <summary>
