@@ -398,10 +398,10 @@ namespace Tizen.TV.Halo
                     
                     for (int i = col; i < col + colSpan; i++)
                     {
-                        int temp = Enumerable.ElementAt(eachRowSizeList, i).v[0];
-                        eachRowWidth += temp;
+                        int columnWidth = Enumerable.ElementAt(eachRowSizeList, i).v[0];
+                        eachRowWidth += columnWidth;
 
-                        if (temp == 0)
+                        if (columnWidth == 0)
                         {
                             noInd++;
                         }
@@ -420,8 +420,8 @@ namespace Tizen.TV.Halo
                         {
                             for (int i = col; i < col + colSpan; i++)
                             {
-                                int temp = Enumerable.ElementAt(eachRowSizeList, i).v[0];
-                                if (temp == 0)
+                                int columnWidth = Enumerable.ElementAt(eachRowSizeList, i).v[0];
+                                if (columnWidth == 0)
                                 {
                                     Enumerable.ElementAt(eachRowSizeList, i).v[0] = (limitWidth - eachRowWidth) / noInd;
                                 }
@@ -439,8 +439,8 @@ namespace Tizen.TV.Halo
                         int eachColumnMaxHeight = 0;
                         for (int j = 0; j < unitCellMatrixColumnCount; j++)
                         {
-                            int testWidth = Enumerable.ElementAt(Enumerable.ElementAt(unitCellSizeList, i), j).v[1];
-                            eachColumnMaxHeight = (eachColumnMaxHeight > testWidth) ? eachColumnMaxHeight : testWidth;
+                            int testHeight = Enumerable.ElementAt(Enumerable.ElementAt(unitCellSizeList, i), j).v[1];
+                            eachColumnMaxHeight = (eachColumnMaxHeight > testHeight) ? eachColumnMaxHeight : testHeight;
                         }
 
                         Vector2<int> tmp_eachRowSize = new Vector2<int>();
@@ -456,10 +456,10 @@ namespace Tizen.TV.Halo
 
                     for (int i = row; i < row + rowSpan; i++)
                     {
-                        int temp = Enumerable.ElementAt(eachRowHeighList, i).v[1];
-                        eachColumnHeight += temp;
+                        int rowHeight = Enumerable.ElementAt(eachRowHeighList, i).v[1];
+                        eachColumnHeight += rowHeight;
 
-                        if (temp == 0)
+                        if (rowHeight == 0)
                         {
                             noInd++;
                         }
@@ -478,8 +478,8 @@ namespace Tizen.TV.Halo
                         {
                             for (int i = row; i < row + rowSpan; i++)
                             {
-                                int temp = Enumerable.ElementAt(eachRowHeighList, i).v[1];
-                                if (temp == 0)
+                                int rowHeight = Enumerable.ElementAt(eachRowHeighList, i).v[1];
+                                if (rowHeight == 0)
                                 {
                                     Enumerable.ElementAt(eachRowHeighList, i).v[1] = (limitHeight - eachColumnHeight) / noInd;
                                 }

@@ -25,8 +25,7 @@ namespace Tizen.TV.Halo
         {
             get
             {
-                Margin rt = base.Margin;
-                return rt;
+                return base.Margin;
             }
             set
             {
@@ -208,7 +207,7 @@ namespace Tizen.TV.Halo
             {
                 int lx = cellPositionList.ElementAt(index).v[0];
                 int lw = GetItemW(index);
-                int lownerW = (int)ownerView.W;
+                int lownerW = ownerView.W;
                 int realX = lownerW - lx - lw;
                 SetItemX(index, realX);
             }
