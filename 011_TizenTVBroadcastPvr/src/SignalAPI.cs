@@ -32,8 +32,7 @@ namespace Tizen.TV.Broadcast.Pvr
         public static int RegisterSignalCb(PsSignalCb func, IntPtr userData)
         {
             IntPtr fpFunc = (func != null) ? Marshal.GetFunctionPointerForDelegate<PsSignalCb>(func) : IntPtr.Zero;
-            IntPtr data = userData;
-            int tsErrRET = PvrServiceCTypeAPI.Internal.svc_pvr_register_signal_cb(fpFunc, data);
+            int tsErrRET = PvrServiceCTypeAPI.Internal.svc_pvr_register_signal_cb(fpFunc, userData);
             Console.WriteLine("Csharpside svc_pvr_register_signal_cb end");
             return tsErrRET;
         }
@@ -44,9 +43,7 @@ namespace Tizen.TV.Broadcast.Pvr
         public static int UnregisterSignalCb(PsSignalCb func)
         {
             IntPtr fpFunc = (func != null) ? Marshal.GetFunctionPointerForDelegate<PsSignalCb>(func) : IntPtr.Zero;
-            int tsErrRET = PvrServiceCTypeAPI.Internal.svc_pvr_unregister_signal_cb(fpFunc);
-
-            return tsErrRET;
+            return PvrServiceCTypeAPI.Internal.svc_pvr_unregister_signal_cb(fpFunc);
         }
     }
 }

@@ -124,8 +124,7 @@ namespace Tizen.TV.Broadcast.Pvr
         /// <returns>0 on success, -1 on failure</returns>
         public int GetContentInfo(string fileName, ref PsPvrInfoType infoType, ref int playCount, ref uint result)
         {
-            int tsErrRET = PvrServiceCTypeAPI.svc_pvr_get_content_info(fileName, ref infoType, ref playCount, ref result);
-            return tsErrRET;
+            return PvrServiceCTypeAPI.svc_pvr_get_content_info(fileName, ref infoType, ref playCount, ref result);
         }
 
         /// <summary>
