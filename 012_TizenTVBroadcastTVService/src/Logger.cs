@@ -52,11 +52,11 @@ internal class Logger
 
     public static void Print(int prio, string debuglog)
     {
-        dlog_print((int)prio, tag, debuglog?.Replace("%", "%%"), null);
+        dlog_print(prio, tag, debuglog?.Replace("%", "%%"), null);
     }
     public static void Print(int prio, string tag, string debuglog)
     {
-        dlog_print((int)prio, tag, debuglog?.Replace("%", "%%"), null);
+        dlog_print(prio, tag, debuglog?.Replace("%", "%%"), null);
     }
 }
 }

@@ -92,7 +92,7 @@ namespace Tizen.TV.Broadcast.TVService.Core
         {
             for (int i = 0; i < this.inputStream.Length; i++)
             {
-                this.outputStream.WriteByte(((MemoryStream)inputStream).GetBuffer()[i]);
+                this.outputStream.WriteByte(inputStream.GetBuffer()[i]);
             }
             this.outputStream.Position = 0;
         }

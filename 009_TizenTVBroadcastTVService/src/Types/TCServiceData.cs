@@ -119,7 +119,7 @@ namespace Tizen.TV.Broadcast.TVService.Types
             Type type = data.GetType();
             if (type.Equals(typeof(bool)))
             {
-                dir[(short)tag] = (Object)Convert.ToInt32(data);
+                dir[(short)tag] = Convert.ToInt32(data);
             }
             else
             {
@@ -369,7 +369,7 @@ namespace Tizen.TV.Broadcast.TVService.Types
             serializer.WriteHeader(TreeNodeType.LEAF_VAR, new TagAttribute(TCServiceData.Tag.TAG_TREE_SIZE));
             // Here 4 is this leaf's length; the 4-byte slot after it is the value, which is filled
             // in below.
-            serializer.WriteStructedObject((int)4);
+            serializer.WriteStructedObject(4);
             int LenTagTreeSizepos = serializer.GetStreamPosition();
             serializer.WriteDummyLength();
             serializer.PrintMemoryStream();
@@ -428,7 +428,7 @@ namespace Tizen.TV.Broadcast.TVService.Types
                 short tag = deserializer.GetTagFromHeader(header);
                 TreeNodeType type = deserializer.GetNodeTypeFromHeader(header);
                 Object value;
-                if ((short)type == (short)TreeNodeType.LEAF_FIXED)
+                if (type == (short)TreeNodeType.LEAF_FIXED)
                 {
                     // Fixed leaves are always read as int, so enums, bools and bytes come back as
                     // Int32 and the typed getters convert them.

@@ -32,7 +32,7 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 
         public int GetPreferredLanguage(TVSHandle handle, ref uint language)
         {
-            return GetPreferredLanguage(handle.profileId, (int)handle.subId, ref language);
+            return GetPreferredLanguage(handle.profileId, handle.subId, ref language);
         }
 
         private static Util _instance = null;
