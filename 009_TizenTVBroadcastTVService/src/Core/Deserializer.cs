@@ -108,9 +108,7 @@ namespace Tizen.TV.Broadcast.TVService.Core
 
         public short GetTagFromHeader(short header)
         {
-            short tag = (short)(header & 0x3ff);
-
-            return tag;
+            return (short)(header & 0x3ff);
         }
 
         public short DeserializeHeader()

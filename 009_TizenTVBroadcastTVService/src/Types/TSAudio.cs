@@ -171,9 +171,7 @@ namespace Tizen.TV.Broadcast.TVService.Types
         /// </summary>
         public object Clone()
         {
-            TSAudio copy = new TSAudio(this);
-
-            return copy;
+            return new TSAudio(this);
         }
 
         /// <summary>

@@ -104,9 +104,7 @@ namespace Tizen.TV.Broadcast.TVService.Types
 
         public object Clone()
         {
-            TSVideo copy = new TSVideo(this);
-
-            return copy;
+            return new TSVideo(this);
         }
 
         /// <summary>

@@ -99,8 +99,7 @@ public class Deserializer : IDisposable
 
     public Int16 GetTagFromHeader(Int16 header)
     {
-        Int16 tag = (Int16)(header & 0x03FF);
-        return tag;
+        return (Int16)(header & 0x03FF);
     }
 
     public Int16 DeserializeHeader()

@@ -158,8 +158,7 @@ public class AudioInformation
 
     public object Clone()
     {
-        AudioInformation clone = new AudioInformation(this);
-        return clone;
+        return new AudioInformation(this);
     }
 
     public override bool Equals(object obj)
@@ -278,8 +277,7 @@ public class VideoInformation
 
     public object Clone()
     {
-        VideoInformation clone = new VideoInformation(this);
-        return clone;
+        return new VideoInformation(this);
     }
 
     public override bool Equals(object obj)
