@@ -217,11 +217,11 @@ namespace Tizen.TV.Broadcast.Pvr.Types
         public ushort synposisLength;
 
         /// <summary> Guidance. </summary>
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 150)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = Macro.PvrPrograminfoGuidanceLength)]
         public string guidance;
 
         /// <summary> Synopsis. </summary>
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 1024)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = Macro.PvrPrograminfoSynopsisLength)]
         public string synopsis;
 
         /// <summary> program series title. </summary>
@@ -289,7 +289,7 @@ namespace Tizen.TV.Broadcast.Pvr.Types
         public int audioDescriptionType;
 
         /// <summary> Group title </summary>
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 80)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = Macro.PvrPrograminfoGroupTiTleLength)]
         public string groupTitle;
 
         /// <summary> Group length </summary>
@@ -314,7 +314,7 @@ namespace Tizen.TV.Broadcast.Pvr.Types
         public ushort playCount;
 
         /// <summary> Series title on Japan TV (In UTF16 Multi language, '|' field seperated) </summary>
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 4096)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = Macro.PvrPrograminfoSeriesNameLength)]
         public string programSeriesTitleJapanTv;
 
         /// <summary> In incomplete state </summary>
