@@ -114,9 +114,9 @@ namespace Tizen.TV.Broadcast.TVService.Types
         {
             // Booleans are stored as numbers, not words: true becomes "1" and false becomes "0"
             // through the int overload.
-            int tmp = 1;
-            if (columnValue == false) tmp = 0;
-            Where(columnName, tmp);
+            int asNumber = 1;
+            if (columnValue == false) asNumber = 0;
+            Where(columnName, asNumber);
         }
 
         /// <summary>
