@@ -428,7 +428,7 @@ namespace Tizen.TV.Broadcast.TVService.Types
                 short tag = deserializer.GetTagFromHeader(header);
                 TreeNodeType type = deserializer.GetNodeTypeFromHeader(header);
                 Object value;
-                if (type == (short)TreeNodeType.LEAF_FIXED)
+                if (type == TreeNodeType.LEAF_FIXED)
                 {
                     // Fixed leaves are always read as int, so enums, bools and bytes come back as
                     // Int32 and the typed getters convert them.
