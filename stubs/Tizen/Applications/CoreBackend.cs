@@ -73,9 +73,9 @@ namespace Tizen.Applications.CoreBackend
 
         internal void Deliver(AppControl control)
         {
-            if (handlers.TryGetValue(EventType.AppControlReceived, out object h))
+            if (handlers.TryGetValue(EventType.AppControlReceived, out object handler))
             {
-                (h as Action<AppControlReceivedEventArgs>)?.Invoke(new AppControlReceivedEventArgs(new ReceivedAppControl(control)));
+                (handler as Action<AppControlReceivedEventArgs>)?.Invoke(new AppControlReceivedEventArgs(new ReceivedAppControl(control)));
             }
         }
 
@@ -87,9 +87,9 @@ namespace Tizen.Applications.CoreBackend
 
         private void Raise(EventType evType)
         {
-            if (handlers.TryGetValue(evType, out object h))
+            if (handlers.TryGetValue(evType, out object handler))
             {
-                (h as Action)?.Invoke();
+                (handler as Action)?.Invoke();
             }
         }
     }
