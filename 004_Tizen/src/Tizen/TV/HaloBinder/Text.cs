@@ -41,8 +41,7 @@ namespace Tizen.TV.HaloBinder
             {
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
-                string text = Utility.ConvertToUTF8(TextInterop.native_text_get_text(baseHandle));
-                return text;
+                return Utility.ConvertToUTF8(TextInterop.native_text_get_text(baseHandle));
             }
             set
             {
@@ -79,8 +78,7 @@ namespace Tizen.TV.HaloBinder
             {
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
-                bool enable = TextInterop.native_get_editable(baseHandle);
-                return enable;
+                return TextInterop.native_get_editable(baseHandle);
             }
             set
             {
@@ -107,8 +105,7 @@ namespace Tizen.TV.HaloBinder
             {
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
-                TextWrapMode wrap = wrapMode;
-                return wrap;
+                return wrapMode;
             }
             set
             {
@@ -128,8 +125,7 @@ namespace Tizen.TV.HaloBinder
             {
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
-                bool wrap = TextInterop.native_text_is_line_wrap(baseHandle);
-                return wrap;
+                return TextInterop.native_text_is_line_wrap(baseHandle);
             }
             set
             {
@@ -148,8 +144,7 @@ namespace Tizen.TV.HaloBinder
             {
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
-                uint spacingValue = TextInterop.native_text_get_line_spacing(baseHandle);
-                return spacingValue;
+                return TextInterop.native_text_get_line_spacing(baseHandle);
             }
             set
             {
@@ -168,8 +163,7 @@ namespace Tizen.TV.HaloBinder
             {
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
-                int maxLengthValue = TextInterop.native_text_get_max_length(baseHandle);
-                return maxLengthValue;
+                return TextInterop.native_text_get_max_length(baseHandle);
             }
             set
             {
@@ -188,8 +182,7 @@ namespace Tizen.TV.HaloBinder
             {
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
-                TextAlign align = this.align;
-                return align;
+                return this.align;
             }
             set
             {
@@ -210,8 +203,7 @@ namespace Tizen.TV.HaloBinder
             {
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
-                EllipsizeMode ellipsize = this.ellipsize;
-                return ellipsize;
+                return this.ellipsize;
             }
 
             set
@@ -232,8 +224,7 @@ namespace Tizen.TV.HaloBinder
             {
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
-                EllipsizeMode ellipsize = this.ellipsize;
-                return ellipsize;
+                return this.ellipsize;
             }
 
             set
@@ -255,8 +246,7 @@ namespace Tizen.TV.HaloBinder
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
                 IntPtr ptr = TextInterop.native_get_font_name(baseHandle);
-                string fontName = Marshal.PtrToStringAnsi(ptr);
-                return fontName;
+                return Marshal.PtrToStringAnsi(ptr);
             }
             set
             {
@@ -275,8 +265,7 @@ namespace Tizen.TV.HaloBinder
             {
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
-                bool status = italic;
-                return status;
+                return italic;
             }
 
             set
@@ -297,8 +286,7 @@ namespace Tizen.TV.HaloBinder
             {
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
-                bool status = bold;
-                return status;
+                return bold;
             }
 
             set
@@ -319,8 +307,7 @@ namespace Tizen.TV.HaloBinder
             {
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
-                int s = TextInterop.native_get_font_size(baseHandle);
-                return s;
+                return TextInterop.native_get_font_size(baseHandle);
             }
             set
             {
@@ -430,8 +417,7 @@ namespace Tizen.TV.HaloBinder
             {
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
-                bool status = singleLineMode;
-                return status;
+                return singleLineMode;
             }
             set
             {
@@ -451,8 +437,7 @@ namespace Tizen.TV.HaloBinder
             {
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
-                TextVerticalAlign align = verticalAlign;
-                return align;
+                return verticalAlign;
             }
 
             set
@@ -471,8 +456,7 @@ namespace Tizen.TV.HaloBinder
         {
             MainThread.Instance.ThrowIfNotCurrent();
             ThrowIfDisposed();
-            bool ellipsized = TextInterop.native_text_is_ellipsized(baseHandle);
-            return ellipsized;
+            return TextInterop.native_text_is_ellipsized(baseHandle);
         }
 
         /// <summary>
@@ -484,8 +468,7 @@ namespace Tizen.TV.HaloBinder
             {
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
-                bool status = enableCache;
-                return status;
+                return enableCache;
             }
             set
             {
@@ -573,16 +556,14 @@ namespace Tizen.TV.HaloBinder
         {
             get
             {
-                string text = previousText;
-                return text;
+                return previousText;
             }
         }
         public string CurrentText
         {
             get
             {
-                string text = currentText;
-                return text;
+                return currentText;
             }
         }
         private readonly string previousText;
