@@ -23,8 +23,7 @@ namespace Tizen.TV.HaloBinder
         {
             get
             {
-                NativeAnimationProperty<T> animPropertyDelegate = nativeAnimationPropertyDelegate;
-                return animPropertyDelegate;
+                return nativeAnimationPropertyDelegate;
             }
             set
             {
@@ -38,8 +37,7 @@ namespace Tizen.TV.HaloBinder
         {
             get
             {
-                string name = mPropertyName;
-                return name;
+                return mPropertyName;
             }
             set
             {
@@ -52,8 +50,7 @@ namespace Tizen.TV.HaloBinder
         {
             get
             {
-                PropertyAnimation<T> Anim = mAnimation;
-                return Anim;
+                return mAnimation;
             }
             set
             {
@@ -67,8 +64,7 @@ namespace Tizen.TV.HaloBinder
         {
             get
             {
-                Actor actor = mActor;
-                return actor;
+                return mActor;
             }
             set
             {
@@ -93,8 +89,7 @@ namespace Tizen.TV.HaloBinder
             get
             {
                 MainThread.Instance.ThrowIfNotCurrent();
-                T f = from;
-                return f;
+                return from;
             }
             set
             {
@@ -112,8 +107,7 @@ namespace Tizen.TV.HaloBinder
             get
             {
                 MainThread.Instance.ThrowIfNotCurrent();
-                T t = to;
-                return t;
+                return to;
             }
             set
             {
