@@ -163,8 +163,7 @@ namespace Tizen.TV.HaloBinder
             {
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
-                VideoControllerType current = type;
-                return current;
+                return type;
             }
             set
             {
@@ -184,8 +183,7 @@ namespace Tizen.TV.HaloBinder
             {
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
-                bool visibility = ActorInterop.native_actor_get_visible(baseHandle);
-                return visibility;
+                return ActorInterop.native_actor_get_visible(baseHandle);
             }
 
             set
@@ -419,8 +417,7 @@ namespace Tizen.TV.HaloBinder
         {
             get
             {
-                int percentage = bufferPercentage;
-                return percentage;
+                return bufferPercentage;
             }
             private set
             {
@@ -445,8 +442,7 @@ namespace Tizen.TV.HaloBinder
         {
             get
             {
-                IntPtr eventDataPtr = data;
-                return eventDataPtr;
+                return data;
             }
         }
         private IntPtr data;
