@@ -212,9 +212,7 @@ using System;
 		
 		private double GetProgress()
 		{
-			double tmpVal;
-			tmpVal = AnimationInterop.native_animation_get_progress(baseHandle);
-			return tmpVal;
+			return AnimationInterop.native_animation_get_progress(baseHandle);
 		}
 			
 		private void CompleteCallback(bool finished)
@@ -236,8 +234,7 @@ using System;
 				//Creating linear interpolator as default.
 				interpolator = new LinearInterpolator();
 			}
-			double ret = interpolator.GetInterpolation( intepValue );
-			return ret;
+			return interpolator.GetInterpolation( intepValue );
 		}
 
 		private void FrameCallback(int msec)

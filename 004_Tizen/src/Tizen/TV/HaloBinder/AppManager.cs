@@ -213,8 +213,7 @@ namespace Tizen.TV.HaloBinder
 
 		public static uint AddIdle(NativeAppFWManagerThreadIdleCallback callback, IntPtr data)
 		{
-			uint ret = AppManagerInterop.native_appfw_add_thread_idle(callback, data);
-			return ret; 
+			return AppManagerInterop.native_appfw_add_thread_idle(callback, data);
         }
 	}
 }

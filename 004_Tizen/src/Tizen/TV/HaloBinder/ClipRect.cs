@@ -19,8 +19,7 @@ namespace Tizen.TV.HaloBinder
             set { clipInfo = value; }
         }
 		public static implicit operator ClipRect(Vector4<float> clipInfo){
-			ClipRect value = new ClipRect (clipInfo);
-			return value;
+			return new ClipRect (clipInfo);
 		}
     }
 }

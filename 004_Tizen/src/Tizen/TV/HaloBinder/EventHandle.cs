@@ -26,8 +26,7 @@ namespace Tizen.TV.HaloBinder
         protected uint AddToNative(EventType type, NativeCallback nativeCallback)
         {
             string typeToStr = EventHandlerInterop.getEventString(type);
-            uint id = GlibInterop.native_g_signal_connect_data(actorHandle, typeToStr, nativeCallback, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero);
-            return id;
+            return GlibInterop.native_g_signal_connect_data(actorHandle, typeToStr, nativeCallback, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero);
         }
 
         protected override bool ReleaseHandle()

@@ -35,8 +35,7 @@ using Tizen.TV.HaloBinder;
 				MainThread.Instance.ThrowIfNotCurrent();
 				ThrowIfDisposed();
 				ImageBitmapHandle baseThandle = baseHandle as ImageBitmapHandle;
-				string tmpVal = baseThandle.Path;
-				return tmpVal;
+				return baseThandle.Path;
 			}
 
 			set

@@ -131,8 +131,7 @@ namespace Tizen.TV.HaloBinder
                 MainThread.Instance.ThrowIfNotCurrent();
                 ThrowIfDisposed();
                 NinePatchBitmap bitmap = this.bitmap as NinePatchBitmap;
-                Vector2<float> cornerSize = bitmap != null ? bitmap.CornerSize : default(Vector2<float>);
-                return cornerSize;
+                return bitmap != null ? bitmap.CornerSize : default(Vector2<float>);
             }
             set
             {

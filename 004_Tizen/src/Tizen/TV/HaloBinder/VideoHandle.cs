@@ -47,8 +47,7 @@ namespace Tizen.TV.HaloBinder
         {
             // data is handed to native code together with the callback as the connection's user
             // data.
-            uint ret = VideoInterop.native_video_play_signal(this, eventName, nativeCallback, data, IntPtr.Zero, IntPtr.Zero);
-            return ret;
+            return VideoInterop.native_video_play_signal(this, eventName, nativeCallback, data, IntPtr.Zero, IntPtr.Zero);
         }
 
         internal void AddToNative(string eventName, IntPtr data)
