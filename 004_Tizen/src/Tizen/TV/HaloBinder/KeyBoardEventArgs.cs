@@ -26,14 +26,14 @@ namespace Tizen.TV.HaloBinder
         /// <param name="eventHandle"></param>
         private void GetKeyBoardEventData(BaseHandle eventHandle)
         {
-            uint tmp = EventHandlerInterop.native_event_get_key_symbol(eventHandle);
+            uint keySymbol = EventHandlerInterop.native_event_get_key_symbol(eventHandle);
             hardwareKeyCode = EventHandlerInterop.native_event_get_key_code(eventHandle);
             unicode = EventHandlerInterop.native_event_get_key_unicode(eventHandle);
             uint keyDevType = EventHandlerInterop.native_event_get_key_device_value(eventHandle);
 
-            if (Enum.IsDefined(typeof(KeyCode), tmp))
+            if (Enum.IsDefined(typeof(KeyCode), keySymbol))
             {
-                keyCode = (KeyCode)Enum.ToObject(typeof(KeyCode), tmp);
+                keyCode = (KeyCode)Enum.ToObject(typeof(KeyCode), keySymbol);
             }
             else
             {
