@@ -307,8 +307,8 @@ namespace Tizen.TV.DownloadableApplications
             int increment = Marshal.SizeOf<Interop.AppInfoData>();
             for (int i = 0; i < listCount; i++)
             {
-                var renderer_item = Marshal.PtrToStructure<Interop.AppInfoData>(app_list);
-                list.Add(new DownloadableApp(renderer_item));
+                var appInfo = Marshal.PtrToStructure<Interop.AppInfoData>(app_list);
+                list.Add(new DownloadableApp(appInfo));
                 app_list = new IntPtr(app_list.ToInt64() + increment);
             }
             return list;
