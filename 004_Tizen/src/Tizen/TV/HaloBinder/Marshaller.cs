@@ -32,7 +32,7 @@ using System.Runtime.InteropServices;
 				return IntPtr.Zero;
 			}
 			byte[] strbuf = Encoding.UTF8.GetBytes(str);
-			IntPtr mem = (IntPtr)GlibInterop.native_g_malloc((UIntPtr)(strbuf.Length + 1));
+			IntPtr mem = GlibInterop.native_g_malloc((UIntPtr)(strbuf.Length + 1));
 
 			Marshal.Copy(strbuf, 0, mem, strbuf.Length);
 
@@ -44,7 +44,7 @@ using System.Runtime.InteropServices;
 		
 		public static IntPtr Malloc(ulong size)
 		{
-			return (IntPtr)GlibInterop.native_g_malloc((UIntPtr)size);
+			return GlibInterop.native_g_malloc((UIntPtr)size);
 		}
 	}
 }
