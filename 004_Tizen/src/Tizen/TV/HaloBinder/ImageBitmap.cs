@@ -78,15 +78,15 @@ using Tizen.TV.HaloBinder;
 			if (isDisposing)
 				return;
 
-			float x = 0;
-			float y = 0;
+			float width = 0;
+			float height = 0;
 			if (imageHandle != null && !imageHandle.IsInvalid)
 			{
-				ImageInterop.native_content_get_preferred_size(imageHandle, ref x, ref y);
+				ImageInterop.native_content_get_preferred_size(imageHandle, ref width, ref height);
 			}
 
-			Width = (int)x;
-			Height = (int)y;
+			Width = (int)width;
+			Height = (int)height;
 
 			if (imageLoadedCallbacks != null)
 			{
