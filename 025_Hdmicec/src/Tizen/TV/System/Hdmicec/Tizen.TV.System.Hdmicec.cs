@@ -97,14 +97,14 @@ namespace Tizen.TV.System.Hdmicec
         public static string CecGetActiveDeviceName()
         {
             Log.Info("cs_cec", "CecGetActiveDeviceName Called!!!");
-            IntPtr tempPtr;
+            IntPtr device_name;
 
-            tempPtr = Marshal.AllocCoTaskMem(256);
-            IntPtr buffer = tempPtr;
+            device_name = Marshal.AllocCoTaskMem(256);
+            IntPtr buffer = device_name;
             Marshal.WriteInt16(buffer, 0);
-            int result = Interop.Hdmicec.cec_get_active_device_name(ref tempPtr);
+            int result = Interop.Hdmicec.cec_get_active_device_name(ref device_name);
 
-            string displayString = Marshal.PtrToStringUni(tempPtr);
+            string displayString = Marshal.PtrToStringUni(device_name);
             Marshal.FreeCoTaskMem(buffer);
             return displayString;
         }
