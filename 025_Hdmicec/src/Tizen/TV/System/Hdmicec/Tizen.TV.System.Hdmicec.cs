@@ -233,13 +233,11 @@ namespace Tizen.TV.System.Hdmicec
             {
                 case 0:
                     {
-                        int ret = Interop.Hdmicec.cec_set_enable(is_enable);
-                        return ret;
+                        return Interop.Hdmicec.cec_set_enable(is_enable);
                     }
                 case 1:
                     {
-                        int ret = Interop.Hdmicec.cec_set_enable(is_enable);
-                        return ret;
+                        return Interop.Hdmicec.cec_set_enable(is_enable);
                     }
             }
 
