@@ -7,44 +7,32 @@ namespace Tizen.TV.System.Manager
     {
         public static int FeedbackInitialize()
         {
-            var ret = Interop.Feedback.feedback_initialize();
-
-            return ret;
+            return Interop.Feedback.feedback_initialize();
         }
 
         public static int FeedbackDeinitialize()
         {
-            var ret = Interop.Feedback.feedback_deinitialize();
-
-            return ret;
+            return Interop.Feedback.feedback_deinitialize();
         }
 
         public static int FeedbackPlay(FeedbackPattern pattern)
         {
-            var ret = Interop.Feedback.feedback_play(pattern);
-
-            return ret;
+            return Interop.Feedback.feedback_play(pattern);
         }
 
         public static int FeedbackPlayType(FeedbackType type, FeedbackPattern pattern)
         {
-            var ret = Interop.Feedback.feedback_play_type(type, pattern);
-
-            return ret;
+            return Interop.Feedback.feedback_play_type(type, pattern);
         }
 
         public static int FeedbackStop()
         {
-            var ret = Interop.Feedback.feedback_stop();
-
-            return ret;
+            return Interop.Feedback.feedback_stop();
         }
 
         public static int FeedbackIsSupportedPattern(FeedbackType type, FeedbackPattern pattern, IntPtr status)
         {
-            var ret = Interop.Feedback.feedback_is_supported_pattern(type, pattern, status);
-
-            return ret;
+            return Interop.Feedback.feedback_is_supported_pattern(type, pattern, status);
         }
     }
 }

@@ -7,23 +7,17 @@ namespace Tizen.TV.System.Manager
     {
         internal static unsafe int FeedbackPlayTypeByName(sbyte* type, sbyte* pattern)
         {
-            var ret = Internal.feedback_play_type_by_name(type, pattern);
-
-            return ret;
+            return Internal.feedback_play_type_by_name(type, pattern);
         }
 
         internal static unsafe int FeedbackGetResourcePath(FeedbackType type, FeedbackPattern pattern, sbyte** path)
         {
-            var ret = Internal.feedback_get_resource_path(type, pattern, path);
-
-            return ret;
+            return Internal.feedback_get_resource_path(type, pattern, path);
         }
 
         internal static unsafe int FeedbackSetResourcePath(FeedbackType type, FeedbackPattern pattern, sbyte* path)
         {
-            var ret = Internal.feedback_set_resource_path(type, pattern, path);
-
-            return ret;
+            return Internal.feedback_set_resource_path(type, pattern, path);
         }
 
         internal struct Internal
