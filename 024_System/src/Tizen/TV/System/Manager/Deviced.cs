@@ -23,91 +23,62 @@ namespace Tizen.TV.System.Manager
 
         public static int DevicePowerRequestPoweroff(int reason)
         {
-            int ret = Interop.Deviced.device_power_request_poweroff(reason);
-
-            return ret;
+            return Interop.Deviced.device_power_request_poweroff(reason);
         }
 
         public static int DevicePowerRequestReboot(int reason)
         {
-            int ret = Interop.Deviced.device_power_request_reboot(reason);
-
-            return ret;
+            return Interop.Deviced.device_power_request_reboot(reason);
         }
 
         public static int DevicePowerSetState(PowerState state, int force)
         {
-            PowerState internalState = state;
-            int ret = Interop.Deviced.device_power_set_state(internalState, force);
-
-            return ret;
+            return Interop.Deviced.device_power_set_state(state, force);
         }
 
         public static PowerState DevicePowerGetState()
         {
-            PowerState ret = Interop.Deviced.device_power_get_state();
-
-            return ret;
+            return Interop.Deviced.device_power_get_state();
         }
 
         public static int DevicePowerSetWakeupReason(PowerWakeupReason reason)
         {
-            PowerWakeupReason internalReason = reason;
-            int ret = Interop.Deviced.device_power_set_wakeup_reason(internalReason);
-
-            return ret;
+            return Interop.Deviced.device_power_set_wakeup_reason(reason);
         }
 
         public static PowerWakeupReason DevicePowerGetWakeupReason()
         {
-            PowerWakeupReason ret = Interop.Deviced.device_power_get_wakeup_reason();
-
-            return ret;
+            return Interop.Deviced.device_power_get_wakeup_reason();
         }
 
         public static int DevicePowerIsMasterPowerOn()
         {
-            int ret = Interop.Deviced.device_power_is_master_power_on();
-
-            return ret;
+            return Interop.Deviced.device_power_is_master_power_on();
         }
 
         public static int DevicePowerGetWakeupCount()
         {
-            int ret = Interop.Deviced.device_power_get_wakeup_count();
-
-            return ret;
+            return Interop.Deviced.device_power_get_wakeup_count();
         }
 
         public static int DevicePowerLockState(PowerState powerState, int timeoutms)
         {
-            PowerState internalPowerState = powerState;
-            int ret = Interop.Deviced.device_power_lock_state(internalPowerState, timeoutms);
-
-            return ret;
+            return Interop.Deviced.device_power_lock_state(powerState, timeoutms);
         }
 
         public static int DevicePowerUnlockState(PowerState powerState)
         {
-            PowerState internalPowerState = powerState;
-            int ret = Interop.Deviced.device_power_unlock_state(internalPowerState);
-
-            return ret;
+            return Interop.Deviced.device_power_unlock_state(powerState);
         }
 
         public static int DevicePowerGetLockCount(PowerState powerState)
         {
-            PowerState internalPowerState = powerState;
-            int ret = Interop.Deviced.device_power_get_lock_count(internalPowerState);
-
-            return ret;
+            return Interop.Deviced.device_power_get_lock_count(powerState);
         }
 
         public static int DeviceSetScreenState(int onoff)
         {
-            int ret = Interop.Deviced.device_set_screen_state(onoff);
-
-            return ret;
+            return Interop.Deviced.device_set_screen_state(onoff);
         }
 
 
@@ -603,12 +574,7 @@ namespace Tizen.TV.System.Manager
 
         public static bool CheckWakeupState(PowerWakeupState state, PowerWakeupReason reason)
         {
-            PowerWakeupState internalState = state;
-            PowerWakeupReason internalReason = reason;
-
-            bool result = Interop.Deviced.check_wakeup_state(internalState, internalReason);
-
-            return result;
+            return Interop.Deviced.check_wakeup_state(state, reason);
         }
     }
 }
