@@ -475,8 +475,7 @@ namespace Tizen.TV.System
         /// <value>Tizen.TV.System.Capture.ReturnValue</value>
         public static int RequestCaptureSync(AppType appType, CaptureMode captureMode, int width, int height, string appID, string appInfo)
         {
-            int ret = Interop.Capture.dc_request_capture_sync((uint)appType, (uint)captureMode, width, height, appID, appInfo);
-            return ret;
+            return Interop.Capture.dc_request_capture_sync((uint)appType, (uint)captureMode, width, height, appID, appInfo);
         }
 
         /// <summary>
@@ -517,8 +516,7 @@ namespace Tizen.TV.System
         /// <value>Tizen.TV.System.Capture.ReturnValue</value>
         public static int StartPeriodicCapture(AppType appType, CaptureMode captureMode, int width, int height, string appID, string appInfo, int intervalInMsec)
         {
-            int ret = Interop.Capture.dc_start_periodic_capture((uint)appType, (uint)captureMode, width, height, appID, appInfo, intervalInMsec);
-            return ret;
+            return Interop.Capture.dc_start_periodic_capture((uint)appType, (uint)captureMode, width, height, appID, appInfo, intervalInMsec);
         }
 
         /// <summary>
@@ -544,8 +542,7 @@ namespace Tizen.TV.System
         /// <value>Tizen.TV.System.Capture.ReturnValue</value>
         public static int EndPeriodicCapture(AppType appType, string appID, FlushMode flushMode)
         {
-            int ret = Interop.Capture.dc_end_periodic_capture((uint)appType, appID, (uint)flushMode);
-            return ret;
+            return Interop.Capture.dc_end_periodic_capture((uint)appType, appID, (uint)flushMode);
         }
 
         /// <summary>
@@ -573,8 +570,7 @@ namespace Tizen.TV.System
         /// <value>Tizen.TV.System.Capture.ReturnValue</value>
         public static int CompleteCompositeCapture(AppType appType, CaptureMode captureMode, string appID, string appInfo, uint windowID)
         {
-            int ret = Interop.Capture.dc_complete_xwd_capture((uint)appType, (uint)captureMode, appID, appInfo, windowID);
-            return ret;
+            return Interop.Capture.dc_complete_xwd_capture((uint)appType, (uint)captureMode, appID, appInfo, windowID);
         }
     }
 }
