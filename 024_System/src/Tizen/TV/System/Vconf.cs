@@ -169,8 +169,7 @@ namespace Tizen.TV.System
                 throw new ArgumentNullException("Input value is Null");
             }
 
-            int nativeRetval = Interop.Vconf.vconf_set_bool(key, value);
-            return nativeRetval;
+            return Interop.Vconf.vconf_set_bool(key, value);
         }
 
 
@@ -192,8 +191,7 @@ namespace Tizen.TV.System
                 throw new ArgumentNullException("Input value is Null");
             }
 
-            int nativeRetval = Interop.Vconf.vconf_get_bool(key, out value);
-            return nativeRetval;
+            return Interop.Vconf.vconf_get_bool(key, out value);
         }
 
 
@@ -215,8 +213,7 @@ namespace Tizen.TV.System
                 throw new ArgumentNullException("Input value is Null");
             }
 
-            int nativeRetval = Interop.Vconf.vconf_set_int(key, value);
-            return nativeRetval;
+            return Interop.Vconf.vconf_set_int(key, value);
         }
 
         /// <summary>
@@ -237,8 +234,7 @@ namespace Tizen.TV.System
                 throw new ArgumentNullException("Input value is Null");
             }
 
-            int retValue = Interop.Vconf.vconf_get_int(key, out value);
-            return retValue;
+            return Interop.Vconf.vconf_get_int(key, out value);
         }
 
 
@@ -260,8 +256,7 @@ namespace Tizen.TV.System
                 throw new ArgumentNullException("Input value is Null");
             }
 
-            int nativeRetval = Interop.Vconf.vconf_set_dbl(key, value);
-            return nativeRetval;
+            return Interop.Vconf.vconf_set_dbl(key, value);
         }
 
         /// <summary>
@@ -306,8 +301,7 @@ namespace Tizen.TV.System
                 throw new ArgumentNullException("Input value is Null");
             }
 
-            int nativeRetval = Interop.Vconf.vconf_set_str(key, value);
-            return nativeRetval;
+            return Interop.Vconf.vconf_set_str(key, value);
         }
 
 
@@ -329,8 +323,7 @@ namespace Tizen.TV.System
             }
 
             IntPtr ret_ptr = Interop.Vconf.vconf_get_str(key);
-            string ret_string = PtrToStringUtf8(ret_ptr);
-            return ret_string;
+            return PtrToStringUtf8(ret_ptr);
         }
 
         /// <summary>
