@@ -298,8 +298,7 @@ namespace Tizen.TV.System.Avoc
         /// <since_tizen> 3 </since_tizen>
         public static AvocErrore AvocCheckSeniorMode()
         {
-            AvocErrore __retVal = (AvocErrore)Interop.avoc.avoc_check_senior_mode();
-            return __retVal;
+            return (AvocErrore)Interop.avoc.avoc_check_senior_mode();
         }
 
         /// <summary>
@@ -308,8 +307,7 @@ namespace Tizen.TV.System.Avoc
         /// <since_tizen> 3 </since_tizen>
         public static AvocErrore AvocCheckPictureMode()
         {
-            AvocErrore __retVal = (AvocErrore)Interop.avoc.avoc_check_picture_mode(0);
-            return __retVal;
+            return (AvocErrore)Interop.avoc.avoc_check_picture_mode(0);
         }
 
         /// <summary>
@@ -321,8 +319,7 @@ namespace Tizen.TV.System.Avoc
         public static AvocErrore AvocCheckPictureModeByMode(AvocPictureModee mode)
         {
             AvocPictureModee __local_mode = mode;
-            AvocErrore __retVal = (AvocErrore)Interop.avoc.avoc_check_picture_mode_by_mode(0, (Tizen.TV.System.Avoc.LibavocOriginEnum.avoc_picture_mode_e)__local_mode);
-            return __retVal;
+            return (AvocErrore)Interop.avoc.avoc_check_picture_mode_by_mode(0, (Tizen.TV.System.Avoc.LibavocOriginEnum.avoc_picture_mode_e)__local_mode);
         }
 
         /// <summary>
@@ -331,8 +328,7 @@ namespace Tizen.TV.System.Avoc
         /// <since_tizen> 3 </since_tizen>
         public static int AvocCheckGameMode()
         {
-            int __retVal = Interop.avoc.avoc_check_game_mode(0);
-            return __retVal;
+            return Interop.avoc.avoc_check_game_mode(0);
         }
 
         /// <summary>
@@ -341,8 +337,7 @@ namespace Tizen.TV.System.Avoc
         /// <since_tizen> 3 </since_tizen>
         public static AvocErrore AvocCheckSoundMode()
         {
-            AvocErrore __retVal = (AvocErrore)Interop.avoc.avoc_check_sound_mode();
-            return __retVal;
+            return (AvocErrore)Interop.avoc.avoc_check_sound_mode();
         }
 
         /// <summary>
@@ -354,8 +349,7 @@ namespace Tizen.TV.System.Avoc
         public static AvocErrore AvocCheckSoundModeByMode(AvocAudioSoundModee mode)
         {
             AvocAudioSoundModee __local_mode = mode;
-            AvocErrore __retVal = (AvocErrore)Interop.avoc.avoc_check_sound_mode_by_mode((Tizen.TV.System.Avoc.LibavocOriginEnum.avoc_audio_sound_mode_e)__local_mode);
-            return __retVal;
+            return (AvocErrore)Interop.avoc.avoc_check_sound_mode_by_mode((Tizen.TV.System.Avoc.LibavocOriginEnum.avoc_audio_sound_mode_e)__local_mode);
         }
 
         /// <summary>
@@ -367,8 +361,7 @@ namespace Tizen.TV.System.Avoc
         public static AvocErrore AvocSetWelcomeMode(AvocSettingOnOffe onOff)
         {
             AvocSettingOnOffe __local_onOff = onOff;
-            AvocErrore __retVal = (AvocErrore)Interop.avoc.avoc_set_welcome_mode((Tizen.TV.System.Avoc.LibavocOriginEnum.avoc_setting_on_off_e)__local_onOff);
-            return __retVal;
+            return (AvocErrore)Interop.avoc.avoc_set_welcome_mode((Tizen.TV.System.Avoc.LibavocOriginEnum.avoc_setting_on_off_e)__local_onOff);
         }
 
         /// <summary>
@@ -380,8 +373,7 @@ namespace Tizen.TV.System.Avoc
         public static int AvocGetPictureMode(out AvocPictureModee mode, AvocSaveTypee saveType)
         {
             AvocSaveTypee __local_saveType = saveType;
-            int __retVal = Interop.avoc.avoc_get_picture_mode(0, out mode, (Tizen.TV.System.Avoc.LibavocOriginEnum.avoc_save_type_e)__local_saveType);
-            return __retVal;
+            return Interop.avoc.avoc_get_picture_mode(0, out mode, (Tizen.TV.System.Avoc.LibavocOriginEnum.avoc_save_type_e)__local_saveType);
         }
 
         /// <summary>
@@ -394,8 +386,7 @@ namespace Tizen.TV.System.Avoc
         {
             AvocPictureModee __local_mode = mode;
             AvocSaveTypee __local_saveType = saveType;
-            int __retVal = Interop.avoc.avoc_set_picture_mode(0, (Tizen.TV.System.Avoc.LibavocOriginEnum.avoc_picture_mode_e)__local_mode, (Tizen.TV.System.Avoc.LibavocOriginEnum.avoc_save_type_e)__local_saveType);
-            return __retVal;
+            return Interop.avoc.avoc_set_picture_mode(0, (Tizen.TV.System.Avoc.LibavocOriginEnum.avoc_picture_mode_e)__local_mode, (Tizen.TV.System.Avoc.LibavocOriginEnum.avoc_save_type_e)__local_saveType);
         }
 
         /// <summary>
@@ -408,8 +399,7 @@ namespace Tizen.TV.System.Avoc
         public static int AvocGetGameMode(AvocSaveTypee saveType, out AvocGameModee mode)
         {
             AvocSaveTypee __local_saveType = saveType;
-            int __retVal = Interop.avoc.avoc_get_game_mode(0, (Tizen.TV.System.Avoc.LibavocOriginEnum.avoc_save_type_e)__local_saveType, out mode);
-            return __retVal;
+            return Interop.avoc.avoc_get_game_mode(0, (Tizen.TV.System.Avoc.LibavocOriginEnum.avoc_save_type_e)__local_saveType, out mode);
         }
 
         /// <summary>
@@ -423,8 +413,7 @@ namespace Tizen.TV.System.Avoc
         {
             AvocSaveTypee __local_saveType = saveType;
             AvocGameModee __local_mode = mode;
-            int __retVal = Interop.avoc.avoc_set_game_mode(0, (Tizen.TV.System.Avoc.LibavocOriginEnum.avoc_save_type_e)__local_saveType, (Tizen.TV.System.Avoc.LibavocOriginEnum.avoc_game_mode_e)__local_mode);
-            return __retVal;
+            return Interop.avoc.avoc_set_game_mode(0, (Tizen.TV.System.Avoc.LibavocOriginEnum.avoc_save_type_e)__local_saveType, (Tizen.TV.System.Avoc.LibavocOriginEnum.avoc_game_mode_e)__local_mode);
         }
 
         /// <summary>
@@ -438,8 +427,7 @@ namespace Tizen.TV.System.Avoc
         {
             AvocAudioSoundModee __local_mode = mode;
             AvocSaveTypee __local_saveType = saveType;
-            int __retVal = Interop.avoc.avoc_set_sound_mode((Tizen.TV.System.Avoc.LibavocOriginEnum.avoc_audio_sound_mode_e)__local_mode, (Tizen.TV.System.Avoc.LibavocOriginEnum.avoc_save_type_e)__local_saveType);
-            return __retVal;
+            return Interop.avoc.avoc_set_sound_mode((Tizen.TV.System.Avoc.LibavocOriginEnum.avoc_audio_sound_mode_e)__local_mode, (Tizen.TV.System.Avoc.LibavocOriginEnum.avoc_save_type_e)__local_saveType);
         }
 
         /// <summary>
@@ -451,8 +439,7 @@ namespace Tizen.TV.System.Avoc
         public static int AvocGetSoundMode(out AvocAudioSoundModee mode, AvocSaveTypee saveType)
         {
             AvocSaveTypee __local_saveType = saveType;
-            int __retVal = Interop.avoc.avoc_get_sound_mode(out mode, (Tizen.TV.System.Avoc.LibavocOriginEnum.avoc_save_type_e)__local_saveType);
-            return __retVal;
+            return Interop.avoc.avoc_get_sound_mode(out mode, (Tizen.TV.System.Avoc.LibavocOriginEnum.avoc_save_type_e)__local_saveType);
         }
 
         /// <summary>
@@ -465,8 +452,7 @@ namespace Tizen.TV.System.Avoc
         public static AvocErrore AvocSetSeniorMode(AvocSettingOnOffe onOff)
         {
             AvocSettingOnOffe __local_onOff = onOff;
-            AvocErrore __retVal = (AvocErrore)Interop.avoc.avoc_set_senior_mode((Tizen.TV.System.Avoc.LibavocOriginEnum.avoc_setting_on_off_e)__local_onOff);
-            return __retVal;
+            return (AvocErrore)Interop.avoc.avoc_set_senior_mode((Tizen.TV.System.Avoc.LibavocOriginEnum.avoc_setting_on_off_e)__local_onOff);
         }
 
         /// <summary>
@@ -475,8 +461,7 @@ namespace Tizen.TV.System.Avoc
         /// <since_tizen> 3 </since_tizen>
         public static AvocErrore AvocGetSeniorMode(out AvocSettingOnOffe onOff)
         {
-            AvocErrore __retVal = (AvocErrore)Interop.avoc.avoc_get_senior_mode(out onOff);
-            return __retVal;
+            return (AvocErrore)Interop.avoc.avoc_get_senior_mode(out onOff);
         }
 
         /// <summary>
@@ -485,8 +470,7 @@ namespace Tizen.TV.System.Avoc
         /// <since_tizen> 3 </since_tizen>
         public static AvocErrore AvocGetHdrStatus(out AvocSettingOnOffe onOff)
         {
-            AvocErrore __retVal = (AvocErrore)Interop.avoc.avoc_get_hdr_status(out onOff);
-            return __retVal;
+            return (AvocErrore)Interop.avoc.avoc_get_hdr_status(out onOff);
         }
     }
 }

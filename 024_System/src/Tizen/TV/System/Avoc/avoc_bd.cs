@@ -18,8 +18,7 @@ namespace Tizen.TV.System.Avoc
         {
            void * __local_callback = callback;
            void * __local_data = data;
-           AvocErrore __retVal = (AvocErrore)Interop.avoc_bd.avoc_register_callback(new string(signal_name), __local_callback, __local_data);
-           return __retVal;
+           return (AvocErrore)Interop.avoc_bd.avoc_register_callback(new string(signal_name), __local_callback, __local_data);
         }
 
         /// <summary>
@@ -31,8 +30,7 @@ namespace Tizen.TV.System.Avoc
         public static unsafe AvocErrore AvocAvVideoGetPictureMode(AvocAvVideoPictureModee * type)
         {
             AvocAvVideoPictureModee* __local_type = type;
-            AvocErrore __retVal = (AvocErrore)Interop.avoc_bd.avoc_av_video_get_picture_mode((Tizen.TV.System.Avoc.LibavocBdOriginEnum.avoc_av_video_picture_mode_e*)__local_type);
-            return __retVal;
+            return (AvocErrore)Interop.avoc_bd.avoc_av_video_get_picture_mode((Tizen.TV.System.Avoc.LibavocBdOriginEnum.avoc_av_video_picture_mode_e*)__local_type);
         }
 
         /// <summary>
@@ -46,8 +44,7 @@ namespace Tizen.TV.System.Avoc
         public static AvocErrore AvocAvVideoSetPictureMode(AvocAvVideoPictureModee type)
         {
             AvocAvVideoPictureModee __local_type = type;
-            AvocErrore __retVal = (AvocErrore)Interop.avoc_bd.avoc_av_video_set_picture_mode((Tizen.TV.System.Avoc.LibavocBdOriginEnum.avoc_av_video_picture_mode_e)__local_type);
-            return __retVal;
+            return (AvocErrore)Interop.avoc_bd.avoc_av_video_set_picture_mode((Tizen.TV.System.Avoc.LibavocBdOriginEnum.avoc_av_video_picture_mode_e)__local_type);
         }
 
         /// <summary>
@@ -59,8 +56,7 @@ namespace Tizen.TV.System.Avoc
         public static unsafe AvocErrore AvocAvAudioGetDigitalOutput(AvocAvAudioDigitalOutpute * type)
         {
             AvocAvAudioDigitalOutpute* __local_type = type;
-            AvocErrore __retVal = (AvocErrore)Interop.avoc_bd.avoc_av_audio_get_digital_output((Tizen.TV.System.Avoc.LibavocBdOriginEnum.avoc_av_audio_digital_output_e*)__local_type);
-            return __retVal;
+            return (AvocErrore)Interop.avoc_bd.avoc_av_audio_get_digital_output((Tizen.TV.System.Avoc.LibavocBdOriginEnum.avoc_av_audio_digital_output_e*)__local_type);
         }
 
         /// <summary>
@@ -72,8 +68,7 @@ namespace Tizen.TV.System.Avoc
         public static AvocErrore AvocAvAudioSetDigitalOutput(AvocAvAudioDigitalOutpute type)
         {
             AvocAvAudioDigitalOutpute __local_type = type;
-            AvocErrore __retVal = (AvocErrore)Interop.avoc_bd.avoc_av_audio_set_digital_output((Tizen.TV.System.Avoc.LibavocBdOriginEnum.avoc_av_audio_digital_output_e)__local_type);
-            return __retVal;
+            return (AvocErrore)Interop.avoc_bd.avoc_av_audio_set_digital_output((Tizen.TV.System.Avoc.LibavocBdOriginEnum.avoc_av_audio_digital_output_e)__local_type);
         }
 
         /// <summary>
@@ -84,8 +79,7 @@ namespace Tizen.TV.System.Avoc
         /// <since_tizen> 3 </since_tizen>
         public static unsafe AvocErrore AvocAvAudioGetAvSyncDelay(int * delay)
         {
-            AvocErrore __retVal = (AvocErrore)Interop.avoc_bd.avoc_av_audio_get_av_sync_delay(delay);
-            return __retVal;
+            return (AvocErrore)Interop.avoc_bd.avoc_av_audio_get_av_sync_delay(delay);
         }
 
         /// <summary>
@@ -96,8 +90,7 @@ namespace Tizen.TV.System.Avoc
         /// <since_tizen> 3 </since_tizen>
         public static AvocErrore AvocAvAudioSetAvSyncDelay(int delay)
         {
-            AvocErrore __retVal = (AvocErrore)Interop.avoc_bd.avoc_av_audio_set_av_sync_delay(delay);
-            return __retVal;
+            return (AvocErrore)Interop.avoc_bd.avoc_av_audio_set_av_sync_delay(delay);
         }
 
         /// <summary>
@@ -112,8 +105,7 @@ namespace Tizen.TV.System.Avoc
         public static unsafe AvocErrore AvocAvAudioGetDualHdmiAudioOutMode(AvocAvAudioDualHdmiAudioOute * type)
         {
             AvocAvAudioDualHdmiAudioOute* __local_type = type;
-            AvocErrore __retVal = (AvocErrore)Interop.avoc_bd.avoc_av_audio_get_dual_hdmi_audio_out_mode((Tizen.TV.System.Avoc.LibavocBdOriginEnum.avoc_av_audio_dual_hdmi_audio_out_e*)__local_type);
-            return __retVal;
+            return (AvocErrore)Interop.avoc_bd.avoc_av_audio_get_dual_hdmi_audio_out_mode((Tizen.TV.System.Avoc.LibavocBdOriginEnum.avoc_av_audio_dual_hdmi_audio_out_e*)__local_type);
         }
 
         /// <summary>
@@ -130,8 +122,7 @@ namespace Tizen.TV.System.Avoc
         public static AvocErrore AvocAvAudioSetDualHdmiAudioOutMode(AvocAvAudioDualHdmiAudioOute type)
         {
             AvocAvAudioDualHdmiAudioOute __local_type = type;
-            AvocErrore __retVal = (AvocErrore)Interop.avoc_bd.avoc_av_audio_set_dual_hdmi_audio_out_mode((Tizen.TV.System.Avoc.LibavocBdOriginEnum.avoc_av_audio_dual_hdmi_audio_out_e)__local_type);
-            return __retVal;
+            return (AvocErrore)Interop.avoc_bd.avoc_av_audio_set_dual_hdmi_audio_out_mode((Tizen.TV.System.Avoc.LibavocBdOriginEnum.avoc_av_audio_dual_hdmi_audio_out_e)__local_type);
         }
 
         /// <summary>
@@ -146,8 +137,7 @@ namespace Tizen.TV.System.Avoc
         public static AvocErrore AvocAvHdmiConvertGraphicToHdr(bool on)
         {
             bool __local_on = on;
-            AvocErrore __retVal = (AvocErrore)Interop.avoc_bd.avoc_av_hdmi_convert_graphic_to_hdr(__local_on);
-            return __retVal;
+            return (AvocErrore)Interop.avoc_bd.avoc_av_hdmi_convert_graphic_to_hdr(__local_on);
         }
 
         /// <summary>
@@ -160,8 +150,7 @@ namespace Tizen.TV.System.Avoc
         {
            AvocAvHdmiOutPorte __local_port = port;
            int * __local_info = info;
-           AvocErrore __retVal = (AvocErrore)Interop.avoc_bd.avoc_av_hdmi_get_sink_eden_ui_supported((Tizen.TV.System.Avoc.LibavocBdOriginEnum.avoc_av_hdmi_out_port_e)__local_port, __local_info);
-           return __retVal;
+           return (AvocErrore)Interop.avoc_bd.avoc_av_hdmi_get_sink_eden_ui_supported((Tizen.TV.System.Avoc.LibavocBdOriginEnum.avoc_av_hdmi_out_port_e)__local_port, __local_info);
         }
 
         /// <summary>
@@ -173,8 +162,7 @@ namespace Tizen.TV.System.Avoc
         public static AvocErrore AvocAvVideoSetHdrMode(AvocAvVideoHdrModee mode)
         {
             AvocAvVideoHdrModee __local_mode = mode;
-            AvocErrore __retVal = (AvocErrore)Interop.avoc_bd.avoc_av_video_set_hdr_mode((Tizen.TV.System.Avoc.LibavocBdOriginEnum.avoc_av_video_hdr_mode_e)__local_mode);
-            return __retVal;
+            return (AvocErrore)Interop.avoc_bd.avoc_av_video_set_hdr_mode((Tizen.TV.System.Avoc.LibavocBdOriginEnum.avoc_av_video_hdr_mode_e)__local_mode);
         }
     }
 }
