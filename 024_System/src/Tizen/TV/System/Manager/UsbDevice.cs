@@ -413,8 +413,7 @@ namespace Tizen.TV.System.Manager
         /// <returns>the return value of the native api is returned.</returns>
         public static int UsbHostUnsubscribeSignal(long signalId)
         {
-            int rt = Interop.UsbDevice.usb_host_unsubscribe_signal_0(signalId);
-            return rt;
+            return Interop.UsbDevice.usb_host_unsubscribe_signal_0(signalId);
         }
     }
 
