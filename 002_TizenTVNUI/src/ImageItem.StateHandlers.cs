@@ -92,7 +92,7 @@ namespace Tizen.TV.NUI
             if ((BaseHandle) this.focusInAni != (BaseHandle) null)
             {
                 int length = 0;
-                float num = 0.0f;
+                float targetScale = 0.0f;
                 uint? nullable = this.imageItemAttrs.AnimationAttrs.FocusInDuration;
                 if (nullable.HasValue)
                 {
@@ -101,17 +101,17 @@ namespace Tizen.TV.NUI
                 }
                 float? scale = this.imageItemAttrs.AnimationAttrs.FocusInScale;
                 if (scale.HasValue)
-                    num = this.imageItemAttrs.AnimationAttrs.FocusInScale.Value;
+                    targetScale = this.imageItemAttrs.AnimationAttrs.FocusInScale.Value;
                 // The uint duration is converted to int before it is assigned. The scale target is
                 // the same in X and Y with Z set to 0; for example, FocusInScale 1.1 gives
                 // Size(1.1, 1.1, 0).
                 this.focusInAni.Duration = length;
-                this.focusInAni.AnimateTo((View) this, "Scale", (object) new Size(num, num, 0.0f), (AlphaFunction) null);
+                this.focusInAni.AnimateTo((View) this, "Scale", (object) new Size(targetScale, targetScale, 0.0f), (AlphaFunction) null);
             }
             if ((BaseHandle) this.focusOutAni != (BaseHandle) null)
             {
                 int length = 0;
-                float num = 0.0f;
+                float targetScale = 0.0f;
                 uint? nullable = this.imageItemAttrs.AnimationAttrs.FocusOutDuration;
                 if (nullable.HasValue)
                 {
@@ -120,14 +120,14 @@ namespace Tizen.TV.NUI
                 }
                 float? scale = this.imageItemAttrs.AnimationAttrs.FocusOutScale;
                 if (scale.HasValue)
-                    num = this.imageItemAttrs.AnimationAttrs.FocusOutScale.Value;
+                    targetScale = this.imageItemAttrs.AnimationAttrs.FocusOutScale.Value;
                 this.focusOutAni.Duration = length;
-                this.focusOutAni.AnimateTo((View) this, "Scale", (object) new Size(num, num, 0.0f), (AlphaFunction) null);
+                this.focusOutAni.AnimateTo((View) this, "Scale", (object) new Size(targetScale, targetScale, 0.0f), (AlphaFunction) null);
             }
             if ((BaseHandle) this.selectedInAni != (BaseHandle) null)
             {
                 int length = 0;
-                float num = 0.0f;
+                float targetScale = 0.0f;
                 uint? nullable = this.imageItemAttrs.AnimationAttrs.SelectedInDuration;
                 if (nullable.HasValue)
                 {
@@ -136,14 +136,14 @@ namespace Tizen.TV.NUI
                 }
                 float? scale = this.imageItemAttrs.AnimationAttrs.SelectedInScale;
                 if (scale.HasValue)
-                    num = this.imageItemAttrs.AnimationAttrs.SelectedInScale.Value;
+                    targetScale = this.imageItemAttrs.AnimationAttrs.SelectedInScale.Value;
                 this.selectedInAni.Duration = length;
-                this.selectedInAni.AnimateTo((View) this, "Scale", (object) new Size(num, num, 0.0f), (AlphaFunction) null);
+                this.selectedInAni.AnimateTo((View) this, "Scale", (object) new Size(targetScale, targetScale, 0.0f), (AlphaFunction) null);
             }
             if ((BaseHandle) this.selectedOutAni != (BaseHandle) null)
             {
                 int length = 0;
-                float num = 0.0f;
+                float targetScale = 0.0f;
                 uint? nullable = this.imageItemAttrs.AnimationAttrs.SelectedOutDuration;
                 if (nullable.HasValue)
                 {
@@ -152,9 +152,9 @@ namespace Tizen.TV.NUI
                 }
                 float? scale = this.imageItemAttrs.AnimationAttrs.SelectedOutScale;
                 if (scale.HasValue)
-                    num = this.imageItemAttrs.AnimationAttrs.SelectedOutScale.Value;
+                    targetScale = this.imageItemAttrs.AnimationAttrs.SelectedOutScale.Value;
                 this.selectedOutAni.Duration = length;
-                this.selectedOutAni.AnimateTo((View) this, "Scale", (object) new Size(num, num, 0.0f), (AlphaFunction) null);
+                this.selectedOutAni.AnimateTo((View) this, "Scale", (object) new Size(targetScale, targetScale, 0.0f), (AlphaFunction) null);
             }
             // The dim animations drive Opacity instead of Scale. PlayDimAnimation plays dimInAni
             // when the item becomes disabled and dimOutAni when it is enabled again. So
@@ -162,7 +162,7 @@ namespace Tizen.TV.NUI
             if ((BaseHandle) this.dimInAni != (BaseHandle) null)
             {
                 int length = 0;
-                float num = 0.0f;
+                float targetOpacity = 0.0f;
                 uint? nullable = this.imageItemAttrs.AnimationAttrs.DimInDuration;
                 if (nullable.HasValue)
                 {
@@ -171,14 +171,14 @@ namespace Tizen.TV.NUI
                 }
                 float? opacity = this.imageItemAttrs.AnimationAttrs.DimInOpacity;
                 if (opacity.HasValue)
-                    num = this.imageItemAttrs.AnimationAttrs.DimInOpacity.Value;
+                    targetOpacity = this.imageItemAttrs.AnimationAttrs.DimInOpacity.Value;
                 this.dimInAni.Duration = length;
-                this.dimInAni.AnimateTo((View) this, "Opacity", (object) num, (AlphaFunction) null);
+                this.dimInAni.AnimateTo((View) this, "Opacity", (object) targetOpacity, (AlphaFunction) null);
             }
             if (!((BaseHandle) this.dimOutAni != (BaseHandle) null))
                 return;
             int length1 = 0;
-            float num1 = 0.0f;
+            float dimOutOpacity = 0.0f;
             uint? nullable1 = this.imageItemAttrs.AnimationAttrs.DimOutDuration;
             if (nullable1.HasValue)
             {
@@ -187,9 +187,9 @@ namespace Tizen.TV.NUI
             }
             float? opacity1 = this.imageItemAttrs.AnimationAttrs.DimOutOpacity;
             if (opacity1.HasValue)
-                num1 = this.imageItemAttrs.AnimationAttrs.DimOutOpacity.Value;
+                dimOutOpacity = this.imageItemAttrs.AnimationAttrs.DimOutOpacity.Value;
             this.dimOutAni.Duration = length1;
-            this.dimOutAni.AnimateTo((View) this, "Opacity", (object) num1, (AlphaFunction) null);
+            this.dimOutAni.AnimateTo((View) this, "Opacity", (object) dimOutOpacity, (AlphaFunction) null);
         }
 
         //State control
@@ -354,36 +354,36 @@ namespace Tizen.TV.NUI
             if (this.StyleTypeState() != ImageItem.TypeState.WhiteMultiline03 || this.imageItemAttrs.SubText1Attrs == null || (this.imageItemAttrs.SubIconAttrs == null || (BaseHandle) this.subText1 == (BaseHandle) null))
                 return;
             Tizen.Log.Info("TV.NUI", "update subText1 size for Style: WhiteMultiline03");
-            float num1 = 0.0f;
+            float iconHeight = 0.0f;
             float? nullable = this.imageItemAttrs.SubIconAttrs.height;
             if (nullable.HasValue)
-                num1 = this.imageItemAttrs.SubIconAttrs.height.Value;
+                iconHeight = this.imageItemAttrs.SubIconAttrs.height.Value;
             // If subIconWidth has not been cached yet, the icon width falls back to the icon
             // height, which is the same square size UpdateSubIconForStyle stores.
-            float b = num1;
+            float iconWidth = iconHeight;
             nullable = this.subIconWidth;
             if (nullable.HasValue)
-                b = this.subIconWidth.Value;
-            float num2 = 0.0f;
+                iconWidth = this.subIconWidth.Value;
+            float textHeight = 0.0f;
             nullable = this.imageItemAttrs.SubText1Attrs.height;
             if (nullable.HasValue)
-                num2 = this.imageItemAttrs.SubText1Attrs.height.Value;
-            float num3 = 0.0f;
+                textHeight = this.imageItemAttrs.SubText1Attrs.height.Value;
+            float gap1 = 0.0f;
             nullable = this.imageItemAttrs.gap1ForMultiline03;
             if (nullable.HasValue)
-                num3 = this.imageItemAttrs.gap1ForMultiline03.Value;
-            float num4 = 0.0f;
+                gap1 = this.imageItemAttrs.gap1ForMultiline03.Value;
+            float gap2 = 0.0f;
             nullable = this.imageItemAttrs.gap2ForMultiline03;
             if (nullable.HasValue)
-                num4 = this.imageItemAttrs.gap2ForMultiline03.Value;
+                gap2 = this.imageItemAttrs.gap2ForMultiline03.Value;
             float width = this.rootSize.Width;
             float height = this.rootSize.Height;
             // Example: a root width of 400, gap1 of 20, gap2 of 10 and an icon width of 40 give
             // 400 - 40 - 10 - 40 = 310. The height comes straight from SubText1Attrs.height, or 0
             // when that is unset.
-            float num5 = (float) ((double) width - (double) num3 * 2.0 - (double) num4 - (double) b);
-            ((View) this.subText1).Size = new Size(num5, num2, 0.0f);
-            Tizen.Log.Info("TV.NUI", "textWidth = " + (object) num5 + ", textHeight = " + (object) num2);
+            float textWidth = (float) ((double) width - (double) gap1 * 2.0 - (double) gap2 - (double) iconWidth);
+            ((View) this.subText1).Size = new Size(textWidth, textHeight, 0.0f);
+            Tizen.Log.Info("TV.NUI", "textWidth = " + (object) textWidth + ", textHeight = " + (object) textHeight);
             // Text set at runtime in subText1Content takes precedence, and the style's text is the
             // fallback. If neither is set, the view keeps its existing text.
             if (this.subText1Content != null)
@@ -405,44 +405,44 @@ namespace Tizen.TV.NUI
             if (this.StyleTypeState() != ImageItem.TypeState.WhiteMultiline03 || this.imageItemAttrs.SubIconAttrs == null || (BaseHandle) this.subIcon == (BaseHandle) null)
                 return;
             Tizen.Log.Info("TV.NUI", "update subIcon size & position for Style: WhiteMultiline03");
-            float num1 = 0.0f;
+            float iconHeight = 0.0f;
             float? nullable = this.imageItemAttrs.SubIconAttrs.height;
             if (nullable.HasValue)
-                num1 = this.imageItemAttrs.SubIconAttrs.height.Value;
-            float width1 = num1;
+                iconHeight = this.imageItemAttrs.SubIconAttrs.height.Value;
+            float iconWidth = iconHeight;
             nullable = this.subIconWidth;
             // The first call caches the icon height as subIconWidth, which makes the icon square.
             // A width already stored there is kept, so later calls and UpdateSubText1ForStyle
             // reuse it.
             if (nullable.HasValue)
             {
-                width1 = this.subIconWidth.Value;
+                iconWidth = this.subIconWidth.Value;
             }
             else
             {
-                this.subIconWidth = new float?(num1);
+                this.subIconWidth = new float?(iconHeight);
             }
-            float num2 = 0.0f;
+            float gap1 = 0.0f;
             nullable = this.imageItemAttrs.gap1ForMultiline03;
             if (nullable.HasValue)
-                num2 = this.imageItemAttrs.gap1ForMultiline03.Value;
-            float num3 = 0.0f;
+                gap1 = this.imageItemAttrs.gap1ForMultiline03.Value;
+            float gap2 = 0.0f;
             nullable = this.imageItemAttrs.gap2ForMultiline03;
             if (nullable.HasValue)
-                num3 = this.imageItemAttrs.gap2ForMultiline03.Value;
-            float width2 = this.rootSize.Width;
+                gap2 = this.imageItemAttrs.gap2ForMultiline03.Value;
+            float rootWidth = this.rootSize.Width;
             float height = this.rootSize.Height;
-            ((View) this.subIcon).Size = new Size(width1, num1, 0.0f);
+            ((View) this.subIcon).Size = new Size(iconWidth, iconHeight, 0.0f);
             // Example: a root width of 400, gap1 of 20 and an icon width of 40 give x = 340, so
             // the icon's right edge sits 20 from the root's right edge. Y is
             // subIconYForMultiline03, or 0 when unset.
-            float x = width2 - num2 - width1;
-            float num4 = 0.0f;
+            float x = rootWidth - gap1 - iconWidth;
+            float y = 0.0f;
             nullable = this.imageItemAttrs.subIconYForMultiline03;
             if (nullable.HasValue)
-                num4 = this.imageItemAttrs.subIconYForMultiline03.Value;
-            ((View) this.subIcon).Position = new Position(x, num4, 0.0f);
-            Tizen.Log.Info("TV.NUI", "width = " + (object) width1 + ", height = " + (object) num1 + ", x = " + (object) x + ", y = " + (object) num4);
+                y = this.imageItemAttrs.subIconYForMultiline03.Value;
+            ((View) this.subIcon).Position = new Position(x, y, 0.0f);
+            Tizen.Log.Info("TV.NUI", "width = " + (object) iconWidth + ", height = " + (object) iconHeight + ", x = " + (object) x + ", y = " + (object) y);
         }
 
         private void UpdateLoadingState()
