@@ -41,25 +41,24 @@ namespace Tizen.TV.NUI
                     return widthUsed;
                 }
 
-                // The local named ratio holds the siblingGap style value and the local named
-                // siblingGap holds informationGap; either is 0 when its style value is unset.
-                float ratio = 0.0f;
+                // Either gap is 0 when its style value is unset.
+                float siblingGap = 0.0f;
                 if (textItemAttrs.siblingGap != null)
                 {
-                    ratio = (float)textItemAttrs.siblingGap;
+                    siblingGap = (float)textItemAttrs.siblingGap;
                 }
 
-                float siblingGap = 0.0f;
+                float informationGap = 0.0f;
                 if (textItemAttrs.informationGap != null)
                 {
-                    siblingGap = (float)textItemAttrs.informationGap;
+                    informationGap = (float)textItemAttrs.informationGap;
                 }
 
                 // These two styles count one informationGap per icon, so every icon carries its
                 // own gap.
                 if (state == TextItem.TypeState.WhiteSingleline01 || state == TextItem.TypeState.WhiteSingleline03)
                 {
-                    widthUsed += iconArrayLength * siblingGap;
+                    widthUsed += iconArrayLength * informationGap;
                 }
                 else if (state == TextItem.TypeState.WhiteSingleline02 || state == TextItem.TypeState.WhiteSingleline04 || state == TextItem.TypeState.WhiteSingleline05 || state == TextItem.TypeState.WhiteMultiline01 || state == TextItem.TypeState.WhiteMultiline02 || state == TextItem.TypeState.WhiteMultiline03)
                 {
@@ -67,7 +66,7 @@ namespace Tizen.TV.NUI
                     // informationGap only between neighbouring icons, so n icons get n - 1 inner
                     // gaps. Any other style, InvalidType included, adds no gap and only sums the
                     // icon widths.
-                    widthUsed += ratio + (iconArrayLength - 1) * siblingGap;
+                    widthUsed += siblingGap + (iconArrayLength - 1) * informationGap;
                 }
                 Tizen.Log.Info("TV.NUI", "widthUsed = " + widthUsed);
 
