@@ -284,12 +284,12 @@ namespace Tizen.TV.NUI
       // it exactly.
       float width = Size.Width;
       float height = Size.Height;
-      float num = width;
-      float num2 = height;
+      float newWidth = width;
+      float newHeight = height;
       if (textItemAttrs.BGImageAttrs.Size != null)
       {
-        num = textItemAttrs.BGImageAttrs.Size.Width;
-        num2 = textItemAttrs.BGImageAttrs.Size.Height;
+        newWidth = textItemAttrs.BGImageAttrs.Size.Width;
+        newHeight = textItemAttrs.BGImageAttrs.Size.Height;
       }
       else
       {
@@ -297,40 +297,40 @@ namespace Tizen.TV.NUI
         // is null all four values stay zero and the size equals the row size.
         if (textItemAttrs.BGImageAttrs.border != null)
         {
-          float num3 = 0f;
-          float num4 = 0f;
-          float num5 = 0f;
-          float num6 = 0f;
+          float extraWidth1 = 0f;
+          float extraWidth2 = 0f;
+          float extraHeight1 = 0f;
+          float extraHeight2 = 0f;
           if (isFocused)
           {
             if (textItemAttrs.BGImageAttrs.border[1] != null)
             {
               // Entries 0 and 2 widen the view and entries 1 and 3 make it taller, so each border
               // row needs at least four values.
-              num3 = textItemAttrs.BGImageAttrs.border[1][0];
-              num5 = textItemAttrs.BGImageAttrs.border[1][1];
-              num4 = textItemAttrs.BGImageAttrs.border[1][2];
-              num6 = textItemAttrs.BGImageAttrs.border[1][3];
+              extraWidth1 = textItemAttrs.BGImageAttrs.border[1][0];
+              extraHeight1 = textItemAttrs.BGImageAttrs.border[1][1];
+              extraWidth2 = textItemAttrs.BGImageAttrs.border[1][2];
+              extraHeight2 = textItemAttrs.BGImageAttrs.border[1][3];
             }
           }
           else
           {
             if (textItemAttrs.BGImageAttrs.border[0] != null)
             {
-              num3 = textItemAttrs.BGImageAttrs.border[0][0];
-              num5 = textItemAttrs.BGImageAttrs.border[0][1];
-              num4 = textItemAttrs.BGImageAttrs.border[0][2];
-              num6 = textItemAttrs.BGImageAttrs.border[0][3];
+              extraWidth1 = textItemAttrs.BGImageAttrs.border[0][0];
+              extraHeight1 = textItemAttrs.BGImageAttrs.border[0][1];
+              extraWidth2 = textItemAttrs.BGImageAttrs.border[0][2];
+              extraHeight2 = textItemAttrs.BGImageAttrs.border[0][3];
             }
           }
           // For a 1000 by 100 row and border {20, 10, 30, 5}, width is 1000 + 20 + 30 = 1050 and
           // height is 100 + 10 + 5 = 115.
-          num = width + num3 + num4;
-          num2 = height + num5 + num6;
+          newWidth = width + extraWidth1 + extraWidth2;
+          newHeight = height + extraHeight1 + extraHeight2;
         }
       }
-      Tizen.Log.Info("TV.NUI", "width = " + width + ", height = " + height + ", newWidth = " + num + ", newHeight = " + num2, "/home/abuild/rpmbuild/BUILD/csapi-tv-nui-1.0.15/Tizen.TV.NUI.Component/Tizen.TV.NUI/Components/TextItem.cs", "ApplyBgViewAttrs", 2104);
-      backgroundView.Size = new Tizen.NUI.Size(num, num2, 0f);
+      Tizen.Log.Info("TV.NUI", "width = " + width + ", height = " + height + ", newWidth = " + newWidth + ", newHeight = " + newHeight, "/home/abuild/rpmbuild/BUILD/csapi-tv-nui-1.0.15/Tizen.TV.NUI.Component/Tizen.TV.NUI/Components/TextItem.cs", "ApplyBgViewAttrs", 2104);
+      backgroundView.Size = new Tizen.NUI.Size(newWidth, newHeight, 0f);
     }
     /// <summary>
     /// InitializeListLineView runs before the null check, so the check sees whatever divider view
@@ -401,22 +401,22 @@ namespace Tizen.TV.NUI
         mainIcon.Size = new Tizen.NUI.Size(width, height, 0f);
         float width2 = Size.Width;
         float height2 = Size.Height;
-        float num = 0f;
-        float num2 = 0f;
+        float x = 0f;
+        float y = 0f;
         if (textItemAttrs.parentGap.HasValue)
         {
-          num = textItemAttrs.parentGap.Value;
+          x = textItemAttrs.parentGap.Value;
         }
-        float num3 = 0f;
+        float iconHeight = 0f;
         if (mainIconSize != null)
         {
-          num3 = mainIconSize.Height;
+          iconHeight = mainIconSize.Height;
         }
         // Centres the icon vertically: a 120-high row with a 48-high icon gives y = (120 - 48) / 2
         // = 36.
-        num2 = (height2 - num3) / 2f;
-        Tizen.Log.Info("TV.NUI", "mainIconHeight = " + num3 + ", x = " + num + ", y = " + num2, "/home/abuild/rpmbuild/BUILD/csapi-tv-nui-1.0.15/Tizen.TV.NUI.Component/Tizen.TV.NUI/Components/TextItem.cs", "ApplyMainIcon", 2179);
-        mainIcon.Position = new Tizen.NUI.Position(num, num2, 0f);
+        y = (height2 - iconHeight) / 2f;
+        Tizen.Log.Info("TV.NUI", "mainIconHeight = " + iconHeight + ", x = " + x + ", y = " + y, "/home/abuild/rpmbuild/BUILD/csapi-tv-nui-1.0.15/Tizen.TV.NUI.Component/Tizen.TV.NUI/Components/TextItem.cs", "ApplyMainIcon", 2179);
+        mainIcon.Position = new Tizen.NUI.Position(x, y, 0f);
       }
       else
       {
@@ -482,13 +482,13 @@ namespace Tizen.TV.NUI
       }
       Tizen.Log.Info("TV.NUI", "Apply MainText Size", "/home/abuild/rpmbuild/BUILD/csapi-tv-nui-1.0.15/Tizen.TV.NUI.Component/Tizen.TV.NUI/Components/TextItem.cs", "ApplyMainTextSize", 2235);
       TextItem.TypeState state = StyleTypeState();
-      float num = 0f;
+      float offsetWidth = 0f;
       // With state None no space is reserved, and since no branch below matches None, the
       // configured width is used as is.
       if (state != TextItem.TypeState.None)
       {
-        num = UsedSpaceForStyle(state);
-        Tizen.Log.Info("TV.NUI", "offsetWidth = " + num, "/home/abuild/rpmbuild/BUILD/csapi-tv-nui-1.0.15/Tizen.TV.NUI.Component/Tizen.TV.NUI/Components/TextItem.cs", "ApplyMainTextSize", 2241);
+        offsetWidth = UsedSpaceForStyle(state);
+        Tizen.Log.Info("TV.NUI", "offsetWidth = " + offsetWidth, "/home/abuild/rpmbuild/BUILD/csapi-tv-nui-1.0.15/Tizen.TV.NUI.Component/Tizen.TV.NUI/Components/TextItem.cs", "ApplyMainTextSize", 2241);
       }
       float width = 0f;
       float height = 0f;
@@ -496,19 +496,19 @@ namespace Tizen.TV.NUI
       {
         width = textItemAttrs.MainTextAttrs.Size.Width;
         height = textItemAttrs.MainTextAttrs.Size.Height;
-        Tizen.Log.Info("TV.NUI", "width = " + width + ", height = " + height + ", offsetWidth = " + num, "/home/abuild/rpmbuild/BUILD/csapi-tv-nui-1.0.15/Tizen.TV.NUI.Component/Tizen.TV.NUI/Components/TextItem.cs", "ApplyMainTextSize", 2249);
+        Tizen.Log.Info("TV.NUI", "width = " + width + ", height = " + height + ", offsetWidth = " + offsetWidth, "/home/abuild/rpmbuild/BUILD/csapi-tv-nui-1.0.15/Tizen.TV.NUI.Component/Tizen.TV.NUI/Components/TextItem.cs", "ApplyMainTextSize", 2249);
       }
       // Singleline03, 04 and 05 also scale the remaining width by textAreaRatio, defaulting to 1.
       // For example, width 1200, offset 96 and ratio 0.6 give (1200 - 96) * 0.6 = 662.4.
       if (state == TextItem.TypeState.WhiteSingleline03 || state == TextItem.TypeState.WhiteSingleline04 || state == TextItem.TypeState.WhiteSingleline05)
       {
-        float num2 = 1f;
+        float ratio = 1f;
         if (textItemAttrs.textAreaRatio.HasValue)
         {
-          num2 = textItemAttrs.textAreaRatio.Value;
+          ratio = textItemAttrs.textAreaRatio.Value;
         }
-        width = (width - num) * num2;
-        Tizen.Log.Info("TV.NUI", "width = " + width + ", ratio = " + num2, "/home/abuild/rpmbuild/BUILD/csapi-tv-nui-1.0.15/Tizen.TV.NUI.Component/Tizen.TV.NUI/Components/TextItem.cs", "ApplyMainTextSize", 2260);
+        width = (width - offsetWidth) * ratio;
+        Tizen.Log.Info("TV.NUI", "width = " + width + ", ratio = " + ratio, "/home/abuild/rpmbuild/BUILD/csapi-tv-nui-1.0.15/Tizen.TV.NUI.Component/Tizen.TV.NUI/Components/TextItem.cs", "ApplyMainTextSize", 2260);
       }
       else
       {
@@ -516,7 +516,7 @@ namespace Tizen.TV.NUI
         // branch keeps the configured width.
         if (state == TextItem.TypeState.WhiteSingleline01 || state == TextItem.TypeState.WhiteSingleline02 || (state == TextItem.TypeState.WhiteSingleline06 || state == TextItem.TypeState.WhiteMultiline01) || (state == TextItem.TypeState.WhiteMultiline02 || state == TextItem.TypeState.WhiteMultiline03))
         {
-          width -= num;
+          width -= offsetWidth;
         }
       }
       Tizen.Log.Info("TV.NUI", "width = " + width + ", height = " + height, "/home/abuild/rpmbuild/BUILD/csapi-tv-nui-1.0.15/Tizen.TV.NUI.Component/Tizen.TV.NUI/Components/TextItem.cs", "ApplyMainTextSize", 2267);
@@ -531,15 +531,15 @@ namespace Tizen.TV.NUI
     /// </summary>
     private float UsedSpaceForStyle(TextItem.TypeState state)
     {
-      float num = 0f;
-      num = UsedSpaceByMainIcon(state);
-      Tizen.Log.Info("TV.NUI", "add UsedSpaceByMainIcon, widthUsed = " + num, "/home/abuild/rpmbuild/BUILD/csapi-tv-nui-1.0.15/Tizen.TV.NUI.Component/Tizen.TV.NUI/Components/TextItem.cs", "UsedSpaceForStyle", 2276);
+      float widthUsed = 0f;
+      widthUsed = UsedSpaceByMainIcon(state);
+      Tizen.Log.Info("TV.NUI", "add UsedSpaceByMainIcon, widthUsed = " + widthUsed, "/home/abuild/rpmbuild/BUILD/csapi-tv-nui-1.0.15/Tizen.TV.NUI.Component/Tizen.TV.NUI/Components/TextItem.cs", "UsedSpaceForStyle", 2276);
       if (state == TextItem.TypeState.WhiteSingleline06)
       {
-        float num2 = 0f;
+        float siblingGap = 0f;
         if (textItemAttrs.siblingGap.HasValue)
         {
-          num2 = textItemAttrs.siblingGap.Value;
+          siblingGap = textItemAttrs.siblingGap.Value;
         }
         // A set componentWidth takes priority over the configured control sizes, but counts only
         // when a component type is chosen.
@@ -547,7 +547,7 @@ namespace Tizen.TV.NUI
         {
           if (componentTypes != TextItem.ComponentTypes.None)
           {
-            num += componentWidth.Value;
+            widthUsed += componentWidth.Value;
             Tizen.Log.Info("TV.NUI", "componentWidth = " + componentWidth.Value, "/home/abuild/rpmbuild/BUILD/csapi-tv-nui-1.0.15/Tizen.TV.NUI.Component/Tizen.TV.NUI/Components/TextItem.cs", "UsedSpaceForStyle", 2291);
           }
         }
@@ -564,7 +564,7 @@ namespace Tizen.TV.NUI
               {
                 width = textItemAttrs.ProgressBarViewAttrs.Size.Width;
               }
-              num += width;
+              widthUsed += width;
               Tizen.Log.Info("TV.NUI", "ProgressBar width = " + width, "/home/abuild/rpmbuild/BUILD/csapi-tv-nui-1.0.15/Tizen.TV.NUI.Component/Tizen.TV.NUI/Components/TextItem.cs", "UsedSpaceForStyle", 2306);
             }
           }
@@ -579,7 +579,7 @@ namespace Tizen.TV.NUI
                 {
                   width2 = textItemAttrs.SwitchViewAttrs.Size.Width;
                 }
-                num += width2;
+                widthUsed += width2;
                 Tizen.Log.Info("TV.NUI", "Switch width = " + width2, "/home/abuild/rpmbuild/BUILD/csapi-tv-nui-1.0.15/Tizen.TV.NUI.Component/Tizen.TV.NUI/Components/TextItem.cs", "UsedSpaceForStyle", 2319);
               }
             }
@@ -594,7 +594,7 @@ namespace Tizen.TV.NUI
                   {
                     width3 = textItemAttrs.SliderViewAttrs.Size.Width;
                   }
-                  num += width3;
+                  widthUsed += width3;
                   Tizen.Log.Info("TV.NUI", "Slider width = " + width3, "/home/abuild/rpmbuild/BUILD/csapi-tv-nui-1.0.15/Tizen.TV.NUI.Component/Tizen.TV.NUI/Components/TextItem.cs", "UsedSpaceForStyle", 2332);
                 }
               }
@@ -604,18 +604,18 @@ namespace Tizen.TV.NUI
         // siblingGap is added once in Singleline06 even when no trailing control is counted. For
         // example, a 48-wide icon with siblingGap 24 and a 120-wide switch give 72 + 120 + 24 =
         // 216.
-        num += num2;
+        widthUsed += siblingGap;
       }
       else
       {
         // Multiline states reserve no space for the information icon.
         if (!(state == TextItem.TypeState.WhiteMultiline01 || state == TextItem.TypeState.WhiteMultiline02 || state == TextItem.TypeState.WhiteMultiline03))
         {
-          num += UsedSpaceByInformationIcon(state);
-          Tizen.Log.Info("TV.NUI", "add UsedSpaceByInformationIcon, widthUsed = " + num, "/home/abuild/rpmbuild/BUILD/csapi-tv-nui-1.0.15/Tizen.TV.NUI.Component/Tizen.TV.NUI/Components/TextItem.cs", "UsedSpaceForStyle", 2345);
+          widthUsed += UsedSpaceByInformationIcon(state);
+          Tizen.Log.Info("TV.NUI", "add UsedSpaceByInformationIcon, widthUsed = " + widthUsed, "/home/abuild/rpmbuild/BUILD/csapi-tv-nui-1.0.15/Tizen.TV.NUI.Component/Tizen.TV.NUI/Components/TextItem.cs", "UsedSpaceForStyle", 2345);
         }
       }
-      return num;
+      return widthUsed;
     }
     /// <summary>
     /// Returns the icon width plus a gap, or zero. For Singleline01, 03, 05 and 06 the icon counts
@@ -624,24 +624,24 @@ namespace Tizen.TV.NUI
     /// </summary>
     private float UsedSpaceByMainIcon(TextItem.TypeState state)
     {
-      float num = 0f;
+      float usedSpace = 0f;
       if (isMainIconEnabled && (state == TextItem.TypeState.WhiteSingleline01 || state == TextItem.TypeState.WhiteSingleline03 || (state == TextItem.TypeState.WhiteSingleline05 || state == TextItem.TypeState.WhiteSingleline06)) || (state == TextItem.TypeState.WhiteSingleline02 || state == TextItem.TypeState.WhiteSingleline04 || (state == TextItem.TypeState.WhiteMultiline01 || state == TextItem.TypeState.WhiteMultiline02) || state == TextItem.TypeState.WhiteMultiline03))
       {
-        float num2 = 0f;
+        float siblingGap = 0f;
         // Multiline states use siblingGap2 as the gap and all others use siblingGap; an unset gap
         // counts as zero.
         if (state == TextItem.TypeState.WhiteMultiline01 || state == TextItem.TypeState.WhiteMultiline02 || state == TextItem.TypeState.WhiteMultiline03)
         {
           if (textItemAttrs.siblingGap2.HasValue)
           {
-            num2 = textItemAttrs.siblingGap2.Value;
+            siblingGap = textItemAttrs.siblingGap2.Value;
           }
         }
         else
         {
           if (textItemAttrs.siblingGap.HasValue)
           {
-            num2 = textItemAttrs.siblingGap.Value;
+            siblingGap = textItemAttrs.siblingGap.Value;
           }
         }
         // mainIconSize wins over MainIconAttrs.Size, as in ApplyMainIcon. A 48-wide icon with gap
@@ -649,8 +649,8 @@ namespace Tizen.TV.NUI
         if (mainIconSize != null)
         {
           float width = mainIconSize.Width;
-          num = width + num2;
-          Tizen.Log.Info("TV.NUI", "mainIconSize != null, mainIconWidth = " + width + ", siblingGap = " + num2 + ", usedSpace = " + num, "/home/abuild/rpmbuild/BUILD/csapi-tv-nui-1.0.15/Tizen.TV.NUI.Component/Tizen.TV.NUI/Components/TextItem.cs", "UsedSpaceByMainIcon", 2378);
+          usedSpace = width + siblingGap;
+          Tizen.Log.Info("TV.NUI", "mainIconSize != null, mainIconWidth = " + width + ", siblingGap = " + siblingGap + ", usedSpace = " + usedSpace, "/home/abuild/rpmbuild/BUILD/csapi-tv-nui-1.0.15/Tizen.TV.NUI.Component/Tizen.TV.NUI/Components/TextItem.cs", "UsedSpaceByMainIcon", 2378);
         }
         else
         {
@@ -661,13 +661,13 @@ namespace Tizen.TV.NUI
             if (textItemAttrs.MainIconAttrs.Size != null)
             {
               float width2 = textItemAttrs.MainIconAttrs.Size.Width;
-              num = width2 + num2;
-              Tizen.Log.Info("TV.NUI", "MainIconAttrs != null, mainIconWidth = " + width2 + ", siblingGap = " + num2 + ", usedSpace = " + num, "/home/abuild/rpmbuild/BUILD/csapi-tv-nui-1.0.15/Tizen.TV.NUI.Component/Tizen.TV.NUI/Components/TextItem.cs", "UsedSpaceByMainIcon", 2388);
+              usedSpace = width2 + siblingGap;
+              Tizen.Log.Info("TV.NUI", "MainIconAttrs != null, mainIconWidth = " + width2 + ", siblingGap = " + siblingGap + ", usedSpace = " + usedSpace, "/home/abuild/rpmbuild/BUILD/csapi-tv-nui-1.0.15/Tizen.TV.NUI.Component/Tizen.TV.NUI/Components/TextItem.cs", "UsedSpaceByMainIcon", 2388);
             }
           }
         }
       }
-      return num;
+      return usedSpace;
     }
   }
 }
