@@ -152,14 +152,14 @@ namespace Tizen.TV.NUI
             /// <summary>
             /// Fixed at four slots; the index is the only thing telling the icons apart.
             /// </summary>
-            public ImageAttributes[] IconAttributesArray = new ImageAttributes[4];
+            public ImageAttributes[] IconAttributesArray = new ImageAttributes[informationIconArrayMaxCount];
 
             /// <summary>
             /// Fills all four slots so a newly built object never holds a null icon entry.
             /// </summary>
             public InformationIconAttributes()
             {
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < informationIconArrayMaxCount; i++)
                 {
                     IconAttributesArray[i] = new ImageAttributes();
                 }
@@ -182,9 +182,9 @@ namespace Tizen.TV.NUI
                     // entries copies only the first four, while a source of two fills slots 0 and
                     // 1 and leaves 2 and 3 null.
                     int max = attrs.IconAttributesArray.Length;
-                    if (max > 4)
+                    if (max > informationIconArrayMaxCount)
                     {
-                        max = 4;
+                        max = informationIconArrayMaxCount;
                     }
 
                     for (int i = 0; i < max; i++)

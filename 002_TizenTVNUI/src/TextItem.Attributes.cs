@@ -137,7 +137,7 @@ namespace Tizen.TV.NUI
             ///</summary>
             /// <since_tizen> 5 </since_tizen>
             /// <feature_tizen> http://tizen.org/feature/screen.size.all </feature_tizen>
-            public ImageAttributes[] IconAttributesArray = new ImageAttributes[4];
+            public ImageAttributes[] IconAttributesArray = new ImageAttributes[informationIconMaxCount];
 
             /// <summary>
             /// Constructor for InformationIconAttributes.
@@ -148,7 +148,7 @@ namespace Tizen.TV.NUI
             {
                 // Every one of the four slots gets its own new ImageAttributes, so a freshly built
                 // instance never holds a null icon entry.
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < informationIconMaxCount; i++)
                 {
                     // Each slot is a separate object, so changing one icon's settings does not
                     // affect the others.
@@ -177,9 +177,9 @@ namespace Tizen.TV.NUI
                     // example, a source array of length 6 copies only indexes 0 to 3, and one of
                     // length 2 copies indexes 0 and 1, leaving 2 and 3 null.
                     int len = attrs.IconAttributesArray.Length;
-                    if (len > 4)
+                    if (len > informationIconMaxCount)
                     {
-                        len = 4;
+                        len = informationIconMaxCount;
                     }
                     // A zero-length source array copies nothing and leaves every slot null.
                     if (len > 0)
