@@ -535,17 +535,22 @@ namespace Tizen.TV.Halo
             set{
                 lowIndicatorText = value;
                 if (lowText == null)
-                {
-                    lowText = indicatorTextAttribute != null ? new TextContent(indicatorTextAttribute) : new TextContent();
-                    lowIndicatorView.AddContent(lowText);
-                    FixedLayout.LayoutParams attr = new FixedLayout.LayoutParams();
-                    attr.HorizontalAlignment = LayoutAlignment.Stretch;
-                    attr.VerticalAlignment = LayoutAlignment.Stretch;
-                    lowIndicatorView.SetParams(lowText, attr);
-                }
+                    lowText = createIndicatorText(lowIndicatorView);
                 lowText.Text = lowIndicatorText;
             }
             get{return lowIndicatorText;}
+        }
+
+        // Adds a text content stretched over the indicator view, for an indicator text set after initial().
+        private TextContent createIndicatorText(ContentFixedLayout view)
+        {
+            TextContent text = indicatorTextAttribute != null ? new TextContent(indicatorTextAttribute) : new TextContent();
+            view.AddContent(text);
+            FixedLayout.LayoutParams attr = new FixedLayout.LayoutParams();
+            attr.HorizontalAlignment = LayoutAlignment.Stretch;
+            attr.VerticalAlignment = LayoutAlignment.Stretch;
+            view.SetParams(text, attr);
+            return text;
         }
 
         /// <summary>
@@ -557,14 +562,7 @@ namespace Tizen.TV.Halo
             set{
                 highIndicatorText = value;
                 if (highText == null)
-                {
-                    highText = indicatorTextAttribute != null ? new TextContent(indicatorTextAttribute) : new TextContent();
-                    highIndicatorView.AddContent(highText);
-                    FixedLayout.LayoutParams attr = new FixedLayout.LayoutParams();
-                    attr.HorizontalAlignment = LayoutAlignment.Stretch;
-                    attr.VerticalAlignment = LayoutAlignment.Stretch;
-                    highIndicatorView.SetParams(highText, attr);
-                }
+                    highText = createIndicatorText(highIndicatorView);
                 highText.Text = highIndicatorText;
             }
             get{return highIndicatorText;}
