@@ -57,8 +57,8 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
                     _instance = new AVControl(tvsHandle);
                     _instances.Add(tvsHandle, _instance);
                 }
+                return _instance;
             }
-            return _instance;
         }
 
         private void _AddInterfaceProfiling(MarshalHelperProxy helper)

@@ -48,8 +48,8 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
                     _instance = new ChannelData(tvsHandle);
                     _instances.Add(tvsHandle, _instance);
                 }
+                return _instance;
             }
-            return _instance;
         }
 
         /// <summary>

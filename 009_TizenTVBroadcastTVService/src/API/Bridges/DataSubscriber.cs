@@ -79,8 +79,8 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
                     }
                     _instances.Add(tvsHandle, _instance);
                 }
+                return _instance;
             }
-            return _instance;
         }
 
         ~DataSubscriber()

@@ -148,8 +148,8 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 					}
 					PESDataSubscriber._instances.Add(tvsHandle, PESDataSubscriber._instance);
 				}
+				return PESDataSubscriber._instance;
 			}
-			return PESDataSubscriber._instance;
 		}
 
 		public static void OnCallback(int messageId, IntPtr messageBuffer)

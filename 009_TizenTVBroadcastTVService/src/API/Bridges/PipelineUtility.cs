@@ -44,8 +44,8 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 					PipelineUtility._instance = new PipelineUtility(tvsHandle);
 					PipelineUtility._instances.Add(tvsHandle, PipelineUtility._instance);
 				}
+				return PipelineUtility._instance;
 			}
-			return PipelineUtility._instance;
 		}
 
 		private void _AddInterfaceProfiling(MarshalHelperProxy helper)

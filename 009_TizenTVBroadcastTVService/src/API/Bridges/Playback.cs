@@ -45,8 +45,8 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 					Playback._instance = new Playback(tvsHandle);
 					Playback._instances.Add(tvsHandle, Playback._instance);
 				}
+				return Playback._instance;
 			}
-			return Playback._instance;
 		}
 
 		private void _AddInterfaceProfiling(MarshalHelperProxy helper)

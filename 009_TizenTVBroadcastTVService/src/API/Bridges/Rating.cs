@@ -44,8 +44,8 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 					Rating._instance = new Rating(tvsHandle);
 					Rating._instances.Add(tvsHandle, Rating._instance);
 				}
+				return Rating._instance;
 			}
-			return Rating._instance;
 		}
 
 		private void _AddInterfaceProfiling(MarshalHelperProxy helper)

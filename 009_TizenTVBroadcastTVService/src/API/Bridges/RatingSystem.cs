@@ -44,8 +44,8 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 					RatingSystem._instance = new RatingSystem(regionIndex);
 					RatingSystem._instances.Add((int)regionIndex, RatingSystem._instance);
 				}
+				return RatingSystem._instance;
 			}
-			return RatingSystem._instance;
 		}
 
 		private void _AddInterfaceProfiling(MarshalHelperProxy helper)

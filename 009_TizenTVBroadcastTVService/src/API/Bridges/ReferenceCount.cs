@@ -51,8 +51,8 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 					ReferenceCount._instance = new ReferenceCount(tvsHandle);
 					ReferenceCount._instances[tvsHandle] = ReferenceCount._instance;
 				}
+				return ReferenceCount._instance;
 			}
-			return ReferenceCount._instance;
 		}
 
 		private void _AddInterfaceProfiling(MarshalHelperProxy helper)

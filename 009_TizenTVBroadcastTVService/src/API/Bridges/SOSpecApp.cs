@@ -26,8 +26,8 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
                     _instance = new SOSpecApp(tvsHandle);
                     m_instances.Add(tvsHandle, _instance);
                 }
+                return _instance;
             }
-            return _instance;
         }
 
         protected SOSpecApp(TVSHandle tvsHandle)

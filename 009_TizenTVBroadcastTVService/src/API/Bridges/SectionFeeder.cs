@@ -50,8 +50,8 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 					SectionFeeder._instance = new SectionFeeder(tvsHandle);
 					SectionFeeder._instances.Add(tvsHandle, SectionFeeder._instance);
 				}
+				return SectionFeeder._instance;
 			}
-			return SectionFeeder._instance;
 		}
 
 		private void _AddInterfaceProfiling(MarshalHelperProxy helper)

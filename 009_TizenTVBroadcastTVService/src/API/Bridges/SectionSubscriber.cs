@@ -27,8 +27,8 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
                     _instance = new SectionSubscriber(tvsHandle);
                     _instances.Add(tvsHandle, _instance);
                 }
+                return _instance;
             }
-            return _instance;
         }
 
 

@@ -25,8 +25,8 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
                     _instance = new ServiceDataAux(tvsHandle);
                     _instances.Add(tvsHandle, _instance);
                 }
+                return _instance;
             }
-            return _instance;
         }
 
         protected ServiceDataAux(TVSHandle tvsHandle)

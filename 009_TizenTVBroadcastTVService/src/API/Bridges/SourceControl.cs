@@ -29,8 +29,8 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
                     _instance = new SourceControl(profileId, subId);
                     m_instances.Add(key, _instance);
                 }
+                return _instance;
             }
-            return _instance;
         }
 
         protected SourceControl(EProfile profileId, ushort subId)

@@ -26,8 +26,8 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
                     _instance = new TunerControl(tvsHandle);
                     _instances.Add(tvsHandle, _instance);
                 }
+                return _instance;
             }
-            return _instance;
         }
 
         public TunerControl(TVSHandle tvsHandle)

@@ -26,8 +26,8 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
                     _instance = new VideoControl(tvsHandle);
                     m_instances.Add(tvsHandle, _instance);
                 }
+                return _instance;
             }
-            return _instance;
         }
 
         protected VideoControl(TVSHandle tvsHandle)

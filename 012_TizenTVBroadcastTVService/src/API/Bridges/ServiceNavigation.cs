@@ -100,8 +100,8 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
           _instance = new ServiceNavigation(profileId, subId);
           m_instances.Add(key, _instance);
         }
+        return _instance;
       }
-      return _instance;
     }
 
     void _AddInterfaceProfiling( MarshalHelperProxy helper )

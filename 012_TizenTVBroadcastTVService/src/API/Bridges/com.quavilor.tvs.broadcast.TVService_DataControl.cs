@@ -60,8 +60,8 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
                     _instance = new DataControl(tvsHandle);
                     _instances.Add(tvsHandle, _instance);
                 }
+                return _instance;
             }
-            return _instance;
 
         }
 
