@@ -158,16 +158,19 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
             return helper.Run(_pTVSConnection, _interfaceName, "GetAlternativeChannels", (short)EFunctionCode_IChannelData.FC_GETALTERNATIVECHANNELS, false) ? ret : -1;
         }
 
-        public unsafe int GetNetworkName(TSTvMode tvMode, ushort netId, String networkName)
+        public unsafe int GetNetworkName(TSTvMode tvMode, ushort netId, ref String networkName)
         {
             MarshalHelperProxy helper = new MarshalHelperProxy();
             int ret = 0;
+            StringUTF8Wrapper o0 = new StringUTF8Wrapper(networkName);
             _AddInterfaceProfiling(helper);
             helper.PushIn(tvMode);
             helper.PushIn(netId);
-            helper.PushIn(networkName);
+            helper.PushOut(o0);
             helper.PushOut(new ValueWrapper(&ret, typeof(int)));
-            return helper.Run(_pTVSConnection, _interfaceName, "GetNetworkName", (short)EFunctionCode_IChannelData.FC_GETNETWORKNAME, false) ? ret : -1;
+            bool ok = helper.Run(_pTVSConnection, _interfaceName, "GetNetworkName", (short)EFunctionCode_IChannelData.FC_GETNETWORKNAME, false);
+            networkName = o0.Str;
+            return ok ? ret : -1;
         }
     }
 }

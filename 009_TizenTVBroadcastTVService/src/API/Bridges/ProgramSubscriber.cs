@@ -150,13 +150,16 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 			return helper.Run(_pTVSConnection, _interfaceName, "UnSubscribeProgramList", (short)EFunctionCode_IProgramSubscriber.FC_UNSUBSCRIBEPROGRAMLIST, false) ? ret : -1;
 		}
 
-		public unsafe int MonitoringType(EProgramMonitoringType out_monitoring_type)
+		public unsafe int MonitoringType(ref EProgramMonitoringType out_monitoring_type)
 		{
 			MarshalHelperProxy helper = new MarshalHelperProxy();
 			int ret = 0;
-			helper.PushIn(out_monitoring_type);
+			EProgramMonitoringType o0 = out_monitoring_type;
+			helper.PushOut(new ValueWrapper(&o0, typeof(EProgramMonitoringType)));
 			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
-			return helper.Run(_pTVSConnection, _interfaceName, "MonitoringType", (short)EFunctionCode_IProgramSubscriber.FC_MONITORINGTYPE, false) ? ret : -1;
+			bool ok = helper.Run(_pTVSConnection, _interfaceName, "MonitoringType", (short)EFunctionCode_IProgramSubscriber.FC_MONITORINGTYPE, false);
+			out_monitoring_type = o0;
+			return ok ? ret : -1;
 		}
 	}
 }

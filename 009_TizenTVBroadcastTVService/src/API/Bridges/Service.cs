@@ -93,14 +93,17 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
             return helper.Run(_pTVSConnection, _interfaceName, "GetBouquets", (short)EFunctionCode_IService.FC_GETBOUQUETS, false) ? ret : -1;
         }
 
-        public unsafe int GetBouquetCount(TSTvMode tvmode, uint count)
+        public unsafe int GetBouquetCount(TSTvMode tvmode, ref uint count)
         {
             MarshalHelperProxy helper = new MarshalHelperProxy();
             int ret = 0;
+            uint o0 = count;
             helper.PushIn(tvmode);
-            helper.PushIn(count);
+            helper.PushOut(new ValueWrapper(&o0, typeof(uint)));
             helper.PushOut(new ValueWrapper(&ret, typeof(int)));
-            return helper.Run(_pTVSConnection, _interfaceName, "GetBouquetCount", (short)EFunctionCode_IService.FC_GETBOUQUETCOUNT, false) ? ret : -1;
+            bool ok = helper.Run(_pTVSConnection, _interfaceName, "GetBouquetCount", (short)EFunctionCode_IService.FC_GETBOUQUETCOUNT, false);
+            count = o0;
+            return ok ? ret : -1;
         }
 
         public unsafe int GetBouquetName(ulong bouquetId, ref string bouquetName)

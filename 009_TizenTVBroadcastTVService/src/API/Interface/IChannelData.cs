@@ -13,7 +13,7 @@ namespace Tizen.TV.Broadcast.TVService.API.Interface
         int GetAnalogChannelNumber(TSTvMode tvMode, int freq, ref ushort channelNumber);
         int GetAnalogChannels(TSTvMode tvMode, List<TSChannelData> channels);
         int GetAlternativeChannels(TSTvMode tvMode, ushort channelNumber, List<ushort> alternativeChannelNumbers);
-        int GetNetworkName(TSTvMode tvMode, ushort netId, String networkName);
+        int GetNetworkName(TSTvMode tvMode, ushort netId, ref String networkName);
 
     }
 }

@@ -15,6 +15,6 @@ namespace Tizen.TV.Broadcast.TVService.API.Interface
         int SubscribeProgramList(int userParam, ulong serviceId, uint startTime, uint duration, ESubscribeType type, ref int handle);
         int UnSubscribeProgramList(int handle);
 
-        int MonitoringType(EProgramMonitoringType out_monitoring_type);
+        int MonitoringType(ref EProgramMonitoringType out_monitoring_type);
     }
 }

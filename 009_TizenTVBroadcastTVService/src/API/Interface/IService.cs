@@ -17,7 +17,7 @@ namespace Tizen.TV.Broadcast.TVService.API.Interface
 
         int GetBouquets(TSTvMode tvmode, SortedDictionary<ulong, string> bouquets);
 
-        int GetBouquetCount(TSTvMode tvmode, uint count);
+        int GetBouquetCount(TSTvMode tvmode, ref uint count);
 
         int GetBouquetName(ulong bouquetId, ref string bouquetName);
 
