@@ -96,7 +96,7 @@ namespace Tizen.TV.Broadcast.TVService.Core
             this.stream.Read(buffer, 0, size);
 
             IntPtr ptr = new IntPtr(value.Value);
-            Marshal.Copy(buffer, 0, ptr, size);
+            Marshal.Copy(buffer, 0, ptr, Math.Min(size, System.Runtime.CompilerServices.RuntimeHelpers.SizeOf(value.ValueType.TypeHandle)));
         }
 
         public Formatter.TreeNodeType GetNodeTypeFromHeader(short header)

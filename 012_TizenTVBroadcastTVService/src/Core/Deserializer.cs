@@ -88,7 +88,7 @@ public class Deserializer : IDisposable
         var bytes = new byte[size];
         stream.Read(bytes, 0, size);
         IntPtr ptr = new IntPtr(value.Value);
-        Marshal.Copy(bytes, 0, ptr, size);
+        Marshal.Copy(bytes, 0, ptr, Math.Min(size, System.Runtime.CompilerServices.RuntimeHelpers.SizeOf(value.ValueType.TypeHandle)));
     }
 
     public Formatter.TreeNodeType GetNodeTypeFromHeader(Int16 header)

@@ -86,5 +86,17 @@ namespace Tizen.TV.Tests.TVService
             loop.Run();
             Assert.Equal(3, idles);
         }
+
+        [Fact]
+        public unsafe void ReplyLongerThanItsValueIsCopiedOnlyIntoTheValue()
+        {
+            int[] two = { 0, 7 };
+            var reply = new global::System.IO.MemoryStream();
+            reply.Write(new byte[] { 0, 0, 8, 0, 0, 0, 5, 0, 0, 0, 9, 9, 9, 9 });
+            reply.Position = 0;
+            fixed (int* first = two)
+                new Deserializer(reply).DeserializeRunner(new ValueWrapper(first, typeof(int)));
+            Assert.Equal(new[] { 5, 7 }, two);
+        }
     }
 }
