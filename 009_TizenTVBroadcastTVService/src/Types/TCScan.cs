@@ -434,7 +434,7 @@ namespace Tizen.TV.Broadcast.TVService.Types
             TAG_FREQUENCY, TAG_MODULATION, TAG_SYMBOLRATE, TAG_BANDWIDTH, TAG_CHANNELNUMBER, TAG_SATELLITEID, TAG_TRANSPONDERID, TAG_POLARISATION, TAG_COLORSYSTEM, TAG_SOUNDSYSTEM, TAG_MAJOR, TAG_ENABLEPOSITIONER
         };
 
-        private TSScanChannel()
+        public TSScanChannel()
         {
             _frequency = -1;
             _modulation = EModulation.MODULATION_TYPE_UNKNOWN;

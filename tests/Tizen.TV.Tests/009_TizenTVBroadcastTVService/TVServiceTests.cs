@@ -266,6 +266,8 @@ namespace Tizen.TV.Tests.TVService
             Assert.Equal(-1, scan.StartAutoScan());
             Assert.Equal(0, scan.StopAutoScan());
             Assert.Equal(new[] { ESignalType.SIGNAL_SEARCH_CHANNEL, ESignalType.SIGNAL_SEARCH_CHANNEL_DONE }, signals.ConvertAll(s => s.Item1));
+            Assert.Equal(0, scan.StartManualScan(new TSScanChannel { Frequency = 474000 }));
+            Assert.Equal(0, scan.StopManualScan());
         }
 
         [Fact]
