@@ -171,12 +171,16 @@ namespace Tizen.TV.Tests.HaloBinderPart
                 Assert.Equal(5, bitmap.Height);
                 Assert.Equal(9, patch.Bitmap.Width);
                 Assert.Equal(2f, patch.CornerSize.X);
-                bitmap.SetImagePath(Png(3, 2), b => loaded += 10);
+                string last = Png(3, 2);
+                bitmap.SetImagePath(last, b => loaded += 10);
                 var bare = new NinePatch { CornerSize = new Vector2<float>(2, 2) };
                 for (int i = 0; i < 20 && loaded == 1; i++)
                     BinderThread.Loop();
                 Assert.Equal(11, loaded);
                 Assert.Equal(0f, bare.CornerSize.X);
+                bitmap.Dispose();
+                new ImageBitmap().SetImagePath(last, b => loaded += 100);
+                Assert.Equal(11, loaded);
             });
         }
 

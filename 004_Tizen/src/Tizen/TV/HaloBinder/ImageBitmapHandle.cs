@@ -43,12 +43,12 @@ namespace Tizen.TV.HaloBinder
             }
             set
             {
-                // Setting the current path again does nothing; a new path marks the handle invalid
+                // Setting the current path again does nothing; a new path clears the content
                 // and keeps Loaded false until its load callback runs.
                 if(value != path)
                 {
                     Loaded = false;
-                    SetHandleAsInvalid();
+                    contentHandle = null;
                     if(path != null)
                     {
                         ResourceManager.Instance.UnloadImage(path, ImageLoaded);
