@@ -198,6 +198,11 @@ namespace Tizen.TV.Halo
             {
                 itemList.Insert(index, categoryTabItem);
                 tabAreaView.Add(itemList[index]);
+                for (int i = index + 1; i < itemList.Count; i++)
+                {
+                    tabAreaView.RemoveItem(itemList[i]);
+                    tabAreaView.AddItem(itemList[i]);
+                }
             }
 
             if (currentIndex == -1)

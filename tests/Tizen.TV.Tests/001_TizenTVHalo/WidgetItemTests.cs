@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 using Tizen.TV.Halo;
 using Xunit;
 using static Tizen.TV.Tests.HaloPart.WidgetStage;
@@ -34,7 +35,7 @@ namespace Tizen.TV.Tests.HaloPart
         {
             Run(layer =>
             {
-                var tabs = new CategoryTab(new CategoryTab.Attributes { Size = new Size(900, 80) });
+                var tabs = new CategoryTab(new CategoryTab.Attributes { Size = new Size(900, 80), FixedTabLength = 150 });
                 foreach (string name in new[] { "News", "Sports", "Movies" })
                     tabs.AddTab(name);
                 var seen = new List<int>();
@@ -43,6 +44,9 @@ namespace Tizen.TV.Tests.HaloPart
                 Key(KeyCode.Right, KeyCode.Right, KeyCode.Right, KeyCode.Left);
                 Assert.Equal(1, tabs.CurrentTabIndex);
                 Assert.Equal(new[] { 0, 1, 2, 2, 1 }, seen);   // the last tab reports again when Right finds no next one
+                tabs.AddTab("Music", 1);
+                var items = (List<CategoryTabItem>)typeof(CategoryTab).GetField("itemList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tabs);
+                Assert.Equal(new[] { 0, 150, 300, 450 }, items.ConvertAll(t => t.X));
                 layer.Remove(tabs);
             });
         }
