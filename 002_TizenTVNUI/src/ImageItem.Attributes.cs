@@ -342,18 +342,18 @@ namespace Tizen.TV.NUI
 
                 this.height = attrs.height;
 
-                // New Size and Position objects are built from the source's components with depth
+                // New Size and Position objects are built from the source's set slots with depth
                 // and Z set to 0, so the copy shares none of these objects with the source.
                 if (attrs.size != null)
                 {
-                    this.size[0] = new Size(attrs.size[0].Width, attrs.size[0].Height, 0);
-                    this.size[1] = new Size(attrs.size[1].Width, attrs.size[1].Height, 0);
+                    this.size[0] = attrs.size[0] == null ? null : new Size(attrs.size[0].Width, attrs.size[0].Height, 0);
+                    this.size[1] = attrs.size[1] == null ? null : new Size(attrs.size[1].Width, attrs.size[1].Height, 0);
                 }
 
                 if (attrs.position != null)
                 {
-                    this.position[0] = new Position(attrs.position[0].X, attrs.position[0].Y, 0f);
-                    this.position[1] = new Position(attrs.position[1].X, attrs.position[1].Y, 0f);
+                    this.position[0] = attrs.position[0] == null ? null : new Position(attrs.position[0].X, attrs.position[0].Y, 0f);
+                    this.position[1] = attrs.position[1] == null ? null : new Position(attrs.position[1].X, attrs.position[1].Y, 0f);
                 }
             }
 
@@ -666,9 +666,12 @@ namespace Tizen.TV.NUI
                     LoadingViewAttrs = attrs.LoadingViewAttrs.Clone() as LoadingViewAttributes;
                 }
 
-                // rootMargin is rebuilt from its four components so the copy gets its own Vector4
-                // object.
-                rootMargin = new Vector4(attrs.rootMargin[0u], attrs.rootMargin[1u], attrs.rootMargin[2u], attrs.rootMargin[3u]);
+                // rootMargin, when set, is rebuilt from its four components so the copy gets its own
+                // Vector4 object.
+                if (attrs.rootMargin != null)
+                {
+                    rootMargin = new Vector4(attrs.rootMargin[0u], attrs.rootMargin[1u], attrs.rootMargin[2u], attrs.rootMargin[3u]);
+                }
                 // The remaining internal values are nullable value types and strings, so plain
                 // assignment copies them.
                 typeState = attrs.typeState;

@@ -28,6 +28,7 @@ namespace Tizen.TV.Tests.NUI
             Assert.False(normal.EqualTo(text.TextColor));
             item.StateEnabled = false;
             Assert.Equal(0.4f, item.Opacity);
+            Assert.IsType<ImageItem.Attributes>(new ImageItem.Attributes().Clone());
         }
 
         [Fact]
