@@ -62,7 +62,8 @@ namespace Tizen.TV.Halo
         public void Copy(SelectButtonStateData data)
         {
             this.BgColor = data.BgColor;
-            this.TextAttr = data.TextAttr;
+            this.TextAttr = new TextContent.Attributes(data.TextAttr);
+            this.TextAttr.layout = new TextLayout(this.TextAttr.layout);
             this.BoxBGImageAttr = data.BoxBGImageAttr;
             this.CheckImageAttr = data.CheckImageAttr;
             this.ButtonBGImageAttr = data.ButtonBGImageAttr;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 using Tizen.TV.Halo;
 using Xunit;
 using static Tizen.TV.Tests.HaloPart.WidgetStage;
@@ -27,6 +28,26 @@ namespace Tizen.TV.Tests.HaloPart
                 Key(KeyCode.Return);
                 Assert.Equal(SwitchButton.SwitchState.Off, sw.CurrentState);
                 layer.Remove(sw);
+            });
+        }
+
+        [Fact]
+        public void SelectButtonKeepsEachStatesTextLook()
+        {
+            Run(layer =>
+            {
+                var button = new SelectButton();
+                layer.Add(button);
+                var data = new SelectButtonStateData();
+                data.TextAttr.text = "Sound";
+                button.SetStateData(SelectButtonState.All, data);
+                button.SetTextColor(SelectButtonState.Focused, new Color(255, 0, 0, 255));
+                button.SetTextFont(SelectButtonState.Focused, "Sans 30");
+                button.UpdateState(SelectButtonState.Normal);
+                var text = (TextContent)typeof(SelectButton).GetField("itemText", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(button);
+                Assert.Equal(0, text.TextColor.R);
+                Assert.Equal("Sans 20", text.Layout.Font);
+                layer.Remove(button);
             });
         }
     }
