@@ -395,7 +395,7 @@ SET4(clutter_text_set_selection_color_rgba, u8, SEL_C) GET4(clutter_text_get_sel
 SET4(clutter_text_set_text_color_rgba, u8, TEXT_C) GET4(clutter_text_get_text_color_rgba, u8, TEXT_C)
 SET4(clutter_text_set_outline_color_rgba, u8, OUTLINE_C) GET4(clutter_text_get_outline_color_rgba, u8, OUTLINE_C)
 SET3(clutter_text_set_outline_opacity_wrap, float, OUTLINE_OP) GET3(clutter_text_get_outline_opacity_wrap, float, OUTLINE_OP)
-SET1(clutter_text_set_cursor_position, int, CURSOR_POS)
+SET1(clutter_text_set_cursor_position, int, CURSOR_POS) GET1(clutter_text_get_cursor_position, int, CURSOR_POS)
 SET1(clutter_text_set_cursor_size, int, CURSOR_SIZE)
 SET1(clutter_text_set_cursor_visible, int, CURSOR_VISIBLE)
 SET1(clutter_text_set_font_size, int, FONT_SIZE) GET1(clutter_text_get_font_size, int, FONT_SIZE)
@@ -756,17 +756,20 @@ int standin_clutter_key(unsigned keysym, int press)
     e.prop = press ? 1 : 2, e.keysym = keysym, e.keycode = keysym & 0xff, e.unicode = keysym >= 0x20 && keysym < 0x7f ? keysym : 0;
     if (emit_event(t, press ? "key-press-event" : "key-release-event", &e) || !t || t->kind != K_TEXT || !t->v[EDITABLE] || !press)
         return 1;
-    int len = t->text ? strlen(t->text) : 0, end = len;
-    if (keysym == 0xff08 && len > 0) {
-        while (--len > 0 && (t->text[len] & 0xc0) == 0x80) /* back to the first byte of the last character */
+    /* edits happen at the cursor (-1: the end); a set cursor moves with the edit */
+    int len = t->text ? strlen(t->text) : 0, end = t->v[CURSOR_POS] < 0 || t->v[CURSOR_POS] > len ? len : t->v[CURSOR_POS], at = end;
+    if (keysym == 0xff08 && end > 0) {
+        while (--at > 0 && (t->text[at] & 0xc0) == 0x80) /* back to the first byte of the character before the cursor */
             ;
-        t->text[len] = 0;
-        emit(t, "delete-text", 2, len, end, 0);
+        memmove(t->text + at, t->text + end, len - end + 1);
+        t->v[CURSOR_POS] = t->v[CURSOR_POS] < 0 ? -1 : at;
+        emit(t, "delete-text", 2, at, end, 0);
     } else if (e.unicode) {
         char add[2] = { (char)e.unicode, 0 }, *s = malloc(len + 2);
-        snprintf(s, len + 2, "%s%s", t->text ? t->text : "", add);
+        snprintf(s, len + 2, "%.*s%s%s", at, t->text ? t->text : "", add, t->text ? t->text + at : "");
         set_text(t, s), free(s);
-        emit(t, "insert-text", 3, (intptr_t)add, 1, (intptr_t)&len);
+        t->v[CURSOR_POS] = t->v[CURSOR_POS] < 0 ? -1 : at + 1;
+        emit(t, "insert-text", 3, (intptr_t)add, 1, (intptr_t)&at);
     }
     return 1;
 }

@@ -141,6 +141,10 @@ namespace Tizen.TV.Tests.HaloBinderPart
                 standin_clutter_key('c', true);
                 standin_clutter_key((uint)KeyCode.BackSpace, true);
                 Assert.Equal(new[] { "ab>abc", "abc>ab" }, changes);
+                text.Cursor.Position = 1;
+                standin_clutter_key('x', true);
+                Assert.Equal("axb", text.Value);
+                Assert.Equal(2, text.Cursor.Position);
             });
         }
 

@@ -47,7 +47,7 @@ namespace Tizen.TV.HaloBinder
             get
             {
                 MainThread.Instance.ThrowIfNotCurrent();
-                return position;
+                return TextInterop.native_text_get_cursor_position(text.baseHandle);
             }
             set
             {
