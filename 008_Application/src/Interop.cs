@@ -50,7 +50,7 @@ internal static class Interop
         internal static extern int GetWeekFlag(SafeHandle timer, out Tizen.TV.Application.WeekFlag weekFlag);
 
         [DllImport(Libraries.TvTimer, EntryPoint = "tvtimer_get_wakeup_ontimer_item")]
-        internal static extern int GetWakeupOntimerItem(out SafeHandle timer);
+        internal static extern int GetWakeupOntimerItem(out SafeTimerHandle timer);
 
         [DllImport(Libraries.TvTimer, EntryPoint = "tvtimer_halt_ontimers")]
         internal static extern int HaltOntimers();
