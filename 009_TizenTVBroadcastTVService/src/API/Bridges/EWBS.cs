@@ -43,7 +43,7 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
             return _instance;
         }
 
-        public unsafe int GetEWBSData(ref Byte packageId, ref EDisasterStatus disasterStatus, ref EDisasterCode disasterCode, ref UInt32 areaCode, String areaDescription)
+        public unsafe int GetEWBSData(ref Byte packageId, ref EDisasterStatus disasterStatus, ref EDisasterCode disasterCode, ref UInt32 areaCode, ref String areaDescription)
         {
             MarshalHelperProxy helper = new MarshalHelperProxy();
             int ret = 0;
@@ -51,7 +51,8 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
             EDisasterStatus o1 = disasterStatus;
             EDisasterCode o2 = disasterCode;
             UInt32 o3 = areaCode;
-            helper.PushIn(areaDescription);
+            StringUTF8Wrapper o4 = new StringUTF8Wrapper(areaDescription);
+            helper.PushOut(o4);
             helper.PushOut(new ValueWrapper(&o0, typeof(Byte)));
             helper.PushOut(new ValueWrapper(&o1, typeof(EDisasterStatus)));
             helper.PushOut(new ValueWrapper(&o2, typeof(EDisasterCode)));
@@ -62,6 +63,7 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
             disasterStatus = o1;
             disasterCode = o2;
             areaCode = o3;
+            areaDescription = o4.Str;
             return ok ? ret : -1;
         }
     }

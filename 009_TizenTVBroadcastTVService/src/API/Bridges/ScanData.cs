@@ -332,13 +332,16 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 			return helper.Run(_pTVSConnection, _interfaceName, "SetPostCode", (short)EFunctionCode_IScanData.FC_SETPOSTCODE, false) ? ret : -1;
 		}
 
-		public unsafe int GetPostCode(string postCode)
+		public unsafe int GetPostCode(ref string postCode)
 		{
 			MarshalHelperProxy helper = new MarshalHelperProxy();
 			int ret = 0;
-			helper.PushIn(postCode);
+			StringUTF8Wrapper o0 = new StringUTF8Wrapper(postCode);
+			helper.PushOut(o0);
 			helper.PushOut(new ValueWrapper(&ret, typeof(int)));
-			return helper.Run(_pTVSConnection, _interfaceName, "GetPostCode", (short)EFunctionCode_IScanData.FC_GETPOSTCODE, false) ? ret : -1;
+			bool ok = helper.Run(_pTVSConnection, _interfaceName, "GetPostCode", (short)EFunctionCode_IScanData.FC_GETPOSTCODE, false);
+			postCode = o0.Str;
+			return ok ? ret : -1;
 		}
 
 		public unsafe int VerifyPostCode(string postCode)

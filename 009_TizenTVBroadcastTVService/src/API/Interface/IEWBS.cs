@@ -6,6 +6,6 @@ namespace Tizen.TV.Broadcast.TVService.API.Interface
     public interface IEWBS
     {
         int GetEWBSData(ref Byte packageId, ref EDisasterStatus disasterStatus,
-            ref EDisasterCode disasterCode, ref UInt32 areaCode, String areaDescription);
+            ref EDisasterCode disasterCode, ref UInt32 areaCode, ref String areaDescription);
     }
 }

@@ -35,7 +35,7 @@ namespace Tizen.TV.Broadcast.TVService.API.Interface
         int GetTargetSubRegions(uint parentRegion, SortedDictionary<uint, string> subRegions);
         int GetInteractiveStorageAllocations(SortedDictionary<ushort, uint> groupAlloc, SortedDictionary<ushort, uint> serviceAlloc);
         int SetPostCode(string postCode);
-        int GetPostCode(string postCode);
+        int GetPostCode(ref string postCode);
         int VerifyPostCode(string postCode);
         int CheckMissingTranspondersFound(ref bool found);
         int GetColorSystem(ref EChannelColorSystem mode, ref EChannelColor value);
