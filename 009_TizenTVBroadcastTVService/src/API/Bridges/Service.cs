@@ -240,7 +240,7 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
             return helper.Run(_pTVSConnection, _interfaceName, "GetBanks", (short)EFunctionCode_IService.FC_GETBANKS, false) ? ret : -1;
         }
 
-        public unsafe int SetCountries(ulong serviceid, List<EHotelBank> countries)
+        public unsafe int SetCountries(ulong serviceid, List<EHotelCountry> countries)
         {
             MarshalHelperProxy helper = new MarshalHelperProxy();
             int ret = 0;

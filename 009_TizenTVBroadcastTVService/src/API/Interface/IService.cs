@@ -45,7 +45,7 @@ namespace Tizen.TV.Broadcast.TVService.API.Interface
 
         int GetBanks(TSTvMode mode, SortedDictionary<ulong, List<EHotelBank>> serviceBanksIds);
 
-        int SetCountries(ulong serviceid, List<EHotelBank> countries);
+        int SetCountries(ulong serviceid, List<EHotelCountry> countries);
 
         int GetCountries(ulong serviceid, List<EHotelCountry> countries);
 
