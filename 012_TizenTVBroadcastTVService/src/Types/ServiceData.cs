@@ -338,7 +338,7 @@ namespace Tizen.TV.Broadcast.TVService.Types
                 serializer.WriteHeader(Formatter.TreeNodeType.LeafVariable, new TagAttribute((short)entry.Key));
                 int pos0 = serializer.GetStreamPosition();
                 serializer.WriteDummyLength();
-                serializer.WriteStringUTF8(entry.Value as string);
+                serializer.WriteStringUTF8((entry.Value as StringUTF8Wrapper).Str);
                 serializer.Writelenth(pos0, serializer.GetStreamLength() - pos0 - 4);
             }
             else if (t.Name == "Byte")
