@@ -9,8 +9,6 @@ namespace Tizen.TV.HaloBinder
 
         private int size;
 
-        private int position;
-
         private bool enable = false;
 
         internal TextCursor(Text text)
@@ -52,7 +50,6 @@ namespace Tizen.TV.HaloBinder
             set
             {
                 MainThread.Instance.ThrowIfNotCurrent();
-                position = value;
                 TextInterop.native_text_set_cursor_position(text.baseHandle, value);
             }
         }
