@@ -284,7 +284,7 @@ namespace Tizen.TV.Broadcast.TVService.Core
                     }
                     TagAttribute tagAttr = field.GetCustomAttribute(typeof(TagAttribute), false) as TagAttribute;
                     object childObj = field.GetValue(obj);
-                    SerializeRunner(tagAttr, childObj);
+                    SerializeRunner(tagAttr, childObj ?? string.Empty);
                 }
                 //set length
                 Writelenth(position, (int)(this.stream.Length - position) - 4);

@@ -458,7 +458,7 @@ public class Serializer : IDisposable
                 {
                     var tagAttr = field.GetCustomAttribute(typeof(TagAttribute), false) as TagAttribute;
                     object child = field.GetValue(obj);
-                    SerializeRunner(tagAttr, child);
+                    SerializeRunner(tagAttr, child ?? string.Empty);
                 }
                 // Write length
                 Writelenth(lenPos, (int)(stream.Length - lenPos) - 4);

@@ -98,5 +98,17 @@ namespace Tizen.TV.Tests.TVService
                 new Deserializer(reply).DeserializeRunner(new ValueWrapper(first, typeof(int)));
             Assert.Equal(new[] { 5, 7 }, two);
         }
+
+        [Fact]
+        public void ClassFieldLeftNullIsSentEmpty()
+        {
+            var f = new Formatter();
+            f.Serialize(new TagAttribute((short)0), new TSAudio { pid = 0x44, audioName = null });
+            byte[] sent = f.GetInputStream();
+            f.SerOutputStream(sent, 0, sent.Length);
+            var back = new TSAudio();
+            f.Deserialize(back);
+            Assert.Equal(((ushort)0x44, ""), (back.pid, back.audioName));
+        }
     }
 }
