@@ -459,12 +459,12 @@ namespace Tizen.TV.Broadcast.TVService.Types
                         case EServiceDataTag.PROVIDER_NAME:
                             value = deserializer.DeserializeStringUTF16(len);
                             break;
-                        // Any other variable-length tag is logged and stored as null.
+                        // Any other variable-length tag is logged, and its payload skipped.
                         default:
                             String str = String.Format("#######ERROR deserializer Ignore tag = {0}#########", tag);
                             Logger.Fatal(str);
-                            value = null;
-                            break;
+                            deserializer.SetPosition(deserializer.GetPosition() + len);
+                            continue;
                     }
                 }
                 dir[tag] = value;

@@ -67,6 +67,23 @@ namespace Tizen.TV.Tests.TVService
         }
 
         [Fact]
+        public void ChannelReadsOnPastAnItemOfAnUnlistedTag()
+        {
+            var timed = new TCServiceData();
+            timed.SetServiceId(1301);
+            timed.SetServiceName("Timed");
+            timed.Set(EServiceDataTag.TUNE_TIME, 1234L);
+            timed.Set(EServiceDataTag.SIGNAL_STRENGTH, 70);
+            Insert(timed);
+            var byName = new TCCriteriaHelper();
+            byName.Where((int)EServiceDataTag.SERVICE_NAME, "Timed");
+            var found = new TCServiceData();
+            Assert.Equal(0, Api.CreateService().FindService(byName, found));
+            Assert.Equal(70, found.Get(EServiceDataTag.SIGNAL_STRENGTH));
+            Assert.Equal(0, Api.CreateService().UpdateService(found));
+        }
+
+        [Fact]
         public void TuneNavigateAndSignal()
         {
             Insert(Channel(801, 1, "News", EChannelType.CHANNEL_TYPE_SDTV), Channel(802, 2, "Film", EChannelType.CHANNEL_TYPE_SDTV), Channel(803, 3, "Sport", EChannelType.CHANNEL_TYPE_SDTV));
