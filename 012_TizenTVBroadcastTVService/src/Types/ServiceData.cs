@@ -475,12 +475,12 @@ namespace Tizen.TV.Broadcast.TVService.Types
                         case ServiceDataTag.ProviderName:
                             data = deserializer.DeserializeStringUTF16(length);
                             break;
-                        // Unknown tags are logged, and null is stored for them.
+                        // Unknown tags are logged, and their payload skipped.
                         default:
                             string message = String.Format("#######ERROR deserializer Ignore tag = {0}#########", tag);
                             Logger.Fatal(message);
-                            data = null;
-                            break;
+                            deserializer.SetPosition(deserializer.GetPosition() + length);
+                            continue;
                     }
                 }
                 // An entry overwrites any value already under its tag, and tags absent from the
