@@ -296,7 +296,7 @@ namespace Tizen.TV.Halo
         {
             // Builds one debug line, e.g. layer 2, name "menu", visible, focusable, at (10,20)
             // with size 300x40 and colour R=255,G=0,B=10,A=255 gives - -
-            // [ContentFlowLayout,"menu","show",FA,(10,20,300,40)][bg_color:"#ff0aff"].
+            // [ContentFlowLayout,"menu","show",FA,(10,20,300,40)][bg_color:"#ff000aff"].
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             for (int i = 0; i < layer; ++i)
             {
@@ -308,9 +308,8 @@ namespace Tizen.TV.Halo
             sb.Append(IsVisible?"\"show\",":"\"hide\",");
             sb.Append(StateFocusEnable ? "FA," : "Non-FA,");
             sb.Append(string.Format("({0},{1},{2},{3})]", Position.X, Position.Y, Size.W, Size.H));
-            // Each channel is written in lowercase hex without padding, so channels below 16 take
-            // one digit and the colour string varies in length, as 0 and 10 become "0" and "a" in
-            // the example above.
+            // Each channel is written as two lowercase hex digits, so 0 and 10 become "00" and "0a"
+            // in the example above.
             sb.Append(string.Format("[bg_color:\"#{0}{1}{2}{3}\"]", Color.R.ToString("x2"), Color.G.ToString("x2"), Color.B.ToString("x2"), Color.A.ToString("x2")));
             HaloLogger.LogObjectDump(sb.ToString(), "HALO#_OBJECTDUMP", HaloLogger.LogLevel.LOG_DEBUG);
         }

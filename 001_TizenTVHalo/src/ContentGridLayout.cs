@@ -275,8 +275,8 @@
         protected override void DumpObjectInfo(int layer)
         {
             // Same dump format as the other layouts: one "- " per layer, runtime type name, quoted
-            // name, show or hide, FA or Non-FA, position and size, then the colour as unpadded
-            // lowercase hex, e.g. opaque black R=0,G=0,B=0,A=255 prints "#000ff".
+            // name, show or hide, FA or Non-FA, position and size, then the colour as two-digit
+            // lowercase hex, e.g. opaque black R=0,G=0,B=0,A=255 prints "#000000ff".
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             for (int i = 0; i < layer; ++i)
             {

@@ -307,8 +307,7 @@ namespace Tizen.TV.Halo
             sb.Append(IsVisible ? "\"show\"," : "\"hide\",");
             sb.Append(StateFocusEnable ? "FA," : "Non-FA,");
             sb.Append(string.Format("({0},{1},{2},{3})]", Position.X, Position.Y, Size.W, Size.H));
-            // Channels are unpadded lowercase hex, so a channel below 16 adds only one digit and
-            // two different colours can print the same string.
+            // Each channel is two lowercase hex digits, so every colour prints as eight digits.
             sb.Append(string.Format("[bg_color:\"#{0}{1}{2}{3}\"]", Color.R.ToString("x2"), Color.G.ToString("x2"), Color.B.ToString("x2"), Color.A.ToString("x2")));
             HaloLogger.LogObjectDump(sb.ToString(), "HALO#_OBJECTDUMP", HaloLogger.LogLevel.LOG_DEBUG);
         }

@@ -216,8 +216,8 @@ namespace Tizen.TV.Halo
 				if (slideKnob != null && slideBase != null)
 				{
 					slideBase.Size = this.Size;
-					// Centres the knob vertically, using integer division: with Y 0, H 60 and a
-					// knob 40 high, it is placed at Y 10.
+					// Centres the knob vertically, using integer division: with H 60 and a
+					// knob 40 high, it is placed at Y 10 inside the switch.
 					slideKnob.Y = (this.H - slideKnob.H) / 2;
 				}
 				break;

@@ -750,8 +750,8 @@ namespace Tizen.TV.Halo
 		protected internal override void DumpObjectInfo(int layer)
 		{
 			// Builds one debug line: a "- " for each nesting layer, then type, name, text,
-			// visibility, position and size, then bracketed fields. Colours are hex per component
-			// without padding, so R=5, G=255, B=0, A=255 gives #5ff0ff.
+			// visibility, position and size, then bracketed fields. Colours are two hex digits per
+			// component, so R=5, G=255, B=0, A=255 gives #05ff00ff.
 			StringBuilder info = new StringBuilder();
 			for(int i=0;i<layer;i++){
 				info.Append("- ");
