@@ -112,16 +112,11 @@ namespace Tizen.TV.Halo{
                 {
                     // The new item is flagged as clicked before the redraw, because
                     // SubListItemView.UpdateItem only toggles a check box or checks a radio button
-                    // while IsClicked is set.
+                    // while IsClicked is set. Out-of-range indices are neither flagged nor redrawn.
                     if (selectedIndex < list.NumOfItem && selectedIndex >= 0)
                     {
                         SubItemData data = (list.GetBridge() as SubListBridge).GetData(selectedIndex) as SubItemData;
                         data.IsClicked = true;
-                    }
-	
-                    // Out-of-range indices are not redrawn.
-                    if (selectedIndex < list.NumOfItem && selectedIndex >= 0)
-                    {
                         list.UpdateItem(selectedIndex);
                     }
                     // When the same index is set again, only that row is redrawn; for example,
