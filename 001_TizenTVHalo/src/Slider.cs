@@ -64,8 +64,6 @@ namespace Tizen.TV.Halo
         Animation.Attributes aniFocusOutAttr = null;
         int aniFocusInIndex;
         int aniFocusOutIndex;
-        EventHandler<Animation.FrameUpdateEventArgs> focusInFrameHandler = null;
-        EventHandler<Animation.FrameUpdateEventArgs> focusOutFrameHandler = null;
 
         public Slider()
         {
@@ -1002,22 +1000,20 @@ namespace Tizen.TV.Halo
                 focusInAnimation.Duration = duration/num;
                 focusInAnimation.LoopCount = (num - 1);
                 focusInAnimation.Delay = aniFocusInAttr.Delay.HasValue ? aniFocusInAttr.Delay.Value : 0;
-                if (focusInFrameHandler != null)
+                focusInAnimation.FrameUpdateEvent -= onFocusInFrameUpdate;
+                focusInAnimation.FrameUpdateEvent += onFocusInFrameUpdate;
+            }
+        }
+
+        private void onFocusInFrameUpdate(object o, Animation.FrameUpdateEventArgs e)
+        {
+            if (e.Time == focusInAnimation.Duration) 
+            {
+                if (aniFocusInIndex < focusInImagePathList.Count()) 
                 {
-                    focusInAnimation.FrameUpdateEvent -= focusInFrameHandler;
+                    thumb.URI = focusInImagePathList.ElementAt(aniFocusInIndex);
+                    aniFocusInIndex++;
                 }
-                focusInFrameHandler = new EventHandler<Animation.FrameUpdateEventArgs>((o, e) =>
-                {
-                    if (e.Time == focusInAnimation.Duration) 
-                    {
-                        if (aniFocusInIndex < focusInImagePathList.Count()) 
-                        {
-                            thumb.URI = focusInImagePathList.ElementAt(aniFocusInIndex);
-                            aniFocusInIndex++;
-                        }
-                    }
-                });
-                focusInAnimation.FrameUpdateEvent += focusInFrameHandler;
             }
         }
 
@@ -1035,22 +1031,20 @@ namespace Tizen.TV.Halo
                 focusOutAnimation.Duration = duration/num;
                 focusOutAnimation.LoopCount = (num - 1);
                 focusOutAnimation.Delay = aniFocusOutAttr.Delay.HasValue ? aniFocusOutAttr.Delay.Value : 0;
-                if (focusOutFrameHandler != null)
+                focusOutAnimation.FrameUpdateEvent -= onFocusOutFrameUpdate;
+                focusOutAnimation.FrameUpdateEvent += onFocusOutFrameUpdate;
+            }
+        }
+
+        private void onFocusOutFrameUpdate(object o, Animation.FrameUpdateEventArgs e)
+        {
+            if(e.Time == focusOutAnimation.Duration) 
+            {
+                if( aniFocusOutIndex < focusOutImagePathList.Count() ) 
                 {
-                    focusOutAnimation.FrameUpdateEvent -= focusOutFrameHandler;
+                    thumb.URI = focusOutImagePathList.ElementAt(aniFocusOutIndex);
+                    aniFocusOutIndex++;
                 }
-                focusOutFrameHandler = new EventHandler<Animation.FrameUpdateEventArgs>((o, e) =>
-                {
-                    if(e.Time == focusOutAnimation.Duration) 
-                    {
-                        if( aniFocusOutIndex < focusOutImagePathList.Count() ) 
-                        {
-                            thumb.URI = focusOutImagePathList.ElementAt(aniFocusOutIndex);
-                            aniFocusOutIndex++;
-                        }
-                    }
-                });
-                focusOutAnimation.FrameUpdateEvent += focusOutFrameHandler;
             }
         }
 
