@@ -1526,12 +1526,7 @@ namespace Tizen.TV.NUI
             /* play response animation*/
             CurrentState = States.Focused;
             movingIndicator.Parent.Remove(movingIndicator);
-            leftArrow?.Dispose();
-            leftArrow = null;
-            rightArrow?.Dispose();
-            rightArrow = null;
-            movingIndicator.Dispose();
-            movingIndicator = null;
+            DisposeMovingIndicator();
             floatingAni.Stop(Animation.EndActions.Discard);
             Position destGroupPos;
 
@@ -4031,12 +4026,7 @@ namespace Tizen.TV.NUI
             {
                 CurrentState = States.Focused;
                 movingIndicator.Parent.Remove(movingIndicator);
-                leftArrow?.Dispose();
-                leftArrow = null;
-                rightArrow?.Dispose();
-                rightArrow = null;
-                movingIndicator.Dispose();
-                movingIndicator = null;
+                DisposeMovingIndicator();
                 floatingAni.Stop(Animation.EndActions.Discard);
 
                 float offset = GetPositionMoveOffset(curFocusGroupIndex, curFocusItemIndex);
@@ -4082,6 +4072,16 @@ namespace Tizen.TV.NUI
             rightArrow.WidthResizePolicy = ResizePolicyType.UseNaturalSize;
             rightArrow.HeightResizePolicy = ResizePolicyType.UseNaturalSize;
             movingIndicator.Add(rightArrow);
+        }
+
+        private void DisposeMovingIndicator()
+        {
+            leftArrow?.Dispose();
+            leftArrow = null;
+            rightArrow?.Dispose();
+            rightArrow = null;
+            movingIndicator.Dispose();
+            movingIndicator = null;
         }
 
         private void UpdateMovingIndicator()
