@@ -39,7 +39,6 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 		public static PVR Instance(ulong serviceId, ERecordType recordType)
 		{
 			Pvrpair address = new Pvrpair(serviceId, recordType);
-			PVR result;
 			lock (PVR.looker)
 			{
 				if (PVR._instances.TryGetValue(address, out PVR._instance))
@@ -52,9 +51,8 @@ namespace Tizen.TV.Broadcast.TVService.API.Bridges
 					PVR._instance = new PVR(serviceId, recordType);
 					PVR._instances.Add(address, PVR._instance);
 				}
-				result = PVR._instance;
+				return PVR._instance;
 			}
-			return result;
 		}
 
 		private void _AddInterfaceProfiling(MarshalHelperProxy helper)
