@@ -1,7 +1,7 @@
 /*
  * Sends text to the native platform log through a single P/Invoke entry point. There is one public
- * method per severity, and each passes the matching level number, the fixed tag, a fixed "%s"
- * format and the message as its single argument.
+ * method per severity, and each passes the matching level number, the fixed tag and the message,
+ * with each percent sign doubled so the native format prints it as is, and no format arguments.
  */
 using System.Runtime.InteropServices;
 
@@ -24,27 +24,31 @@ internal static partial class Interop
         }
         [DllImport(Interop.Libraries.dloglib, EntryPoint = "dlog_print")]
         private static extern int dlog_print(int prio, string tag, string fmt, string[] args);
-        [DllImport(Interop.Libraries.dloglib, EntryPoint = "dlog_print")]
-        private static extern int dlog_print_text(int prio, string tag, string fmt, string msg);
+
+        private static string Escape(string s)
+        {
+            return s == null ? null : s.Replace("%", "%%");
+        }
+
         public static void Debug(string debuglog)
         {
-            dlog_print_text((int)LogLevel.Debug, tag, "%s", debuglog);
+            dlog_print((int)LogLevel.Debug, tag, Escape(debuglog), null);
         }
         public static void Info(string debuglog)
         {
-            dlog_print_text((int)LogLevel.Info, tag, "%s", debuglog);
+            dlog_print((int)LogLevel.Info, tag, Escape(debuglog), null);
         }
         public static void Warning(string debuglog)
         {
-            dlog_print_text((int)LogLevel.Warning, tag, "%s", debuglog);
+            dlog_print((int)LogLevel.Warning, tag, Escape(debuglog), null);
         }
         public static void Error(string debuglog)
         {
-            dlog_print_text((int)LogLevel.Error, tag, "%s", debuglog);
+            dlog_print((int)LogLevel.Error, tag, Escape(debuglog), null);
         }
         public static void Fatal(string debuglog)
         {
-            dlog_print_text((int)LogLevel.Fatal, tag, "%s", debuglog);
+            dlog_print((int)LogLevel.Fatal, tag, Escape(debuglog), null);
         }
 
         private const string tag = "ITVS";
