@@ -894,14 +894,12 @@ namespace Tizen.TV.System.Manager
         static EventHandler<UsbDeviceResultEventArgs> formatAsyncHandlers;
         UsbDeviceResultCb formatAsyncEventListener;
         int formatAsyncReturn;
-        EventHandler<UsbDeviceResultEventArgs> formatAsyncPending;
         event EventHandler<UsbDeviceResultEventArgs> formatAsync
         {
             add
             {
-                formatAsyncPending = value;
                 formatAsyncHandlers += value;
-                StartFormatAsyncEventListener();
+                StartFormatAsyncEventListener(value);
             }
             remove
             {
@@ -909,9 +907,8 @@ namespace Tizen.TV.System.Manager
             }
         }
 
-        private void StartFormatAsyncEventListener()
+        private void StartFormatAsyncEventListener(EventHandler<UsbDeviceResultEventArgs> handler)
         {
-            EventHandler<UsbDeviceResultEventArgs> handler = formatAsyncPending;
             UsbDeviceResultCb listener = (_usbDevice, _result, _userData) =>
             {
                 // Added for accessing the UsbDeviceResultEventArgs Event.
@@ -931,14 +928,12 @@ namespace Tizen.TV.System.Manager
         }
 
         static EventHandler<UsbDeviceResultEventArgs> mountAsyncHandlers;
-        EventHandler<UsbDeviceResultEventArgs> mountAsyncPending;
         event EventHandler<UsbDeviceResultEventArgs> mountAsync
         {
             add
             {
-                mountAsyncPending = value;
                 mountAsyncHandlers += value;
-                StartMountAsyncEventListener();
+                StartMountAsyncEventListener(value);
             }
             remove
             {
@@ -946,9 +941,8 @@ namespace Tizen.TV.System.Manager
             }
         }
 
-        private void StartMountAsyncEventListener()
+        private void StartMountAsyncEventListener(EventHandler<UsbDeviceResultEventArgs> handler)
         {
-            EventHandler<UsbDeviceResultEventArgs> handler = mountAsyncPending;
             UsbDeviceResultCb listener = (_usbDevice, _result, _userData) =>
             {
                 // Added for accessing the UsbDeviceResultEventArgs Event.
